@@ -1,0 +1,111 @@
+#pragma warning disable 1591
+
+namespace FlowmeterParamSW.View {
+    using System;
+    using System.Diagnostics;
+    using System.Windows;
+    using System.Windows.Automation;
+    using System.Windows.Controls;
+    using System.Windows.Controls.Primitives;
+    using System.Windows.Data;
+    using System.Windows.Documents;
+    using System.Windows.Forms.DataVisualization.Charting;
+    using System.Windows.Forms.Integration;
+    using System.Windows.Ink;
+    using System.Windows.Input;
+    using System.Windows.Markup;
+    using System.Windows.Media.Animation;
+    using System.Windows.Media.Effects;
+    using System.Windows.Media.Media3D;
+    using System.Windows.Media.TextFormatting;
+    
+    
+    /// <summary>
+    /// View
+    /// </summary>
+    public partial class LogFileView : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector {
+
+        private void ChartMainAxisViewChanged(object sender, System.Windows.Forms.DataVisualization.Charting.ViewEventArgs e)
+        {
+            // ScaleView.Size of Y2Axis = ScaleView.Size of Y-Axis / Span of Main Y-Axis * Span of Y2Axis 
+            LogfileScanGraph.ChartAreas[0].AxisY2.ScaleView.Size = LogfileScanGraph.ChartAreas[0].AxisY.ScaleView.Size / ((LogfileScanGraph.ChartAreas[0].AxisY.Maximum - LogfileScanGraph.ChartAreas[0].AxisY.Minimum) / (LogfileScanGraph.ChartAreas[0].AxisY2.Maximum - LogfileScanGraph.ChartAreas[0].AxisY2.Minimum));
+            // Same with X-Axis
+            LogfileScanGraph.ChartAreas[0].AxisX2.ScaleView.Size = LogfileScanGraph.ChartAreas[0].AxisX.ScaleView.Size / ((LogfileScanGraph.ChartAreas[0].AxisX.Maximum - LogfileScanGraph.ChartAreas[0].AxisX.Minimum) / (LogfileScanGraph.ChartAreas[0].AxisX2.Maximum - LogfileScanGraph.ChartAreas[0].AxisX2.Minimum));
+            // Set new Intervals for better readabilty
+            LogfileScanGraph.ChartAreas[0].AxisY.Interval = (LogfileScanGraph.ChartAreas[0].AxisY.ScaleView.ViewMaximum - LogfileScanGraph.ChartAreas[0].AxisY.ScaleView.ViewMinimum) / 5.0;
+            LogfileScanGraph.ChartAreas[0].AxisY2.Interval = (LogfileScanGraph.ChartAreas[0].AxisY2.ScaleView.ViewMaximum - LogfileScanGraph.ChartAreas[0].AxisY2.ScaleView.ViewMinimum) / 5.0;
+        }
+
+        private void ShowLogfile_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        {
+            string[,] lines = this._logfileVM.logfile;
+        }
+
+        private void Grid_SourceUpdated(object sender, System.Windows.Data.DataTransferEventArgs e)
+        {
+        }
+        
+        /// <summary>
+        /// InitializeComponent
+        /// </summary>
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        public void InitializeComponent() {
+            if (_contentLoaded) {
+                return;
+            }
+            _contentLoaded = true;
+            System.Uri resourceLocater = new System.Uri("/FlowmeterParamSW;component/view/logfileview.xaml", System.UriKind.Relative);
+            
+            #line 1 "..\..\..\View\LogFileView.xaml"
+            System.Windows.Application.LoadComponent(this, resourceLocater);
+            
+            #line default
+            #line hidden
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
+            switch (connectionId)
+            {
+            case 1:
+            
+            #line 20 "..\..\..\View\LogFileView.xaml"
+            ((System.Windows.Controls.Grid)(target)).SourceUpdated += new System.EventHandler<System.Windows.Data.DataTransferEventArgs>(this.Grid_SourceUpdated);
+            
+            #line default
+            #line hidden
+            return;
+            case 2:
+            this.host = ((System.Windows.Forms.Integration.WindowsFormsHost)(target));
+            return;
+            case 3:
+            this.LogfileScanGraph = ((System.Windows.Forms.DataVisualization.Charting.Chart)(target));
+            
+            #line 35 "..\..\..\View\LogFileView.xaml"
+            this.LogfileScanGraph.AxisViewChanged += new System.EventHandler<System.Windows.Forms.DataVisualization.Charting.ViewEventArgs>(this.ChartMainAxisViewChanged);
+            
+            #line default
+            #line hidden
+            
+            #line 35 "..\..\..\View\LogFileView.xaml"
+            this.LogfileScanGraph.MouseUp += new System.Windows.Forms.MouseEventHandler(this.LogfileScanGraph_MouseUp);
+            
+            #line default
+            #line hidden
+            
+            #line 35 "..\..\..\View\LogFileView.xaml"
+            this.LogfileScanGraph.MouseMove += new System.Windows.Forms.MouseEventHandler(this.LogfileScanGraph_MouseMove);
+            
+            #line default
+            #line hidden
+            return;
+            }
+            this._contentLoaded = true;
+        }
+    }
+}
+
+#pragma warning restore 1591

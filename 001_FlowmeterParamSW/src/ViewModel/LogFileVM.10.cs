@@ -1,0 +1,18 @@
+using FlowmeterParamSW.Model;
+using FlowmeterParamSW.Utilities;
+using System.Windows.Controls;
+
+namespace FlowmeterParamSW.ViewModel
+{
+    public class LogFileVM : ViewModelBase
+    {
+
+        /// <summary>
+        /// Raising PropertyChanged with an empty name makes WPF bindings re-read every property.
+        /// </summary>
+        public void Refresh()
+        {
+            OnPropertyChanged("");
+        }
+    }
+}

@@ -1,0 +1,283 @@
+using FlowmeterParamSW.Model;
+using FlowmeterParamSW.Utilities;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+
+namespace FlowmeterParamSW.ViewModel
+{
+    /// <summary>
+    /// Exposes system settings and device information from a ParameterModel. Each property reads a
+    /// fixed position in ParameterDetailsList (59..68), so these indices must follow that list's
+    /// order.
+    /// </summary>
+    public class SystemInformationVM : ViewModelBase
+    {
+        private ParameterModel _model;
+
+        /// <summary>
+        /// Labels are taken from Translation.system_info_param by position, so each index must
+        /// match the label meant.
+        /// </summary>
+        public string General_parameters_section_label
+        {
+            get
+            {
+                return Translation.system_info_param[0];
+            }
+        }
+        public string Language_package_label
+        {
+            get
+            {
+                return Translation.system_info_param[1];
+            }
+        }
+        public string Language_label
+        {
+            get
+            {
+                return Translation.system_info_param[2];
+            }
+        }
+        public string AutoWindow_label
+        {
+            get
+            {
+                return Translation.system_info_param[3];
+            }
+        }
+        public string LCD_brightness_label
+        {
+            get
+            {
+                return Translation.system_info_param[4];
+            }
+        }
+        public string MC_firmware_version_label
+        {
+            get
+            {
+                return Translation.system_info_param[5];
+            }
+        }
+        public string MC_production_date_label
+        {
+            get
+            {
+                return Translation.system_info_param[6];
+            }
+        }
+        public string MUS_class_label
+        {
+            get
+            {
+                return Translation.system_info_param[7];
+            }
+        }
+        public string MUS_type_label
+        {
+            get
+            {
+                return Translation.system_info_param[8];
+            }
+        }
+        public string MUS_firmware_version_label
+        {
+            get
+            {
+                return Translation.system_info_param[9];
+            }
+        }
+        public string MUS_serial_no_label
+        {
+            get
+            {
+                return Translation.system_info_param[10];
+            }
+        }
+        public string MUS_production_date_label
+        {
+            get
+            {
+                return Translation.system_info_param[11];
+            }
+        }
+
+        public List<string> AvailableLanguageOptions
+        {
+            get
+            {
+                return _model.AvailableLanguageOptions;
+            }
+            set
+            {
+                _model.AvailableLanguageOptions = value;
+                OnPropertyChanged("AvailableLanguageOptions");
+            }
+        }
+
+        public string SelectedLanguagePackage
+        {
+            get
+            {
+                return _model.SelectedLanguagePackage;
+            }
+            // Also announces AvailableLanguageOptions, so the bound list re-reads the model after
+            // the package changes.
+            set
+            {
+                _model.SelectedLanguagePackage = value;
+                OnPropertyChanged("SelectedLanguagePackage");
+                OnPropertyChanged("AvailableLanguageOptions");
+            }
+        }
+
+        public string Language
+        {
+            get
+            {
+                return _model.ParameterDetailsList[59].ParameterValue;
+            }
+            set
+            {
+                _model.ParameterDetailsList[59].ParameterValue = value;
+                OnPropertyChanged("Language");
+            }
+        }
+
+        public string AutoWindow
+        {
+            get
+            {
+                return _model.ParameterDetailsList[60].ParameterValue;
+            }
+            set
+            {
+                // Null writes are ignored, so the stored value is kept when a binding pushes null,
+                // for example while its item list is replaced.
+                if(value != null)
+                {
+                    _model.ParameterDetailsList[60].ParameterValue = value;
+                    OnPropertyChanged("AutoWindow");
+                }
+            }
+        }
+
+        public IEnumerable AutoWindowList
+        {
+            get
+            {
+                // Builds a new item list from AutoWindowState on every read.
+                return new EnumToItemsSource(typeof(AutoWindowState)).getItemsList();
+            }
+        }
+
+        /// <summary>
+        /// Declares 0..100 as the valid range for validation, with the message shown when a value
+        /// falls outside it.
+        /// </summary>
+        [Decimal(0)]
+        [Range(0, 100, ErrorMessage = "Invalid value!")]
+        public float LCD_Brightness
+        {
+            get
+            {
+                return _model.ParameterDetailsList[61].ParameterFloatValue;
+            }
+            set
+            {
+                _model.ParameterDetailsList[61].SetParameterValue(value);
+                OnPropertyChanged("LCD_Brightness");
+            }
+        }
+
+        public string MC_FirmwareVersion
+        {
+            get
+            {
+                return _model.ParameterDetailsList[62].ParameterValue;
+            }
+        }
+
+        public string MC_ProductionDate
+        {
+            get
+            {
+                return _model.ParameterDetailsList[63].ParameterValue;
+            }
+        }
+
+        public string MUS_Class
+        {
+            get
+            {
+                return _model.ParameterDetailsList[64].ParameterValue;
+            }
+        }
+
+        public string MUS_Type
+        {
+            get
+            {
+                return _model.ParameterDetailsList[65].ParameterValue;
+            }
+        }
+
+        public string MUS_FirmwareVersion
+        {
+            get
+            {
+                return _model.ParameterDetailsList[66].ParameterValue;
+            }
+            set
+            {
+                _model.ParameterDetailsList[66].ParameterValue = value;
+                OnPropertyChanged("MUS_FirmwareVersion");
+                // The sample count is recomputed after every firmware version change, once the
+                // change has been announced.
+                _model.UpdateNumberOfSamples();
+            }
+        }
+
+        public string Imported_MUS_FirmwareVersion
+        {
+            get
+            {
+                return _model.imported_MUS_FirmwareVersion;
+            }
+        }
+
+        public string MUS_SerialNo
+        {
+            get
+            {
+                return _model.ParameterDetailsList[67].ParameterValue;
+            }
+        }
+
+        public string MUS_ProductionDate
+        {
+            get
+            {
+                return _model.ParameterDetailsList[68].ParameterValue;
+            }
+        }
+
+
+        public SystemInformationVM(ParameterModel model)
+        {
+            _model = model;
+        }
+
+        /// <summary>
+        /// An empty name refreshes all bindings, and AutoWindow is then raised once more by name.
+        /// </summary>
+        public void Refresh()
+        {
+            OnPropertyChanged("");
+            OnPropertyChanged("AutoWindow");
+        }
+    }
+}
