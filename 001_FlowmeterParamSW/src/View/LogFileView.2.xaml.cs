@@ -1,5 +1,4 @@
 using System;
-using FlowmeterParamSW.Model.Logfile;
 using System.Windows;
 using System.Windows.Controls;
 using FlowmeterParamSW.ViewModel;

@@ -23,7 +23,7 @@ namespace FlowmeterParamSW.View {
     /// <summary>
     /// View
     /// </summary>
-    public partial class LogFileView : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector {
+    public partial class LogFileView : System.Windows.Controls.UserControl {
 
         private void ChartMainAxisViewChanged(object sender, System.Windows.Forms.DataVisualization.Charting.ViewEventArgs e)
         {
@@ -43,67 +43,6 @@ namespace FlowmeterParamSW.View {
 
         private void Grid_SourceUpdated(object sender, System.Windows.Data.DataTransferEventArgs e)
         {
-        }
-        
-        /// <summary>
-        /// InitializeComponent
-        /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent() {
-            if (_contentLoaded) {
-                return;
-            }
-            _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/FlowmeterParamSW;component/view/logfileview.xaml", System.UriKind.Relative);
-            
-            #line 1 "..\..\..\View\LogFileView.xaml"
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-            
-            #line default
-            #line hidden
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
-            switch (connectionId)
-            {
-            case 1:
-            
-            #line 20 "..\..\..\View\LogFileView.xaml"
-            ((System.Windows.Controls.Grid)(target)).SourceUpdated += new System.EventHandler<System.Windows.Data.DataTransferEventArgs>(this.Grid_SourceUpdated);
-            
-            #line default
-            #line hidden
-            return;
-            case 2:
-            this.host = ((System.Windows.Forms.Integration.WindowsFormsHost)(target));
-            return;
-            case 3:
-            this.LogfileScanGraph = ((System.Windows.Forms.DataVisualization.Charting.Chart)(target));
-            
-            #line 35 "..\..\..\View\LogFileView.xaml"
-            this.LogfileScanGraph.AxisViewChanged += new System.EventHandler<System.Windows.Forms.DataVisualization.Charting.ViewEventArgs>(this.ChartMainAxisViewChanged);
-            
-            #line default
-            #line hidden
-            
-            #line 35 "..\..\..\View\LogFileView.xaml"
-            this.LogfileScanGraph.MouseUp += new System.Windows.Forms.MouseEventHandler(this.LogfileScanGraph_MouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 35 "..\..\..\View\LogFileView.xaml"
-            this.LogfileScanGraph.MouseMove += new System.Windows.Forms.MouseEventHandler(this.LogfileScanGraph_MouseMove);
-            
-            #line default
-            #line hidden
-            return;
-            }
-            this._contentLoaded = true;
         }
     }
 }

@@ -2,7 +2,10 @@ using FlowmeterParamSW.Utilities;
 using FlowmeterParamSW.View;
 using FlowmeterParamSW.ViewModel;
 using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Controls;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Windows.Forms.Integration;
@@ -15,8 +18,6 @@ namespace FlowmeterParamSW.View
     public partial class LogFileView : UserControl
     {
         public LogFileVM _logfileVM;
-        internal WindowsFormsHost host;
-        internal Chart LogfileScanGraph;
         public static string _label_axis_x { get { return Translation.log_view[7]; } }
 
 
@@ -32,20 +33,6 @@ namespace FlowmeterParamSW.View
 
             ParameterVM.LogFile_View = this;
             DataContext = _logfileVM;
-        }
-
-
-        /// <summary>
-        /// Hosts the Windows Forms chart inside WPF; ConfigureChartControls relies on ChartAreas[0]
-        /// created here, so this must run first.
-        /// </summary>
-        private void InitializeComponent()
-        {
-            host = new WindowsFormsHost();
-            LogfileScanGraph = new Chart();
-            LogfileScanGraph.ChartAreas.Add(new ChartArea());
-            host.Child = LogfileScanGraph;
-            Content = host;
         }
 
 
@@ -120,6 +107,76 @@ namespace FlowmeterParamSW.View
                 series.Points.AddXY(DateTime.Now, i);
             }
             return series;
+        }
+
+        /// <summary>
+        /// Draws the channel of selection 1 on the primary axes and that of selection 2 on the
+        /// secondary axes X2/Y2, each between its selected start and end. The event may come from
+        /// the loader's worker thread, so the chart is changed on the UI thread.
+        /// </summary>
+        private void LogfileVM_UdateGraphWithNewData(object sender, EventArgs e)
+        {
+            Dispatcher.BeginInvoke(new Action(() =>
+            {
+                LogfileScanGraph.Series.Clear();
+                LogfileScanGraph.ChartAreas[0].AxisX.Title = _label_axis_x;
+                AddChannelSeries(_logfileVM.selected_Item_1_Index, _logfileVM._label_selection1,
+                    _logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1,
+                    _logfileVM._selected_end_date1 + " " + _logfileVM._selected_end_time1,
+                    AxisType.Primary, LogfileScanGraph.ChartAreas[0].AxisY, Color.Blue);
+                AddChannelSeries(_logfileVM.selected_Item_2_Index, _logfileVM._label_selection2,
+                    _logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2,
+                    _logfileVM._selected_end_date2 + " " + _logfileVM._selected_end_time2,
+                    AxisType.Secondary, LogfileScanGraph.ChartAreas[0].AxisY2, Color.Red);
+                if (LogfileScanGraph.Series.Count == 0)
+                    LogfileScanGraph.Series.Add(GetDummyLineSeries());
+            }));
+        }
+
+        /// <summary>
+        /// Adds channelNData from start to end, both "dd.MM.yyyy HH:mm:ss", as a line on the given
+        /// axes, and gives the Y axis the channel's unit ytitelN and range minCBN..maxCBN. Channel 0
+        /// is no channel and adds nothing.
+        /// </summary>
+        private void AddChannelSeries(int channel, string name, string start, string end, AxisType axisType, Axis axisY, Color color)
+        {
+            if (channel == 0)
+                return;
+            var data = (ObservableCollection<KeyValuePair<string, double>>)ChannelField("channel" + channel + "Data");
+            double max = (double)ChannelField("maxCB" + channel);
+            double min = (double)ChannelField("minCB" + channel);
+            DateTime from = DateTime.ParseExact(start, "dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture);
+            DateTime to = DateTime.ParseExact(end, "dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture);
+
+            Series series = new Series
+            {
+                Name = name,
+                Color = color,
+                ChartType = SeriesChartType.Line,
+                IsXValueIndexed = true,
+                XAxisType = axisType,
+                YAxisType = axisType
+            };
+            foreach (KeyValuePair<string, double> point in data)
+            {
+                DateTime time = DateTime.ParseExact(point.Key, "dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture);
+                if (time >= from && time <= to)
+                    series.Points.AddXY(time, point.Value);
+            }
+            LogfileScanGraph.Series.Add(series);
+
+            axisY.Title = (string)ChannelField("ytitel" + channel);
+            axisY.Maximum = max;
+            axisY.Minimum = min;
+            axisY.Interval = (max - min) / 5;
+        }
+
+        /// <summary>
+        /// Reads one of the view model's numbered channel fields by name.
+        /// </summary>
+        private object ChannelField(string name)
+        {
+            return typeof(LogFileVM).GetField(name).GetValue(_logfileVM);
         }
     }
 }

@@ -21,49 +21,13 @@ namespace FlowmeterParamSW.View {
     /// <summary>
     /// MainView
     /// </summary>
-    public class MainView : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector {
-
-
-        internal System.Windows.Controls.TabControl main_view;
-
-        private bool _contentLoaded;
+    public partial class MainView : System.Windows.Controls.UserControl {
 
         public MainView() {
             if (System.Diagnostics.Debugger.IsAttached) { System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo("en-US"); }
             Utilities.Translation.loadTranslationFiles();
             InitializeComponent();
             ScanView._mainView = this;
-        }
-        /// <summary>
-        /// InitializeComponent
-        /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent() {
-            if (_contentLoaded) {
-                return;
-            }
-            _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/FlowmeterParamSW;component/view/mainview.xaml", System.UriKind.Relative);
-            
-            #line 1 "..\..\..\View\MainView.xaml"
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-            
-            #line default
-            #line hidden
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
-            switch (connectionId)
-            {
-            case 1:
-            this.main_view = ((System.Windows.Controls.TabControl)(target));
-            return;
-            }
-            this._contentLoaded = true;
         }
     }
 }

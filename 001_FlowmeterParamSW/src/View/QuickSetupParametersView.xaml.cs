@@ -1,10 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using FlowmeterParamSW.DataModelView;
 
-using MRUIntegration;
-using MODBUS;
 
 namespace FlowmeterParamSW.View
 {

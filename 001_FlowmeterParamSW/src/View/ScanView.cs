@@ -22,7 +22,6 @@ namespace FlowmeterParamSW.View {
     using System.Windows.Media.Media3D;
     using System.Windows.Media.TextFormatting;
     using System.Windows.Shapes;
-    using FlowmeterParamSW.Models;
     using FlowmeterParamSW.Utilities;
     using FlowmeterParamSW.ViewModel;
     
@@ -30,7 +29,7 @@ namespace FlowmeterParamSW.View {
     /// <summary>
     /// ScanView
     /// </summary>
-    public class ScanView : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector {
+    public partial class ScanView : System.Windows.Controls.UserControl {
 
         private FlowmeterParamSW.ViewModel.ScanVM _scanVM;
         
@@ -39,18 +38,6 @@ namespace FlowmeterParamSW.View {
         public static ParameterView _paramView;
 
         public static ParameterVM _paramVM;
-        
-        internal System.Windows.Controls.RadioButton scan;
-        
-        internal System.Windows.Controls.RadioButton fft;
-        
-        internal System.Windows.Controls.RadioButton cross;
-        
-        internal System.Windows.Forms.Integration.WindowsFormsHost hostFFT;
-        
-        internal System.Windows.Forms.DataVisualization.Charting.Chart Graph;
-        
-        private bool _contentLoaded;
 
         private static string currentGraphType = "scan";
         private static string lastGraphType = "scan";
@@ -279,106 +266,6 @@ namespace FlowmeterParamSW.View {
         public void writeCODataToParamFile(object sender, RoutedEventArgs e)
         {
             _scanVM.writeCODataToParamFile();
-        }
-
-        /// <summary>
-        /// InitializeComponent
-        /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent() {
-            if (_contentLoaded) {
-                return;
-            }
-            _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/FlowmeterParamSW;component/view/scanview.xaml", System.UriKind.Relative);
-            
-            #line 1 "..\..\..\View\ScanView.xaml"
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-            
-            #line default
-            #line hidden
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
-            switch (connectionId)
-            {
-            case 1:
-            this.scan = ((System.Windows.Controls.RadioButton)(target));
-            
-            #line 26 "..\..\..\View\ScanView.xaml"
-            this.scan.Checked += new System.Windows.RoutedEventHandler(this.graphType_radio);
-            
-            #line default
-            #line hidden
-            return;
-            case 2:
-            this.fft = ((System.Windows.Controls.RadioButton)(target));
-            
-            #line 27 "..\..\..\View\ScanView.xaml"
-            this.fft.Checked += new System.Windows.RoutedEventHandler(this.graphType_radio);
-            
-            #line default
-            #line hidden
-            return;
-            case 3:
-            this.cross = ((System.Windows.Controls.RadioButton)(target));
-            
-            #line 28 "..\..\..\View\ScanView.xaml"
-            this.cross.Checked += new System.Windows.RoutedEventHandler(this.graphType_radio);
-            
-            #line default
-            #line hidden
-            return;
-            case 4:
-            
-            #line 79 "..\..\..\View\ScanView.xaml"
-            ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.getFilterBoundsFromFile);
-            
-            #line default
-            #line hidden
-            return;
-            case 5:
-            
-            #line 100 "..\..\..\View\ScanView.xaml"
-            ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.copyCODataFromParamFile);
-            
-            #line default
-            #line hidden
-            return;
-            case 6:
-            
-            #line 112 "..\..\..\View\ScanView.xaml"
-            ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.writeCODataToParamFile);
-            
-            #line default
-            #line hidden
-            return;
-            case 7:
-            
-            #line 126 "..\..\..\View\ScanView.xaml"
-            ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.calculateFFTandCrossCor);
-            
-            #line default
-            #line hidden
-            return;
-            case 8:
-            this.hostFFT = ((System.Windows.Forms.Integration.WindowsFormsHost)(target));
-            return;
-            case 9:
-            this.Graph = ((System.Windows.Forms.DataVisualization.Charting.Chart)(target));
-            
-            #line 130 "..\..\..\View\ScanView.xaml"
-            this.Graph.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Graph_MouseUp);
-            
-            #line default
-            #line hidden
-            return;
-            }
-            this._contentLoaded = true;
         }
     }
 }

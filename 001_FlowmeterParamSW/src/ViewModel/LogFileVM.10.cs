@@ -4,7 +4,7 @@ using System.Windows.Controls;
 
 namespace FlowmeterParamSW.ViewModel
 {
-    public class LogFileVM : ViewModelBase
+    public partial class LogFileVM : ViewModelBase
     {
 
         /// <summary>

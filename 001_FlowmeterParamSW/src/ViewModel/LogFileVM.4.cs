@@ -1,6 +1,4 @@
 using System.Windows;
-using FlowmeterParamSW.DataTransfer.Events;
-using FlowmeterParamSW.Helpers;
 using System.Resources;
 using System.Collections.Generic;
 using System;

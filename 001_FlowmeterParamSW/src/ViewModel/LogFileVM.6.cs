@@ -1,4 +1,3 @@
-using FlowmeterParamSW.LogFile;
 using FlowmeterParamSW.View;
 using FlowmeterParamSW.Model;
 using System.Collections.Generic;

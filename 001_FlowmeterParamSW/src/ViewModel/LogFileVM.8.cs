@@ -1,4 +1,3 @@
-using FlowmeterParamSW.Model.Service;
 using Microsoft.Win32;
 using System.Windows;
 using System.Windows.Forms.DataVisualization.Charting;

@@ -1,0 +1,26 @@
+using FlowmeterParamSW.Utilities;
+
+namespace FlowmeterParamSW.ViewModel
+{
+    /// <summary>
+    /// View model of the main view: the captions of its three tabs.
+    /// </summary>
+    public class MainVM : ViewModelBase
+    {
+        public MainVM()
+        {
+            // ParameterVM refreshes the tab captions through this reference after a language
+            // change, so it must be set before the Parameters tab is built.
+            ParameterVM.Main_VM = this;
+        }
+
+        public string Parameters_tab { get { return Translation.main[0]; } }
+        public string View_Scan_tab { get { return Translation.main[1]; } }
+        public string Log_File_tab { get { return Translation.main[2]; } }
+
+        public void Refresh()
+        {
+            OnPropertyChanged("");
+        }
+    }
+}
