@@ -1214,7 +1214,8 @@ namespace FlowmeterParamSW.Model
 
 
         /// <summary>
-        /// Scales by 10^n, rounds to an integer and divides back. Convert.ToInt32 rounds halves to
+        /// Scales by 10^n, rounds to an integer and divides back in double, so that 255 with 2
+        /// places gives "2.55" and not the float nearest to it. Convert.ToInt32 rounds halves to
         /// even: 1.25 with 1 place gives 12.5, then 12, then "1.2". Places beyond 4, or 0, use 4.
         /// Large values overflow Int32 and throw.
         /// </summary>
@@ -1231,7 +1232,7 @@ namespace FlowmeterParamSW.Model
             }
             variable *= Factor;
             int varint = Convert.ToInt32(variable);
-            double varRounded = varint / Factor;
+            double varRounded = varint / (double)Factor;
             String result;
             // The default culture may produce a decimal comma, so it is replaced to keep the file
             // format with points. Trailing zeros are not kept: 1.5 with 2 places gives "1.5".

@@ -1,7 +1,14 @@
+using System;
+using System.ComponentModel.DataAnnotations;
 using FlowmeterParamSW.Model;
+using FlowmeterParamSW.Utilities;
 
 namespace FlowmeterParamSW.ViewModel
 {
+    /// <summary>
+    /// Calibration tab: flow and PT100 parameters, the corrections of the analog outputs and
+    /// inputs, and the flow correction table of ten velocities and their correction values.
+    /// </summary>
     public class CalibrationParametersVM : ViewModelBase
     {
         private ParameterModel _model;
@@ -9,6 +16,493 @@ namespace FlowmeterParamSW.ViewModel
         public CalibrationParametersVM(ParameterModel model)
         {
             _model = model;
+        }
+
+        public string Flow_parameters_section_label { get { return Translation.calibration_param[0]; } }
+        public string Damping_flow_label { get { return Translation.calibration_param[1]; } }
+        public string Cutoff_flow_label { get { return Translation.calibration_param[2]; } }
+        public string Lamdacorr_label { get { return Translation.calibration_param[3]; } }
+        public string Dtcorr_label { get { return Translation.calibration_param[4]; } }
+        public string Offset_label { get { return Translation.calibration_param[5]; } }
+        public string PT100_parameters_section_label { get { return Translation.calibration_param[6]; } }
+        public string Damping_pt100_label { get { return Translation.calibration_param[7]; } }
+        public string Offset_t1_label { get { return Translation.calibration_param[8]; } }
+        public string Offset_t2_label { get { return Translation.calibration_param[9]; } }
+        public string Offset_diff_label { get { return Translation.calibration_param[10]; } }
+        public string Analog_output_correction_parameters_section_label { get { return Translation.calibration_param[11]; } }
+        public string AO4ma_analog_output1_label { get { return Translation.calibration_param[12]; } }
+        public string AO20ma_analog_output1_label { get { return Translation.calibration_param[13]; } }
+        public string AO4ma_analog_output2_label { get { return Translation.calibration_param[14]; } }
+        public string AO20ma_analog_output2_label { get { return Translation.calibration_param[15]; } }
+        public string Analog_input_correction_parameters_section_label { get { return Translation.calibration_param[16]; } }
+        public string AI4ma_analog_input1_label { get { return Translation.calibration_param[17]; } }
+        public string AI20ma_analog_input1_label { get { return Translation.calibration_param[18]; } }
+        public string AI4ma_analog_input2_label { get { return Translation.calibration_param[19]; } }
+        public string AI20ma_analog_input2_label { get { return Translation.calibration_param[20]; } }
+        public string Flow_correction_parameters_section_label { get { return Translation.calibration_param[21]; } }
+        public string Flow_velocity1_label { get { return Translation.calibration_param[22]; } }
+        public string Flow_velocity2_label { get { return Translation.calibration_param[23]; } }
+        public string Flow_velocity3_label { get { return Translation.calibration_param[24]; } }
+        public string Flow_velocity4_label { get { return Translation.calibration_param[25]; } }
+        public string Flow_velocity5_label { get { return Translation.calibration_param[26]; } }
+        public string Flow_velocity6_label { get { return Translation.calibration_param[27]; } }
+        public string Flow_velocity7_label { get { return Translation.calibration_param[28]; } }
+        public string Flow_velocity8_label { get { return Translation.calibration_param[29]; } }
+        public string Flow_velocity9_label { get { return Translation.calibration_param[30]; } }
+        public string Flow_velocity10_label { get { return Translation.calibration_param[31]; } }
+        public string Flow_correction_value1_label { get { return Translation.calibration_param[32]; } }
+        public string Flow_correction_value2_label { get { return Translation.calibration_param[33]; } }
+        public string Flow_correction_value3_label { get { return Translation.calibration_param[34]; } }
+        public string Flow_correction_value4_label { get { return Translation.calibration_param[35]; } }
+        public string Flow_correction_value5_label { get { return Translation.calibration_param[36]; } }
+        public string Flow_correction_value6_label { get { return Translation.calibration_param[37]; } }
+        public string Flow_correction_value7_label { get { return Translation.calibration_param[38]; } }
+        public string Flow_correction_value8_label { get { return Translation.calibration_param[39]; } }
+        public string Flow_correction_value9_label { get { return Translation.calibration_param[40]; } }
+        public string Flow_correction_value10_label { get { return Translation.calibration_param[41]; } }
+
+        [Range(0d, 99d, ErrorMessage = "Invalid value!")]
+        [Decimal(0)]
+        public decimal DampingFlow
+        {
+            get { return _model.ParameterDetailsList[23].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[23].SetParameterValueForDecimal(value);
+                OnPropertyChanged("DampingFlow");
+            }
+        }
+
+        [Range(0d, 999.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal CutoffFlow
+        {
+            get { return _model.ParameterDetailsList[24].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[24].SetParameterValueForDecimal(value);
+                OnPropertyChanged("CutoffFlow");
+            }
+        }
+
+        [Range(-99d, 99d, ErrorMessage = "Invalid value!")]
+        [Decimal(0)]
+        public decimal Lamdacorr
+        {
+            get { return _model.ParameterDetailsList[25].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[25].SetParameterValueForDecimal(value);
+                OnPropertyChanged("Lamdacorr");
+            }
+        }
+
+        [Range(-999.99d, 999.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal Dtcorr
+        {
+            get { return _model.ParameterDetailsList[26].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[26].SetParameterValueForDecimal(value);
+                OnPropertyChanged("Dtcorr");
+            }
+        }
+
+        [Range(-99.99d, 99.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal Offset
+        {
+            get { return _model.ParameterDetailsList[27].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[27].SetParameterValueForDecimal(value);
+                OnPropertyChanged("Offset");
+            }
+        }
+
+        [Range(0d, 99d, ErrorMessage = "Invalid value!")]
+        [Decimal(0)]
+        public decimal DampingPT100
+        {
+            get { return _model.ParameterDetailsList[46].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[46].SetParameterValueForDecimal(value);
+                OnPropertyChanged("DampingPT100");
+            }
+        }
+
+        [Range(-999.9d, 999.9d, ErrorMessage = "Invalid value!")]
+        [Decimal(1)]
+        public decimal OffsetT1
+        {
+            get { return _model.ParameterDetailsList[47].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[47].SetParameterValueForDecimal(value);
+                OnPropertyChanged("OffsetT1");
+            }
+        }
+
+        [Range(-999.9d, 999.9d, ErrorMessage = "Invalid value!")]
+        [Decimal(1)]
+        public decimal OffsetT2
+        {
+            get { return _model.ParameterDetailsList[48].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[48].SetParameterValueForDecimal(value);
+                OnPropertyChanged("OffsetT2");
+            }
+        }
+
+        [Range(-999.9d, 999.9d, ErrorMessage = "Invalid value!")]
+        [Decimal(1)]
+        public decimal OffsetDiff
+        {
+            get { return _model.ParameterDetailsList[49].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[49].SetParameterValueForDecimal(value);
+                OnPropertyChanged("OffsetDiff");
+            }
+        }
+
+        [Range(-99.999d, 99.999d, ErrorMessage = "Invalid value!")]
+        [Decimal(3)]
+        public decimal AnalogOutput1Correction4mA
+        {
+            get { return _model.ParameterDetailsList[91].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[91].SetParameterValueForDecimal(value);
+                OnPropertyChanged("AnalogOutput1Correction4mA");
+            }
+        }
+
+        [Range(-99.999d, 99.999d, ErrorMessage = "Invalid value!")]
+        [Decimal(3)]
+        public decimal AnalogOutput1Correction20mA
+        {
+            get { return _model.ParameterDetailsList[92].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[92].SetParameterValueForDecimal(value);
+                OnPropertyChanged("AnalogOutput1Correction20mA");
+            }
+        }
+
+        [Range(-99.999d, 99.999d, ErrorMessage = "Invalid value!")]
+        [Decimal(3)]
+        public decimal AnalogOutput2Correction4mA
+        {
+            get { return _model.ParameterDetailsList[93].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[93].SetParameterValueForDecimal(value);
+                OnPropertyChanged("AnalogOutput2Correction4mA");
+            }
+        }
+
+        [Range(-99.999d, 99.999d, ErrorMessage = "Invalid value!")]
+        [Decimal(3)]
+        public decimal AnalogOutput2Correction20mA
+        {
+            get { return _model.ParameterDetailsList[94].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[94].SetParameterValueForDecimal(value);
+                OnPropertyChanged("AnalogOutput2Correction20mA");
+            }
+        }
+
+        [Range(-99.999d, 99.999d, ErrorMessage = "Invalid value!")]
+        [Decimal(3)]
+        public decimal AnalogInput1Correction4mA
+        {
+            get { return _model.ParameterDetailsList[115].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[115].SetParameterValueForDecimal(value);
+                OnPropertyChanged("AnalogInput1Correction4mA");
+            }
+        }
+
+        [Range(-99.999d, 99.999d, ErrorMessage = "Invalid value!")]
+        [Decimal(3)]
+        public decimal AnalogInput1Correction20mA
+        {
+            get { return _model.ParameterDetailsList[116].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[116].SetParameterValueForDecimal(value);
+                OnPropertyChanged("AnalogInput1Correction20mA");
+            }
+        }
+
+        [Range(-99.999d, 99.999d, ErrorMessage = "Invalid value!")]
+        [Decimal(3)]
+        public decimal AnalogInput2Correction4mA
+        {
+            get { return _model.ParameterDetailsList[117].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[117].SetParameterValueForDecimal(value);
+                OnPropertyChanged("AnalogInput2Correction4mA");
+            }
+        }
+
+        [Range(-99.999d, 99.999d, ErrorMessage = "Invalid value!")]
+        [Decimal(3)]
+        public decimal AnalogInput2Correction20mA
+        {
+            get { return _model.ParameterDetailsList[118].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[118].SetParameterValueForDecimal(value);
+                OnPropertyChanged("AnalogInput2Correction20mA");
+            }
+        }
+
+        [Range(-999.99d, 999.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal FlowVelocity1
+        {
+            get { return _model.ParameterDetailsList[70].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[70].SetParameterValueForDecimal(value);
+                OnPropertyChanged("FlowVelocity1");
+            }
+        }
+
+        [Range(-999.99d, 999.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal FlowVelocity2
+        {
+            get { return _model.ParameterDetailsList[71].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[71].SetParameterValueForDecimal(value);
+                OnPropertyChanged("FlowVelocity2");
+            }
+        }
+
+        [Range(-999.99d, 999.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal FlowVelocity3
+        {
+            get { return _model.ParameterDetailsList[72].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[72].SetParameterValueForDecimal(value);
+                OnPropertyChanged("FlowVelocity3");
+            }
+        }
+
+        [Range(-999.99d, 999.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal FlowVelocity4
+        {
+            get { return _model.ParameterDetailsList[73].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[73].SetParameterValueForDecimal(value);
+                OnPropertyChanged("FlowVelocity4");
+            }
+        }
+
+        [Range(-999.99d, 999.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal FlowVelocity5
+        {
+            get { return _model.ParameterDetailsList[74].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[74].SetParameterValueForDecimal(value);
+                OnPropertyChanged("FlowVelocity5");
+            }
+        }
+
+        [Range(-999.99d, 999.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal FlowVelocity6
+        {
+            get { return _model.ParameterDetailsList[75].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[75].SetParameterValueForDecimal(value);
+                OnPropertyChanged("FlowVelocity6");
+            }
+        }
+
+        [Range(-999.99d, 999.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal FlowVelocity7
+        {
+            get { return _model.ParameterDetailsList[76].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[76].SetParameterValueForDecimal(value);
+                OnPropertyChanged("FlowVelocity7");
+            }
+        }
+
+        [Range(-999.99d, 999.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal FlowVelocity8
+        {
+            get { return _model.ParameterDetailsList[77].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[77].SetParameterValueForDecimal(value);
+                OnPropertyChanged("FlowVelocity8");
+            }
+        }
+
+        [Range(-999.99d, 999.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal FlowVelocity9
+        {
+            get { return _model.ParameterDetailsList[78].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[78].SetParameterValueForDecimal(value);
+                OnPropertyChanged("FlowVelocity9");
+            }
+        }
+
+        [Range(-999.99d, 999.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal FlowVelocity10
+        {
+            get { return _model.ParameterDetailsList[79].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[79].SetParameterValueForDecimal(value);
+                OnPropertyChanged("FlowVelocity10");
+            }
+        }
+
+        [Range(-99.99d, 99.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal FlowCorrectionValue1
+        {
+            get { return _model.ParameterDetailsList[80].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[80].SetParameterValueForDecimal(value);
+                OnPropertyChanged("FlowCorrectionValue1");
+            }
+        }
+
+        [Range(-99.99d, 99.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal FlowCorrectionValue2
+        {
+            get { return _model.ParameterDetailsList[81].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[81].SetParameterValueForDecimal(value);
+                OnPropertyChanged("FlowCorrectionValue2");
+            }
+        }
+
+        [Range(-99.99d, 99.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal FlowCorrectionValue3
+        {
+            get { return _model.ParameterDetailsList[82].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[82].SetParameterValueForDecimal(value);
+                OnPropertyChanged("FlowCorrectionValue3");
+            }
+        }
+
+        [Range(-99.99d, 99.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal FlowCorrectionValue4
+        {
+            get { return _model.ParameterDetailsList[83].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[83].SetParameterValueForDecimal(value);
+                OnPropertyChanged("FlowCorrectionValue4");
+            }
+        }
+
+        [Range(-99.99d, 99.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal FlowCorrectionValue5
+        {
+            get { return _model.ParameterDetailsList[84].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[84].SetParameterValueForDecimal(value);
+                OnPropertyChanged("FlowCorrectionValue5");
+            }
+        }
+
+        [Range(-99.99d, 99.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal FlowCorrectionValue6
+        {
+            get { return _model.ParameterDetailsList[85].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[85].SetParameterValueForDecimal(value);
+                OnPropertyChanged("FlowCorrectionValue6");
+            }
+        }
+
+        [Range(-99.99d, 99.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal FlowCorrectionValue7
+        {
+            get { return _model.ParameterDetailsList[86].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[86].SetParameterValueForDecimal(value);
+                OnPropertyChanged("FlowCorrectionValue7");
+            }
+        }
+
+        [Range(-99.99d, 99.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal FlowCorrectionValue8
+        {
+            get { return _model.ParameterDetailsList[87].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[87].SetParameterValueForDecimal(value);
+                OnPropertyChanged("FlowCorrectionValue8");
+            }
+        }
+
+        [Range(-99.99d, 99.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal FlowCorrectionValue9
+        {
+            get { return _model.ParameterDetailsList[88].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[88].SetParameterValueForDecimal(value);
+                OnPropertyChanged("FlowCorrectionValue9");
+            }
+        }
+
+        [Range(-99.99d, 99.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal FlowCorrectionValue10
+        {
+            get { return _model.ParameterDetailsList[89].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[89].SetParameterValueForDecimal(value);
+                OnPropertyChanged("FlowCorrectionValue10");
+            }
         }
 
         public void Refresh()

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;
 using FlowmeterParamSW.Model;
@@ -216,6 +217,11 @@ namespace FlowmeterParamSW.ViewModel
             }
         }
 
+        public IEnumerable SendCodeList
+        {
+            get { return new EnumToItemsSource(typeof(SendCode)).getItemsList(); }
+        }
+
         /// <summary>
         /// Parameter value delay
         /// </summary>
@@ -269,6 +275,11 @@ namespace FlowmeterParamSW.ViewModel
                 _model.ParameterDetailsList[97].ParameterValue = value;
                 OnPropertyChanged("T1Method");
             }
+        }
+
+        public IEnumerable T1MethodList
+        {
+            get { return new EnumToItemsSource(typeof(T1MethodType)).getItemsList(); }
         }
 
         /// <summary>

@@ -1,7 +1,15 @@
+using System;
+using System.Collections;
+using System.ComponentModel.DataAnnotations;
 using FlowmeterParamSW.Model;
+using FlowmeterParamSW.Utilities;
 
 namespace FlowmeterParamSW.ViewModel
 {
+    /// <summary>
+    /// I/O and units tab: analog outputs and relay, the units, the impulse output and the analog
+    /// inputs. A unit change converts the values that are given in that unit.
+    /// </summary>
     public class InputOutputParametersVM : ViewModelBase
     {
         private ParameterModel _model;
@@ -9,6 +17,509 @@ namespace FlowmeterParamSW.ViewModel
         public InputOutputParametersVM(ParameterModel model)
         {
             _model = model;
+        }
+
+        public string IO_parameters_section_label { get { return Translation.IO_param[0]; } }
+        public string Analog_output1_function_label { get { return Translation.IO_param[1]; } }
+        public string Output1_4mA_equivalent_value_label { get { return Translation.IO_param[2]; } }
+        public string Output1_20mA_equivalent_value_label { get { return Translation.IO_param[3]; } }
+        public string Analog_output2_function_label { get { return Translation.IO_param[4]; } }
+        public string Output2_4mA_equivalent_value_label { get { return Translation.IO_param[5]; } }
+        public string Output2_20mA_equivalent_value_label { get { return Translation.IO_param[6]; } }
+        public string Relay_label { get { return Translation.IO_param[7]; } }
+        public string Minimum_value_label { get { return Translation.IO_param[8]; } }
+        public string Maximum_value_label { get { return Translation.IO_param[9]; } }
+        public string Unit_parameters_section_label { get { return Translation.IO_param[10]; } }
+        public string Flow_label { get { return Translation.IO_param[11]; } }
+        public string Total_flow_label { get { return Translation.IO_param[12]; } }
+        public string Fluid_velocity_label { get { return Translation.IO_param[13]; } }
+        public string Power_label { get { return Translation.IO_param[14]; } }
+        public string Heat_label { get { return Translation.IO_param[15]; } }
+        public string Pipe_dimension_label { get { return Translation.IO_param[16]; } }
+        public string Temperature_label { get { return Translation.IO_param[17]; } }
+        public string Impulse_output_section_label { get { return Translation.IO_param[18]; } }
+        public string Impulse_output_configuration_label { get { return Translation.IO_param[19]; } }
+        public string Impulse_length_label { get { return Translation.IO_param[20]; } }
+        public string Impulse_value_label { get { return Translation.IO_param[21]; } }
+        public string Totalizer_impulse_type_label { get { return Translation.IO_param[22]; } }
+        public string Number_of_impulses_label { get { return Translation.IO_param[23]; } }
+        public string Impulse_start_label { get { return Translation.IO_param[24]; } }
+        public string Impulse_signal_type_label { get { return Translation.IO_param[25]; } }
+        public string IO_analog_input_parameters_section_label { get { return Translation.IO_param[26]; } }
+        public string Analog_input1_label { get { return Translation.IO_param[27]; } }
+        public string AI4ma_input1_label { get { return Translation.IO_param[28]; } }
+        public string AI20ma_input1_label { get { return Translation.IO_param[29]; } }
+        public string Analog_input2_label { get { return Translation.IO_param[30]; } }
+        public string AI4ma_input2_label { get { return Translation.IO_param[31]; } }
+        public string AI20ma_input2_label { get { return Translation.IO_param[32]; } }
+
+        public string AnalogOutput1
+        {
+            get { return _model.ParameterDetailsList[36].ParameterValue; }
+            set
+            {
+                if (value != null)
+                {
+                    _model.ParameterDetailsList[36].ParameterValue = value;
+                    OnPropertyChanged("AnalogOutput1");
+                }
+            }
+        }
+
+        public IEnumerable AnalogOutputList
+        {
+            get { return new EnumToItemsSource(typeof(AnalogOutputType)).getItemsList(); }
+        }
+
+        [Range(-9999.99d, 9999.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal Output1_4mA
+        {
+            get { return _model.ParameterDetailsList[37].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[37].SetParameterValueForDecimal(value);
+                OnPropertyChanged("Output1_4mA");
+            }
+        }
+
+        [Range(-9999.99d, 9999.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal Output1_20mA
+        {
+            get { return _model.ParameterDetailsList[38].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[38].SetParameterValueForDecimal(value);
+                OnPropertyChanged("Output1_20mA");
+            }
+        }
+
+        public string AnalogOutput2
+        {
+            get { return _model.ParameterDetailsList[39].ParameterValue; }
+            set
+            {
+                if (value != null)
+                {
+                    _model.ParameterDetailsList[39].ParameterValue = value;
+                    OnPropertyChanged("AnalogOutput2");
+                }
+            }
+        }
+
+        [Range(-9999.99d, 9999.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal Output2_4mA
+        {
+            get { return _model.ParameterDetailsList[40].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[40].SetParameterValueForDecimal(value);
+                OnPropertyChanged("Output2_4mA");
+            }
+        }
+
+        [Range(-9999.99d, 9999.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal Output2_20mA
+        {
+            get { return _model.ParameterDetailsList[41].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[41].SetParameterValueForDecimal(value);
+                OnPropertyChanged("Output2_20mA");
+            }
+        }
+
+        public string Relay
+        {
+            get { return _model.ParameterDetailsList[42].ParameterValue; }
+            set
+            {
+                if (value != null)
+                {
+                    _model.ParameterDetailsList[42].ParameterValue = value;
+                    OnPropertyChanged("Relay");
+                }
+            }
+        }
+
+        public IEnumerable RelayList
+        {
+            get { return new EnumToItemsSource(typeof(RelayType)).getItemsList(); }
+        }
+
+        [Range(-9999.99d, 9999.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal MinimumValue
+        {
+            get { return _model.ParameterDetailsList[43].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[43].SetParameterValueForDecimal(value);
+                OnPropertyChanged("MinimumValue");
+            }
+        }
+
+        [Range(-9999.99d, 9999.99d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal MaximumValue
+        {
+            get { return _model.ParameterDetailsList[44].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[44].SetParameterValueForDecimal(value);
+                OnPropertyChanged("MaximumValue");
+            }
+        }
+
+        /// <summary>
+        /// The values in the old unit are converted before the new unit is stored.
+        /// </summary>
+        public string FlowUnit
+        {
+            get { return _model.ParameterDetailsList[29].ParameterValue; }
+            set
+            {
+                if (value != null)
+                {
+                    _model.ConvertParametersForFlowUnit(_model.ParameterDetailsList[29].ParameterValue, value);
+                    _model.ParameterDetailsList[29].ParameterValue = value;
+                    Refresh();
+                }
+            }
+        }
+
+        public IEnumerable FlowUnitList
+        {
+            get { return new EnumToItemsSource(typeof(FlowUnit)).getItemsList(); }
+        }
+
+        /// <summary>
+        /// The values in the old unit are converted before the new unit is stored.
+        /// </summary>
+        public string TotalFlowUnit
+        {
+            get { return _model.ParameterDetailsList[30].ParameterValue; }
+            set
+            {
+                if (value != null)
+                {
+                    _model.ConvertParametersForTotalFlowUnit(_model.ParameterDetailsList[30].ParameterValue, value);
+                    _model.ParameterDetailsList[30].ParameterValue = value;
+                    Refresh();
+                }
+            }
+        }
+
+        public IEnumerable TotalFlowUnitList
+        {
+            get { return _model.TotalFlowUnitList; }
+        }
+
+        /// <summary>
+        /// The values in the old unit are converted before the new unit is stored.
+        /// </summary>
+        public string VelocityUnit
+        {
+            get { return _model.ParameterDetailsList[31].ParameterValue; }
+            set
+            {
+                if (value != null)
+                {
+                    _model.ConvertParametersForVelocityUnit(_model.ParameterDetailsList[31].ParameterValue, value);
+                    _model.ParameterDetailsList[31].ParameterValue = value;
+                    _model.UpdateDelayValue();
+                    Refresh();
+                }
+            }
+        }
+
+        public IEnumerable VelocityUnitList
+        {
+            get { return new EnumToItemsSource(typeof(VelocityUnit)).getItemsList(); }
+        }
+
+        /// <summary>
+        /// The values in the old unit are converted before the new unit is stored.
+        /// </summary>
+        public string PowerUnit
+        {
+            get { return _model.ParameterDetailsList[32].ParameterValue; }
+            set
+            {
+                if (value != null)
+                {
+                    _model.ConvertParametersForPowerUnit(_model.ParameterDetailsList[32].ParameterValue, value);
+                    _model.ParameterDetailsList[32].ParameterValue = value;
+                    Refresh();
+                }
+            }
+        }
+
+        public IEnumerable PowerUnitList
+        {
+            get { return new EnumToItemsSource(typeof(PowerUnit)).getItemsList(); }
+        }
+
+        /// <summary>
+        /// The values in the old unit are converted before the new unit is stored.
+        /// </summary>
+        public string HeatUnit
+        {
+            get { return _model.ParameterDetailsList[33].ParameterValue; }
+            set
+            {
+                if (value != null)
+                {
+                    _model.ConvertParametersForHeatUnit(_model.ParameterDetailsList[33].ParameterValue, value);
+                    _model.ParameterDetailsList[33].ParameterValue = value;
+                    Refresh();
+                }
+            }
+        }
+
+        public IEnumerable HeatUnitList
+        {
+            get { return new EnumToItemsSource(typeof(HeatUnit)).getItemsList(); }
+        }
+
+        /// <summary>
+        /// The values in the old unit are converted before the new unit is stored.
+        /// </summary>
+        public string DimensionUnit
+        {
+            get { return _model.ParameterDetailsList[34].ParameterValue; }
+            set
+            {
+                if (value != null)
+                {
+                    _model.ConvertParametersForDimensionUnit(_model.ParameterDetailsList[34].ParameterValue, value);
+                    _model.ParameterDetailsList[34].ParameterValue = value;
+                    _model.UpdateDelayValue();
+                    Refresh();
+                }
+            }
+        }
+
+        public IEnumerable DimensionUnitList
+        {
+            get { return new EnumToItemsSource(typeof(DimensionUnit)).getItemsList(); }
+        }
+
+        /// <summary>
+        /// The values in the old unit are converted before the new unit is stored.
+        /// </summary>
+        public string TemperatureUnit
+        {
+            get { return _model.ParameterDetailsList[129].ParameterValue; }
+            set
+            {
+                if (value != null)
+                {
+                    _model.ConvertParametersForTemperatureUnit(_model.ParameterDetailsList[129].ParameterValue, value);
+                    _model.ParameterDetailsList[129].ParameterValue = value;
+                    Refresh();
+                }
+            }
+        }
+
+        public IEnumerable TemperatureUnitList
+        {
+            get { return new EnumToItemsSource(typeof(TemperatureUnit)).getItemsList(); }
+        }
+
+        public string ImpulseOutputConfiguration
+        {
+            get { return _model.ParameterDetailsList[51].ParameterValue; }
+            set
+            {
+                if (value != null)
+                {
+                    _model.ParameterDetailsList[51].ParameterValue = value;
+                    OnPropertyChanged("ImpulseOutputConfiguration");
+                }
+            }
+        }
+
+        public IEnumerable ImpulseOutputConfigurationList
+        {
+            get { return new EnumToItemsSource(typeof(ImpulseOutputFunction)).getItemsList(); }
+        }
+
+        public string ImpulseLength
+        {
+            get { return _model.ParameterDetailsList[52].ParameterValue; }
+            set
+            {
+                if (value != null)
+                {
+                    _model.ParameterDetailsList[52].ParameterValue = value;
+                    OnPropertyChanged("ImpulseLength");
+                }
+            }
+        }
+
+        public IEnumerable ImpulseLengthList
+        {
+            get { return new EnumToItemsSource(typeof(ImpulseLength)).getItemsList(); }
+        }
+
+        [Range(0d, 9999.9d, ErrorMessage = "Invalid value!")]
+        [Decimal(0)]
+        public decimal ImpulseValue
+        {
+            get { return _model.ParameterDetailsList[53].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[53].SetParameterValueForDecimal(value);
+                OnPropertyChanged("ImpulseValue");
+            }
+        }
+
+        public string TotalizerImpulseType
+        {
+            get { return _model.ParameterDetailsList[54].ParameterValue; }
+            set
+            {
+                if (value != null)
+                {
+                    _model.ParameterDetailsList[54].ParameterValue = value;
+                    OnPropertyChanged("TotalizerImpulseType");
+                }
+            }
+        }
+
+        public IEnumerable TotalizerImpulseTypeList
+        {
+            get { return new EnumToItemsSource(typeof(TotalizerImpulseType)).getItemsList(); }
+        }
+
+        [Range(0d, 0d, ErrorMessage = "Invalid value!")]
+        [Decimal(0)]
+        public decimal NumberOfImpulses
+        {
+            get { return _model.ParameterDetailsList[55].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[55].SetParameterValueForDecimal(value);
+                OnPropertyChanged("NumberOfImpulses");
+            }
+        }
+
+        [Range(0d, 0d, ErrorMessage = "Invalid value!")]
+        [Decimal(0)]
+        public decimal ImpulseStart
+        {
+            get { return _model.ParameterDetailsList[56].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[56].SetParameterValueForDecimal(value);
+                OnPropertyChanged("ImpulseStart");
+            }
+        }
+
+        public string ImpulseSignalType
+        {
+            get { return _model.ParameterDetailsList[57].ParameterValue; }
+            set
+            {
+                if (value != null)
+                {
+                    _model.ParameterDetailsList[57].ParameterValue = value;
+                    OnPropertyChanged("ImpulseSignalType");
+                }
+            }
+        }
+
+        public IEnumerable ImpulseSignalTypeList
+        {
+            get { return new EnumToItemsSource(typeof(ImpulseSignalType)).getItemsList(); }
+        }
+
+        public string AnalogInput1
+        {
+            get { return _model.ParameterDetailsList[120].ParameterValue; }
+            set
+            {
+                if (value != null)
+                {
+                    _model.ParameterDetailsList[120].ParameterValue = value;
+                    OnPropertyChanged("AnalogInput1");
+                }
+            }
+        }
+
+        public IEnumerable AnalogInput1List
+        {
+            get { return new EnumToItemsSource(typeof(AnalogInput1)).getItemsList(); }
+        }
+
+        [Range(-99.999d, 99.999d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal AnalogInput1_4mA
+        {
+            get { return _model.ParameterDetailsList[121].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[121].SetParameterValueForDecimal(value);
+                OnPropertyChanged("AnalogInput1_4mA");
+            }
+        }
+
+        [Range(-99.999d, 99.999d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal AnalogInput1_20mA
+        {
+            get { return _model.ParameterDetailsList[122].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[122].SetParameterValueForDecimal(value);
+                OnPropertyChanged("AnalogInput1_20mA");
+            }
+        }
+
+        public string AnalogInput2
+        {
+            get { return _model.ParameterDetailsList[123].ParameterValue; }
+            set
+            {
+                if (value != null)
+                {
+                    _model.ParameterDetailsList[123].ParameterValue = value;
+                    OnPropertyChanged("AnalogInput2");
+                }
+            }
+        }
+
+        public IEnumerable AnalogInput2List
+        {
+            get { return new EnumToItemsSource(typeof(AnalogInput2)).getItemsList(); }
+        }
+
+        [Range(-99.999d, 99.999d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal AnalogInput2_4mA
+        {
+            get { return _model.ParameterDetailsList[124].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[124].SetParameterValueForDecimal(value);
+                OnPropertyChanged("AnalogInput2_4mA");
+            }
+        }
+
+        [Range(-99.999d, 99.999d, ErrorMessage = "Invalid value!")]
+        [Decimal(2)]
+        public decimal AnalogInput2_20mA
+        {
+            get { return _model.ParameterDetailsList[125].ParameterDecimalValue; }
+            set
+            {
+                _model.ParameterDetailsList[125].SetParameterValueForDecimal(value);
+                OnPropertyChanged("AnalogInput2_20mA");
+            }
         }
 
         public void Refresh()

@@ -134,6 +134,11 @@ namespace FlowmeterParamSW.ViewModel
             }
         }
 
+        public IEnumerable LanguagePackageList
+        {
+            get { return new EnumToItemsSource(typeof(LanguagePackage)).getItemsList(); }
+        }
+
         public string Language
         {
             get
@@ -239,6 +244,11 @@ namespace FlowmeterParamSW.ViewModel
                 // change has been announced.
                 _model.UpdateNumberOfSamples();
             }
+        }
+
+        public IEnumerable MUS_FirmwareVersionList
+        {
+            get { return new EnumToItemsSource(typeof(MUS_FirmwareVersion)).getItemsList(); }
         }
 
         public string Imported_MUS_FirmwareVersion
