@@ -29,7 +29,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             // The first null cell ends the column, and rows after it are never
                             // read, even if they hold values. This loop therefore tolerates a
-                            // shorter column, while find_max and find_min do not.
+                            // shorter column, as find_max and find_min do.
                             break;
                         }
                         // The X value is the label at the same row index, so timeline must have an
@@ -605,10 +605,11 @@ namespace FlowmeterParamSW.ViewModel
             {
                 zm1 = (Convert.ToDouble(logfile[1, i].Replace(".", ",")));
                 // Starts at 2 because row 1 already seeded zm1. The loop runs to the last row of
-                // the array rather than stopping at a null, so the range covers every row the
-                // array has.
+                // the array or to the first null cell, where the column of the shorter of two
+                // compared files ends.
                 for (int y = 2; y < logfile.GetLength(0); y++)
                 {
+                    if (logfile[y, i] == null) break;
                     zm2 = Convert.ToDouble(logfile[y, i].Replace(".", ","));
                     if (zm2 > zm1) zm1 = zm2;
                 }
@@ -641,10 +642,12 @@ namespace FlowmeterParamSW.ViewModel
             else
             {
                 // The preconditions are the same as in find_max. There must be at least one data
-                // row and no null cell, and the text must parse in the current culture.
+                // row, the first null cell ends the column, and the text must parse in the current
+                // culture.
                 zm1 = (Convert.ToDouble(logfile[1, i].Replace(".", ",")));
                 for (int y = 2; y < logfile.GetLength(0); y++)
                 {
+                    if (logfile[y, i] == null) break;
                     zm2 = Convert.ToDouble(logfile[y, i].Replace(".", ","));
                     if (zm2 < zm1) zm1 = zm2;
                 }

@@ -551,12 +551,14 @@ namespace FlowmeterParamSW.ViewModel
                             {
                                 // Header cells are compared exactly, including the leading space
                                 // of " Status". A header that differs in any character falls
-                                // through to write_to_channel_data.
-                                if (logfile[0, i] == "T1[¡C]")
+                                // through to write_to_channel_data. The temperature headers are
+                                // compared as StreamReader's UTF-8 default reads them: the meter's
+                                // one-byte degree sign arrives as U+FFFD, as in set_checkbox_label.
+                                if (logfile[0, i] == "T1[�C]")
                                 {
                                     write_to_channel_data_temp(i, log_graph);
                                 }
-                                else if (logfile[0, i] == "T2[¡C]")
+                                else if (logfile[0, i] == "T2[�C]")
                                 {
                                     write_to_channel_data_temp(i, log_graph);
                                 }
@@ -789,10 +791,9 @@ namespace FlowmeterParamSW.ViewModel
                                         // the right. Example: headers "Date;Time;A" and
                                         // "Date;Time;B;C" give 3 + 4 = 7 columns, with the second
                                         // file starting at column 3. The row count stays the first
-                                        // file's when that exceeds the second file's line count.
-                                        // Otherwise it follows the second file's rows from its
-                                        // header on.
-                                        if (logfile.GetLength(0) > arrText.Count)
+                                        // file's when that exceeds the second file's rows from its
+                                        // header on. Otherwise it follows the second file's rows.
+                                        if (logfile.GetLength(0) > arrText.Count - line_number)
                                         {
                                             logfile = new string[logfile.GetLength(0),
                                                 logfile.GetLength(1) + number + 1];
@@ -1169,11 +1170,11 @@ namespace FlowmeterParamSW.ViewModel
                             // Write channel data.
                             for (int i = 2; i < zaehler; i++)
                             {
-                                if (logfile[0, i] == "T1[¡C]")
+                                if (logfile[0, i] == "T1[�C]")
                                 {
                                     write_to_channel_data_temp(i, log_graph1);
                                 }
-                                else if (logfile[0, i] == "T2[¡C]")
+                                else if (logfile[0, i] == "T2[�C]")
                                 {
                                     write_to_channel_data_temp(i, log_graph1);
                                 }
@@ -1199,11 +1200,11 @@ namespace FlowmeterParamSW.ViewModel
                             // and the first file's from log_graph1.
                             for (int i = zaehler + 2; i < logfile.GetLength(1); i++)
                             {
-                                if (logfile[0, i] == "T1[¡C]")
+                                if (logfile[0, i] == "T1[�C]")
                                 {
                                     write_to_channel_data_temp(i, log_graph2);
                                 }
-                                else if (logfile[0, i] == "T2[¡C]")
+                                else if (logfile[0, i] == "T2[�C]")
                                 {
                                     write_to_channel_data_temp(i, log_graph2);
                                 }
