@@ -35,6 +35,25 @@ namespace FlowmeterParamSW.Tests
         }
 
         [Fact]
+        public void Saving_twice_writes_the_same_firmware_line_and_keeps_the_family_in_the_table()
+        {
+            ParameterModel model = new ParameterModel();
+            string first = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            string second = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+
+            Assert.True(model.SaveDataToParameterFile(first));
+            Assert.True(model.SaveDataToParameterFile(second));
+
+            string firstLine = File.ReadAllLines(first + ".PAR")[66];
+            string secondLine = File.ReadAllLines(second + ".PAR")[66];
+            File.Delete(first + ".PAR");
+            File.Delete(second + ".PAR");
+            Assert.Equal("66\tMUS Firmware version=1.06", firstLine);
+            Assert.Equal(firstLine, secondLine);
+            Assert.Equal("1.XX", model.ParameterDetailsList[66].ParameterValue);
+        }
+
+        [Fact]
         public void Validation_refuses_a_value_out_of_range_a_choice_not_in_its_list_and_a_decimal_comma()
         {
             ParameterModel model = new ParameterModel();

@@ -830,22 +830,19 @@ namespace FlowmeterParamSW.Model
                     {
                         // If the family prefix, such as "1.", matches the imported version, the
                         // exact imported text is written back. Otherwise a fixed representative
-                        // version of the family is written. This also overwrites the table value,
-                        // so "1.XX" turns into a concrete version after saving.
+                        // version of the family is written. The table keeps the family, such as
+                        // "1.XX", so a second save writes the same line.
                         if (parameter.ParameterValue.Substring(0, 2) == _imported_MUS_FirmwareVersion.Substring(0, 2))
                         {
-                            parameter.ParameterValue = _imported_MUS_FirmwareVersion;
-                            fileContent.Append(i + "\t" + parameter.ParameterName + "=" + parameter.ParameterValue + "\n");
+                            fileContent.Append(i + "\t" + parameter.ParameterName + "=" + _imported_MUS_FirmwareVersion + "\n");
                         }
                         else if (parameter.ParameterValue == "1.XX")
                         {
-                            parameter.ParameterValue = "1.06";
-                            fileContent.Append(i + "\t" + parameter.ParameterName + "=" + parameter.ParameterValue + "\n");
+                            fileContent.Append(i + "\t" + parameter.ParameterName + "=" + "1.06" + "\n");
                         }
                         else
                         {
-                            parameter.ParameterValue = "2.00";
-                            fileContent.Append(i + "\t" + parameter.ParameterName + "=" + parameter.ParameterValue + "\n");
+                            fileContent.Append(i + "\t" + parameter.ParameterName + "=" + "2.00" + "\n");
                         }
                     }
                     else if (parameter.ParameterName == "Compensation type")

@@ -464,7 +464,7 @@ namespace FlowmeterParamSW.Utilities
                 // override below sets both values.
                 string localTableName = barstep == BARSTEPSHORT ? "Short" : "Long";
 
-                if (parameterList[112].ParameterValue == "ENABLE")
+                if (parameterList[112].ParameterValue == Utils.Description(Status.Enable))
                 {
                     localTableName = "";
                     result_barindex = 0;
@@ -483,9 +483,7 @@ namespace FlowmeterParamSW.Utilities
                     result_barindex = 0;
                 }
 
-                // The comparison is case-sensitive while the names set above are capitalized, so
-                // this condition never holds.
-                if ((localTableName == "short" && result_barindex >= 17) || localTableName == "long" && result_barindex >= 18)
+                if ((localTableName == "Short" && result_barindex >= 17) || localTableName == "Long" && result_barindex >= 18)
                 {
                     // Reset mounting bar info here...
                     localTableName = "";

@@ -121,6 +121,10 @@ namespace FlowmeterParamSW.ViewModel
             }
             set
             {
+                // A null value is ignored so the stored status is kept when the bound list sends
+                // null, for example while its items are being rebuilt.
+                if (value == null)
+                    return;
                 _model.ParameterDetailsList[112].ParameterValue = value;
                 SetDistanceEnableDisable(getEnglishStatusName(value));
                 // Status, compensation status and compensation type all feed the model's delay
@@ -170,15 +174,18 @@ namespace FlowmeterParamSW.ViewModel
             }
             set
             {
+                // Null is ignored for the same reason as in Status.
+                if (value == null)
+                    return;
                 _model.ParameterDetailsList[130].ParameterValue = value;
                 // The stored value is a translated display string, so it is mapped back to its
                 // English name before comparing with "DISABLE".
                 if (getEnglishCompensationStatusName(_model.ParameterDetailsList[130].ParameterValue) == "DISABLE")
                 {
-                    // Turning compensation off resets the type to "constant" and the reference
-                    // temperature to 20.00 when the unit in entry 129 is "°C", otherwise to 68.00
-                    // (20 °C expressed in °F).
-                    _model.ParameterDetailsList[131].ParameterValue = "constant";
+                    // Turning compensation off resets the type to "constant" in the current language
+                    // and the reference temperature to 20.00 when the unit in entry 129 is "°C",
+                    // otherwise to 68.00 (20 °C expressed in °F).
+                    _model.ParameterDetailsList[131].ParameterValue = Utils.Description(Utilities.CompensationType.Type_0);
                     if(_model.ParameterDetailsList[129].ParameterValue == "°C")
                         _model.ParameterDetailsList[132].ParameterValue = ("20.00");
                     else

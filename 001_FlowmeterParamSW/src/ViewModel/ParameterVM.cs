@@ -188,7 +188,13 @@ namespace FlowmeterParamSW.ViewModel
             MessageBoxResult dialogResult = MessageBox.Show("The parameters will be set to default values. Would you like to continue?", "Warning", MessageBoxButton.OKCancel, MessageBoxImage.Warning);
             if (dialogResult == MessageBoxResult.OK)
             {
+                string oldLanguage = Selected_Language;
+                // The defaults are English texts, so they are set while the language is English
+                // and turned into the user's language when the old language is set again.
+                if (oldLanguage != "ENGLISH")
+                    Selected_Language = "ENGLISH";
                 _model.SetDefaultValues();
+                Selected_Language = oldLanguage;
                 // The save dialog will propose the default file name again, as it does for a fresh
                 // instance.
                 _loadedFilePath = defaultSaveFileName;
