@@ -153,15 +153,16 @@ namespace FlowmeterParamSW.View
                 Name = name,
                 Color = color,
                 ChartType = SeriesChartType.Line,
-                IsXValueIndexed = true,
                 XAxisType = axisType,
                 YAxisType = axisType
             };
+            // The points stand at X = 0, 1, 2 ... from the first sample at or after the start, one
+            // unit per sample, as the cursor readout counts them; each shows its time as its label.
             foreach (KeyValuePair<string, double> point in data)
             {
                 DateTime time = DateTime.ParseExact(point.Key, "dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture);
                 if (time >= from && time <= to)
-                    series.Points.AddXY(time, point.Value);
+                    series.Points[series.Points.AddXY(series.Points.Count, point.Value)].AxisLabel = point.Key;
             }
             LogfileScanGraph.Series.Add(series);
 

@@ -225,11 +225,17 @@ namespace FlowmeterParamSW.ViewModel
         public List<string> End_time1 { get { return _end_time1; } }
         public List<string> End_time2 { get { return _end_time2; } }
 
+        /// <summary>
+        /// The start and end of each selection. A null, as a combo box sends while the loader
+        /// replaces its list, is ignored, so the loader's later notice selects the new value.
+        /// </summary>
         public string Selected_start_date1
         {
             get { return _selected_start_date1; }
             set
             {
+                if (value == null)
+                    return;
                 _selected_start_date1 = value;
                 UdateGraphWithNewData?.Invoke(this, new EventArgs());
             }
@@ -240,6 +246,8 @@ namespace FlowmeterParamSW.ViewModel
             get { return _selected_start_time1; }
             set
             {
+                if (value == null)
+                    return;
                 _selected_start_time1 = value;
                 UdateGraphWithNewData?.Invoke(this, new EventArgs());
             }
@@ -250,6 +258,8 @@ namespace FlowmeterParamSW.ViewModel
             get { return _selected_end_date1; }
             set
             {
+                if (value == null)
+                    return;
                 _selected_end_date1 = value;
                 UdateGraphWithNewData?.Invoke(this, new EventArgs());
             }
@@ -260,6 +270,8 @@ namespace FlowmeterParamSW.ViewModel
             get { return _selected_end_time1; }
             set
             {
+                if (value == null)
+                    return;
                 _selected_end_time1 = value;
                 UdateGraphWithNewData?.Invoke(this, new EventArgs());
             }
@@ -270,6 +282,8 @@ namespace FlowmeterParamSW.ViewModel
             get { return _selected_start_date2; }
             set
             {
+                if (value == null)
+                    return;
                 _selected_start_date2 = value;
                 UdateGraphWithNewData?.Invoke(this, new EventArgs());
             }
@@ -280,6 +294,8 @@ namespace FlowmeterParamSW.ViewModel
             get { return _selected_start_time2; }
             set
             {
+                if (value == null)
+                    return;
                 _selected_start_time2 = value;
                 UdateGraphWithNewData?.Invoke(this, new EventArgs());
             }
@@ -290,6 +306,8 @@ namespace FlowmeterParamSW.ViewModel
             get { return _selected_end_date2; }
             set
             {
+                if (value == null)
+                    return;
                 _selected_end_date2 = value;
                 UdateGraphWithNewData?.Invoke(this, new EventArgs());
             }
@@ -300,6 +318,8 @@ namespace FlowmeterParamSW.ViewModel
             get { return _selected_end_time2; }
             set
             {
+                if (value == null)
+                    return;
                 _selected_end_time2 = value;
                 UdateGraphWithNewData?.Invoke(this, new EventArgs());
             }
