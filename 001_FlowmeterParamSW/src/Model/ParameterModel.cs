@@ -832,18 +832,14 @@ namespace FlowmeterParamSW.Model
                         // exact imported text is written back. Otherwise a fixed representative
                         // version of the family is written. The table keeps the family, such as
                         // "1.XX", so a second save writes the same line.
+                        string version;
                         if (parameter.ParameterValue.Substring(0, 2) == _imported_MUS_FirmwareVersion.Substring(0, 2))
-                        {
-                            fileContent.Append(i + "\t" + parameter.ParameterName + "=" + _imported_MUS_FirmwareVersion + "\n");
-                        }
+                            version = _imported_MUS_FirmwareVersion;
                         else if (parameter.ParameterValue == "1.XX")
-                        {
-                            fileContent.Append(i + "\t" + parameter.ParameterName + "=" + "1.06" + "\n");
-                        }
+                            version = "1.06";
                         else
-                        {
-                            fileContent.Append(i + "\t" + parameter.ParameterName + "=" + "2.00" + "\n");
-                        }
+                            version = "2.00";
+                        fileContent.Append(i + "\t" + parameter.ParameterName + "=" + version + "\n");
                     }
                     else if (parameter.ParameterName == "Compensation type")
                     {
