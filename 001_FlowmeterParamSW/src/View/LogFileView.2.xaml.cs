@@ -38,10 +38,11 @@ namespace FlowmeterParamSW.View
                 LogfileScanGraph.ChartAreas[0].CursorY.AxisType = AxisType.Primary;
 
                 // Moves outside this window do nothing but the final Refresh. A position of
-                // exactly 0 is excluded, and so is anything at or above 800000. A cursor that has
-                // no position yet holds NaN, which fails both comparisons and is skipped the same
-                // way. Only X is checked here, because only X is used as an index.
-                if ((LogfileScanGraph.ChartAreas[0].CursorX.Position > 0) && (LogfileScanGraph.ChartAreas[0].CursorX.Position  < 800000))
+                // exactly 0 is excluded, and so is anything that rounds past the last point of
+                // the first series, which is the one AddChannelSeries draws for selection 1. A
+                // cursor that has no position yet holds NaN, which fails both comparisons and is
+                // skipped the same way. Only X is checked here, because only X is used as an index.
+                if ((LogfileScanGraph.ChartAreas[0].CursorX.Position > 0) && (LogfileScanGraph.ChartAreas[0].CursorX.Position  < LogfileScanGraph.Series[0].Points.Count - 0.5))
                 {
                     // Channel numbers 1 to 50 map one to one onto channel1Data to channel50Data.
                     // Any other value, including 0 or a negative number, matches no case.
@@ -61,13 +62,14 @@ namespace FlowmeterParamSW.View
                             // same stamp, the first one wins. For example, with a start of
                             // 10:00:00 and keys 09:59:58, 09:59:59, 10:00:00, 10:00:01, index
                             // stops at 2. The start is built as text from the date, one space and
-                            // the time. Convert.ToDateTime parses that text with the current
-                            // culture and throws FormatException when the culture cannot read it.
+                            // the time. Convert.ToDateTime parses that text with the log's
+                            // culture, whatever the machine's, and throws FormatException when it
+                            // cannot read it.
                             // Each key goes through the same conversion. The start text is
                             // converted again on every step of the loop. The loop ends only when
                             // it meets such a sample, so the channel must contain at least one
                             // sample at or after the start.
-                            while (Convert.ToDateTime(_logfileVM.channel1Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel1Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -77,12 +79,12 @@ namespace FlowmeterParamSW.View
                             // nearest whole number and sends an exact half to the even neighbour,
                             // so 2.5 gives 2, 3.5 gives 4 and 7.49 gives 7. With the start sample
                             // at index 2 and the cursor at 3.4, the key of sample 5 is shown. The
-                            // range check only lets through positions above 0 and below 800000, so
-                            // the offset always lands between 0 and 800000. Any position up to and
-                            // including 0.5 points at the start sample itself. This matches the
-                            // plot only while the chart's X values count samples from that first
-                            // sample, one unit per sample. The channel must hold at least index +
-                            // offset + 1 samples for the read to stay inside the list.
+                            // range check only lets through positions above 0 that round to a
+                            // plotted point, so the offset stays below the number of points. Any
+                            // position up to and including 0.5 points at the start sample itself.
+                            // This matches the plot only while the chart's X values count samples
+                            // from that first sample, one unit per sample. The plotted points are
+                            // the samples from index on, so the read stays inside the list.
                             _logfileVM.curserposition_x = _logfileVM.channel1Data[index + Convert.ToInt32(LogfileScanGraph.ChartAreas[0].CursorX.Position)].Key;
                             // Only the timestamp comes from the sample. The Y readout is the
                             // cursor's own position on the Y axis, not a value stored in the
@@ -93,7 +95,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 2:
-                            while (Convert.ToDateTime(_logfileVM.channel2Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel2Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -101,7 +103,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 3:
-                            while (Convert.ToDateTime(_logfileVM.channel3Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel3Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -109,7 +111,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 4:
-                            while (Convert.ToDateTime(_logfileVM.channel4Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel4Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -117,7 +119,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 5:
-                            while (Convert.ToDateTime(_logfileVM.channel5Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel5Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -125,7 +127,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 6:
-                            while (Convert.ToDateTime(_logfileVM.channel6Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel6Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -133,7 +135,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 7:
-                            while (Convert.ToDateTime(_logfileVM.channel7Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel7Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -141,7 +143,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 8:
-                            while (Convert.ToDateTime(_logfileVM.channel8Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel8Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -149,7 +151,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 9:
-                            while (Convert.ToDateTime(_logfileVM.channel9Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel9Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -157,7 +159,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 10:
-                            while (Convert.ToDateTime(_logfileVM.channel10Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel10Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -165,7 +167,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 11:
-                            while (Convert.ToDateTime(_logfileVM.channel11Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel11Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -173,7 +175,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 12:
-                            while (Convert.ToDateTime(_logfileVM.channel12Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel12Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -181,7 +183,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 13:
-                            while (Convert.ToDateTime(_logfileVM.channel13Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel13Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -189,7 +191,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 14:
-                            while (Convert.ToDateTime(_logfileVM.channel14Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel14Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -197,7 +199,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 15:
-                            while (Convert.ToDateTime(_logfileVM.channel15Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel15Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -205,7 +207,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 16:
-                            while (Convert.ToDateTime(_logfileVM.channel16Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel16Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -213,7 +215,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 17:
-                            while (Convert.ToDateTime(_logfileVM.channel17Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel17Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -221,7 +223,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 18:
-                            while (Convert.ToDateTime(_logfileVM.channel18Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel18Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -229,7 +231,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 19:
-                            while (Convert.ToDateTime(_logfileVM.channel19Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel19Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -237,7 +239,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 20:
-                            while (Convert.ToDateTime(_logfileVM.channel20Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel20Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -248,7 +250,7 @@ namespace FlowmeterParamSW.View
                         // Cases 21 onward follow the same pattern against their own lists and the
                         // first start date and time.
                         case 21:
-                            while (Convert.ToDateTime(_logfileVM.channel21Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel21Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -256,7 +258,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 22:
-                            while (Convert.ToDateTime(_logfileVM.channel22Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel22Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -264,7 +266,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 23:
-                            while (Convert.ToDateTime(_logfileVM.channel23Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel23Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -272,7 +274,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 24:
-                            while (Convert.ToDateTime(_logfileVM.channel24Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel24Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -280,7 +282,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 25:
-                            while (Convert.ToDateTime(_logfileVM.channel25Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel25Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -288,7 +290,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 26:
-                            while (Convert.ToDateTime(_logfileVM.channel26Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel26Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -296,7 +298,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 27:
-                            while (Convert.ToDateTime(_logfileVM.channel27Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel27Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -304,7 +306,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 28:
-                            while (Convert.ToDateTime(_logfileVM.channel28Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel28Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -312,7 +314,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 29:
-                            while (Convert.ToDateTime(_logfileVM.channel29Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel29Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -320,7 +322,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 30:
-                            while (Convert.ToDateTime(_logfileVM.channel30Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel30Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -328,7 +330,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 31:
-                            while (Convert.ToDateTime(_logfileVM.channel31Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel31Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -336,7 +338,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 32:
-                            while (Convert.ToDateTime(_logfileVM.channel32Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel32Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -344,7 +346,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 33:
-                            while (Convert.ToDateTime(_logfileVM.channel33Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel33Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -352,7 +354,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 34:
-                            while (Convert.ToDateTime(_logfileVM.channel34Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel34Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -360,7 +362,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 35:
-                            while (Convert.ToDateTime(_logfileVM.channel35Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel35Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -368,7 +370,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 36:
-                            while (Convert.ToDateTime(_logfileVM.channel36Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel36Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -376,7 +378,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 37:
-                            while (Convert.ToDateTime(_logfileVM.channel37Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel37Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -384,7 +386,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 38:
-                            while (Convert.ToDateTime(_logfileVM.channel38Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel38Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -392,7 +394,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 39:
-                            while (Convert.ToDateTime(_logfileVM.channel39Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel39Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -400,7 +402,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 40:
-                            while (Convert.ToDateTime(_logfileVM.channel40Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel40Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -408,7 +410,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 41:
-                            while (Convert.ToDateTime(_logfileVM.channel41Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel41Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -416,7 +418,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 42:
-                            while (Convert.ToDateTime(_logfileVM.channel42Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel42Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -424,7 +426,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 43:
-                            while (Convert.ToDateTime(_logfileVM.channel43Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel43Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -432,7 +434,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 44:
-                            while (Convert.ToDateTime(_logfileVM.channel44Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel44Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -440,7 +442,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 45:
-                            while (Convert.ToDateTime(_logfileVM.channel45Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel45Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -448,7 +450,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 46:
-                            while (Convert.ToDateTime(_logfileVM.channel46Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel46Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -456,7 +458,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 47:
-                            while (Convert.ToDateTime(_logfileVM.channel47Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel47Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -464,7 +466,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 48:
-                            while (Convert.ToDateTime(_logfileVM.channel48Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel48Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -472,7 +474,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 49:
-                            while (Convert.ToDateTime(_logfileVM.channel49Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel49Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -482,7 +484,7 @@ namespace FlowmeterParamSW.View
                         // This is the highest channel number handled. The switch has no default,
                         // so a selection above 50 updates nothing.
                         case 50:
-                            while (Convert.ToDateTime(_logfileVM.channel50Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1))
+                            while (Convert.ToDateTime(_logfileVM.channel50Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -502,9 +504,10 @@ namespace FlowmeterParamSW.View
                 LogfileScanGraph.ChartAreas[0].CursorY.AxisType = AxisType.Secondary;
 
                 // This uses the same window as the primary block and runs after the switch to the
-                // secondary axes. An unset position (NaN), 0, or anything from 800000 up skips the
-                // lookup and leaves the previous readout in place.
-                if ((LogfileScanGraph.ChartAreas[0].CursorX.Position > 0) && (LogfileScanGraph.ChartAreas[0].CursorX.Position < 800000))
+                // secondary axes. An unset position (NaN), 0, or anything that rounds past the
+                // last point of the last series, the one drawn for selection 2, skips the lookup
+                // and leaves the previous readout in place.
+                if ((LogfileScanGraph.ChartAreas[0].CursorX.Position > 0) && (LogfileScanGraph.ChartAreas[0].CursorX.Position < LogfileScanGraph.Series[LogfileScanGraph.Series.Count - 1].Points.Count - 0.5))
                 {
                     // The second selection has its own channel number but indexes the same
                     // channel1Data to channel50Data lists as the first. Only the chosen channel
@@ -516,9 +519,9 @@ namespace FlowmeterParamSW.View
                             // This scan follows the same rules as the first selection's scan, but
                             // it starts from the second start date and time. The two selections
                             // can therefore begin at different points in the same channel data.
-                            // The strict comparison, the culture-dependent parsing and the need
+                            // The strict comparison, the parsing with the log's culture and the need
                             // for at least one sample at or after this start all apply again.
-                            while (Convert.ToDateTime(_logfileVM.channel1Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel1Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -533,7 +536,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 2:
-                            while (Convert.ToDateTime(_logfileVM.channel2Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel2Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -541,7 +544,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 3:
-                            while (Convert.ToDateTime(_logfileVM.channel3Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel3Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -549,7 +552,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 4:
-                            while (Convert.ToDateTime(_logfileVM.channel4Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel4Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -557,7 +560,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 5:
-                            while (Convert.ToDateTime(_logfileVM.channel5Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel5Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -565,7 +568,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 6:
-                            while (Convert.ToDateTime(_logfileVM.channel6Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel6Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -573,7 +576,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 7:
-                            while (Convert.ToDateTime(_logfileVM.channel7Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel7Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -581,7 +584,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 8:
-                            while (Convert.ToDateTime(_logfileVM.channel8Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel8Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -589,7 +592,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 9:
-                            while (Convert.ToDateTime(_logfileVM.channel9Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel9Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -597,7 +600,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 10:
-                            while (Convert.ToDateTime(_logfileVM.channel10Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel10Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -605,7 +608,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 11:
-                            while (Convert.ToDateTime(_logfileVM.channel11Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel11Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -613,7 +616,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 12:
-                            while (Convert.ToDateTime(_logfileVM.channel12Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel12Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -621,7 +624,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 13:
-                            while (Convert.ToDateTime(_logfileVM.channel13Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel13Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -629,7 +632,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 14:
-                            while (Convert.ToDateTime(_logfileVM.channel14Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel14Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -637,7 +640,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 15:
-                            while (Convert.ToDateTime(_logfileVM.channel15Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel15Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -645,7 +648,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 16:
-                            while (Convert.ToDateTime(_logfileVM.channel16Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel16Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -653,7 +656,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 17:
-                            while (Convert.ToDateTime(_logfileVM.channel17Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel17Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -661,7 +664,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 18:
-                            while (Convert.ToDateTime(_logfileVM.channel18Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel18Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -669,7 +672,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 19:
-                            while (Convert.ToDateTime(_logfileVM.channel19Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel19Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -677,7 +680,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 20:
-                            while (Convert.ToDateTime(_logfileVM.channel20Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel20Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -688,7 +691,7 @@ namespace FlowmeterParamSW.View
                         // Cases 21 onward follow the same pattern against their own lists and the
                         // second start date and time.
                         case 21:
-                            while (Convert.ToDateTime(_logfileVM.channel21Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel21Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -696,7 +699,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 22:
-                            while (Convert.ToDateTime(_logfileVM.channel22Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel22Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -704,7 +707,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 23:
-                            while (Convert.ToDateTime(_logfileVM.channel23Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel23Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -712,7 +715,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 24:
-                            while (Convert.ToDateTime(_logfileVM.channel24Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel24Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -720,7 +723,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 25:
-                            while (Convert.ToDateTime(_logfileVM.channel25Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel25Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -728,7 +731,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 26:
-                            while (Convert.ToDateTime(_logfileVM.channel26Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel26Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -736,7 +739,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 27:
-                            while (Convert.ToDateTime(_logfileVM.channel27Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel27Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -744,7 +747,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 28:
-                            while (Convert.ToDateTime(_logfileVM.channel28Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel28Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -752,7 +755,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 29:
-                            while (Convert.ToDateTime(_logfileVM.channel29Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel29Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -760,7 +763,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 30:
-                            while (Convert.ToDateTime(_logfileVM.channel30Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel30Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -768,7 +771,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 31:
-                            while (Convert.ToDateTime(_logfileVM.channel31Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel31Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -776,7 +779,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 32:
-                            while (Convert.ToDateTime(_logfileVM.channel32Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel32Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -784,7 +787,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 33:
-                            while (Convert.ToDateTime(_logfileVM.channel33Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel33Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -792,7 +795,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 34:
-                            while (Convert.ToDateTime(_logfileVM.channel34Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel34Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -800,7 +803,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 35:
-                            while (Convert.ToDateTime(_logfileVM.channel35Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel35Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -808,7 +811,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 36:
-                            while (Convert.ToDateTime(_logfileVM.channel36Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel36Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -816,7 +819,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 37:
-                            while (Convert.ToDateTime(_logfileVM.channel37Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel37Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -824,7 +827,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 38:
-                            while (Convert.ToDateTime(_logfileVM.channel38Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel38Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -832,7 +835,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 39:
-                            while (Convert.ToDateTime(_logfileVM.channel39Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel39Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -840,7 +843,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 40:
-                            while (Convert.ToDateTime(_logfileVM.channel40Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel40Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -848,7 +851,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 41:
-                            while (Convert.ToDateTime(_logfileVM.channel41Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel41Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -856,7 +859,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 42:
-                            while (Convert.ToDateTime(_logfileVM.channel42Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel42Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -864,7 +867,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 43:
-                            while (Convert.ToDateTime(_logfileVM.channel43Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel43Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -872,7 +875,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 44:
-                            while (Convert.ToDateTime(_logfileVM.channel44Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel44Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -880,7 +883,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 45:
-                            while (Convert.ToDateTime(_logfileVM.channel45Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel45Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -888,7 +891,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 46:
-                            while (Convert.ToDateTime(_logfileVM.channel46Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel46Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -896,7 +899,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 47:
-                            while (Convert.ToDateTime(_logfileVM.channel47Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel47Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -904,7 +907,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 48:
-                            while (Convert.ToDateTime(_logfileVM.channel48Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel48Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -912,7 +915,7 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
                         case 49:
-                            while (Convert.ToDateTime(_logfileVM.channel49Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel49Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }
@@ -922,7 +925,7 @@ namespace FlowmeterParamSW.View
                         // This is the highest channel number for the second selection. As in the
                         // first switch, anything above it is ignored without an error.
                         case 50:
-                            while (Convert.ToDateTime(_logfileVM.channel50Data[index].Key) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2))
+                            while (Convert.ToDateTime(_logfileVM.channel50Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {
                                 index++;
                             }

@@ -38,9 +38,9 @@ namespace FlowmeterParamSW.View
 
         private void ConfigureChartControls()
         {
-            // Date labels on the time axis use this format string; note that hh is the 12-hour
-            // field, so hours above 12 wrap.
-            LogfileScanGraph.ChartAreas[0].AxisX.LabelStyle.Format = "{dd.MM.yyyy hh:mm:ss}";
+            // Date labels on the time axis use this format string, with the 24-hour field HH as
+            // in the log's own times.
+            LogfileScanGraph.ChartAreas[0].AxisX.LabelStyle.Format = "{dd.MM.yyyy HH:mm:ss}";
             Series dummyLineSeries = GetDummyLineSeries();
 
             LogfileScanGraph.ChartAreas[0].CursorX.IsUserSelectionEnabled = true;

@@ -52,7 +52,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel1Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     // This break leaves the switch. The break inside the loop only ends the row
@@ -90,7 +90,7 @@ namespace FlowmeterParamSW.ViewModel
                             // carries the timeline entry of the row it was read from, even when
                             // earlier rows held NA.
                             channel2Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -110,7 +110,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel3Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -129,7 +129,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel4Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -148,7 +148,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel5Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -167,7 +167,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel6Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -186,7 +186,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel7Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -205,7 +205,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel8Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -224,7 +224,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel9Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -243,7 +243,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel10Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -262,7 +262,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel11Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -281,7 +281,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel12Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -300,7 +300,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel13Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -319,7 +319,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel14Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -338,7 +338,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel15Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -358,7 +358,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel16Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -377,7 +377,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel17Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -396,7 +396,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel18Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -415,7 +415,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel19Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -434,7 +434,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel20Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -453,7 +453,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel21Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -473,7 +473,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel22Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -492,7 +492,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel23Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -511,7 +511,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel24Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -530,7 +530,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel25Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -549,7 +549,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel26Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -568,7 +568,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel27Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -587,7 +587,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel28Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -606,7 +606,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel29Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -625,7 +625,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel30Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -644,7 +644,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel31Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -663,7 +663,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel32Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -682,7 +682,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel33Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -701,7 +701,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel34Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -720,7 +720,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel35Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -739,7 +739,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel36Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -758,7 +758,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel37Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -777,7 +777,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel38Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -796,7 +796,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel39Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -815,7 +815,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel40Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -835,7 +835,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel41Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -854,7 +854,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel42Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -873,7 +873,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel43Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -892,7 +892,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel44Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -911,7 +911,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel45Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -930,7 +930,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel46Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -949,7 +949,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel47Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -968,7 +968,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel48Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -987,7 +987,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel49Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     break;
@@ -1006,7 +1006,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel50Data.Add(new KeyValuePair<string, double>(timeline[c],
-                           Convert.ToDouble(logfile[c, i].Replace(".", ","))));
+                           Convert.ToDouble(logfile[c, i].Replace(".", ","), logCulture)));
                         }
                     }
                     // Column 51 is the last one handled, which gives 50 channel lists in total,

@@ -100,9 +100,9 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel1Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
-                            // The comma form is stored whatever the culture, so logfile keeps
-                            // "0,75" even where the plotted value was read differently.
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
+                            // The comma form is stored, and it reads as 0.75 with logCulture
+                            // wherever logfile is parsed later.
                             logfile[iRow, i] = "0,75";
                             // The legend shows this level as "0,75 = Vs ERR".
                             b_vsErr = true;
@@ -112,7 +112,7 @@ namespace FlowmeterParamSW.ViewModel
                             // CCWARN plots at 0,25, below the catch-all error level of 0,5 and
                             // above the no-signal level of 0.
                             channel1Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -128,7 +128,7 @@ namespace FlowmeterParamSW.ViewModel
                             // null test has to stay ahead of this else, or empty cells would be
                             // plotted as errors.
                             channel1Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             // Whatever the original text was, the legend shows it only as "0,5 =
                             // Error". The original wording is gone once the cell has been
@@ -169,14 +169,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel2Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel2Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -185,7 +185,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel2Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -221,14 +221,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel3Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel3Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -237,7 +237,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel3Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -273,14 +273,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel4Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel4Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -289,7 +289,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel4Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -325,14 +325,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel5Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel5Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -341,7 +341,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel5Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -377,14 +377,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel6Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel6Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -393,7 +393,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel6Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -428,14 +428,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel7Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel7Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -444,7 +444,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel7Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -480,14 +480,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel8Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel8Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -496,7 +496,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel8Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -532,14 +532,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel9Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel9Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -548,7 +548,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel9Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -583,14 +583,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel10Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel10Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -599,7 +599,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel10Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -634,14 +634,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel11Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel11Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -650,7 +650,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel11Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -686,14 +686,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel12Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel12Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -702,7 +702,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel12Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -738,14 +738,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel13Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel13Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -754,7 +754,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel13Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -790,14 +790,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel14Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel14Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -806,7 +806,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel14Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -842,14 +842,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel15Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel15Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -858,7 +858,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel15Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -894,14 +894,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel16Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel16Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -910,7 +910,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel16Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -946,14 +946,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel17Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel17Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -962,7 +962,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel17Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -998,14 +998,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel18Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel18Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -1014,7 +1014,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel18Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -1049,14 +1049,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel19Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel19Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -1065,15 +1065,15 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel19Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
                     }
 
                     break;
-                // Column 21 feeds channel20Data. Its fractional levels depend on the current
-                // culture in the same way as column 2.
+                // Column 21 feeds channel20Data. Its fractional levels are read with logCulture
+                // in the same way as column 2.
                 case 21:
                     for (int iRow = 1; iRow < logfile.GetLength(0); iRow++)
                     {
@@ -1101,14 +1101,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel20Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel20Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -1117,7 +1117,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel20Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -1153,14 +1153,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel21Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel21Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -1169,7 +1169,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel21Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -1205,14 +1205,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel22Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel22Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -1221,7 +1221,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel22Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -1257,14 +1257,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel23Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel23Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -1273,7 +1273,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel23Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -1308,14 +1308,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel24Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel24Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -1324,7 +1324,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel24Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -1359,14 +1359,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel25Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel25Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -1375,7 +1375,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel25Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -1411,14 +1411,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel26Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel26Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -1427,7 +1427,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel26Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -1463,14 +1463,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel27Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel27Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -1479,7 +1479,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel27Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -1515,14 +1515,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel28Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel28Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -1531,7 +1531,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel28Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -1567,14 +1567,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel29Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel29Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -1583,7 +1583,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel29Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -1618,14 +1618,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel30Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel30Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -1634,7 +1634,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel30Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -1670,14 +1670,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel31Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel31Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -1686,7 +1686,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel31Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -1722,14 +1722,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel32Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel32Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -1738,7 +1738,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel32Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -1775,14 +1775,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel33Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel33Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -1791,7 +1791,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel33Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -1828,14 +1828,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel34Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel34Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -1844,7 +1844,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel34Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -1881,14 +1881,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel35Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel35Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -1897,7 +1897,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel35Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -1934,14 +1934,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel36Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel36Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -1950,7 +1950,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel36Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -1987,14 +1987,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel37Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel37Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -2003,7 +2003,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel37Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -2039,14 +2039,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel38Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel38Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -2055,7 +2055,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel38Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -2092,14 +2092,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel39Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel39Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -2108,7 +2108,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel39Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -2144,14 +2144,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel40Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel40Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -2160,7 +2160,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel40Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -2196,14 +2196,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel41Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel41Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -2212,7 +2212,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel41Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -2248,14 +2248,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel42Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel42Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -2264,7 +2264,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel42Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -2301,14 +2301,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel43Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel43Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -2317,7 +2317,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel43Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -2354,14 +2354,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel44Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel44Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -2370,7 +2370,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel44Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -2407,14 +2407,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel45Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel45Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -2423,7 +2423,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel45Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -2459,14 +2459,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel46Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel46Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -2475,7 +2475,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel46Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -2511,14 +2511,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel47Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel47Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -2527,7 +2527,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel47Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -2535,8 +2535,8 @@ namespace FlowmeterParamSW.ViewModel
                     }
 
                     break;
-                // Column 49 feeds channel48Data. The fractional levels depend on the current
-                // culture.
+                // Column 49 feeds channel48Data. The fractional levels are read with
+                // logCulture.
                 case 49:
                     for (int iRow = 1; iRow < logfile.GetLength(0); iRow++)
                     {
@@ -2564,14 +2564,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel48Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel48Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -2580,7 +2580,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel48Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -2617,14 +2617,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel49Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel49Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -2633,7 +2633,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel49Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }
@@ -2671,14 +2671,14 @@ namespace FlowmeterParamSW.ViewModel
                         else if (logfile[iRow, i] == "Vs ERR")
                         {
                             channel50Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,75")));
+                                (timeline[iRow], Convert.ToDouble("0,75", logCulture)));
                             logfile[iRow, i] = "0,75";
                             b_vsErr = true;
                         }
                         else if (logfile[iRow, i] == "CCWARN")
                         {
                             channel50Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,25")));
+                                (timeline[iRow], Convert.ToDouble("0,25", logCulture)));
                             logfile[iRow, i] = "0,25";
                             b_ccWarn = true;
                         }
@@ -2687,7 +2687,7 @@ namespace FlowmeterParamSW.ViewModel
                         else
                         {
                             channel50Data.Add(new KeyValuePair<string, double>
-                                (timeline[iRow], Convert.ToDouble("0,5")));
+                                (timeline[iRow], Convert.ToDouble("0,5", logCulture)));
                             logfile[iRow, i] = "0,5";
                             b_error = true;
                         }

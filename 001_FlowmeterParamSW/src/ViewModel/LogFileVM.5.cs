@@ -34,9 +34,9 @@ namespace FlowmeterParamSW.ViewModel
                         }
                         // The X value is the label at the same row index, so timeline must have an
                         // entry for every row read here. Parsing follows the same dot-to-comma,
-                        // current-culture rule as find_max. A cell that does not parse throws
+                        // logCulture rule as find_max. A cell that does not parse throws
                         // FormatException, and the rows already added stay in the list.
-                        channel1Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel1Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 3:
@@ -47,7 +47,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel2Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel2Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 4:
@@ -58,7 +58,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel3Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel3Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 5:
@@ -69,7 +69,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel4Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel4Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 6:
@@ -80,7 +80,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel5Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel5Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 7:
@@ -91,7 +91,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel6Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel6Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 8:
@@ -102,7 +102,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel7Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel7Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 9:
@@ -113,7 +113,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel8Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel8Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 10:
@@ -124,7 +124,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel9Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel9Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 11:
@@ -135,7 +135,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel10Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel10Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 12:
@@ -146,7 +146,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel11Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel11Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 13:
@@ -157,7 +157,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel12Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel12Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 14:
@@ -168,7 +168,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel13Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel13Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 15:
@@ -179,7 +179,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel14Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel14Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 16:
@@ -190,7 +190,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel15Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel15Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 17:
@@ -201,7 +201,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel16Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel16Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 18:
@@ -212,7 +212,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel17Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel17Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 19:
@@ -223,7 +223,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel18Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel18Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 20:
@@ -234,7 +234,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel19Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel19Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 21:
@@ -245,7 +245,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel20Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel20Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 22:
@@ -256,7 +256,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel21Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel21Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 23:
@@ -267,7 +267,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel22Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel22Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 24:
@@ -278,7 +278,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel23Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel23Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 25:
@@ -289,7 +289,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel24Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel24Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 26:
@@ -300,7 +300,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel25Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel25Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 27:
@@ -311,7 +311,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel26Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel26Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 28:
@@ -322,7 +322,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel27Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel27Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 29:
@@ -333,7 +333,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel28Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel28Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 30:
@@ -344,7 +344,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel29Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel29Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 31:
@@ -355,7 +355,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel30Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel30Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 32:
@@ -366,7 +366,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel31Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel31Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 33:
@@ -377,7 +377,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel32Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel32Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 34:
@@ -388,7 +388,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel33Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel33Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 35:
@@ -399,7 +399,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel34Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel34Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 36:
@@ -410,7 +410,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel35Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel35Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 37:
@@ -421,7 +421,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel36Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel36Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 38:
@@ -432,7 +432,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel37Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel37Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 39:
@@ -443,7 +443,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel38Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel38Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 40:
@@ -454,7 +454,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel39Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel39Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 41:
@@ -465,7 +465,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel40Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel40Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 42:
@@ -476,7 +476,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel41Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel41Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 43:
@@ -487,7 +487,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel42Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel42Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 44:
@@ -498,7 +498,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel43Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel43Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 45:
@@ -509,7 +509,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel44Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel44Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 46:
@@ -520,7 +520,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel45Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel45Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 47:
@@ -531,7 +531,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel46Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel46Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 48:
@@ -542,7 +542,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel47Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel47Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 49:
@@ -553,7 +553,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel48Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel48Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 50:
@@ -564,7 +564,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel49Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel49Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     break;
                 case 51:
@@ -575,7 +575,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             break;
                         }
-                        channel50Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","))));
+                        channel50Data.Add(new KeyValuePair<String, Double>(timeline[y], Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture)));
                     }
                     // Highest handled column, giving 50 channel lists in all.
                     break;
@@ -603,14 +603,14 @@ namespace FlowmeterParamSW.ViewModel
             }
             else
             {
-                zm1 = (Convert.ToDouble(logfile[1, i].Replace(".", ",")));
+                zm1 = (Convert.ToDouble(logfile[1, i].Replace(".", ","), logCulture));
                 // Starts at 2 because row 1 already seeded zm1. The loop runs to the last row of
                 // the array or to the first null cell, where the column of the shorter of two
                 // compared files ends.
                 for (int y = 2; y < logfile.GetLength(0); y++)
                 {
                     if (logfile[y, i] == null) break;
-                    zm2 = Convert.ToDouble(logfile[y, i].Replace(".", ","));
+                    zm2 = Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture);
                     if (zm2 > zm1) zm1 = zm2;
                 }
                 // Widen the top of the axis by 5% of the value, always upward. A positive maximum
@@ -642,13 +642,13 @@ namespace FlowmeterParamSW.ViewModel
             else
             {
                 // The preconditions are the same as in find_max. There must be at least one data
-                // row, the first null cell ends the column, and the text must parse in the current
-                // culture.
-                zm1 = (Convert.ToDouble(logfile[1, i].Replace(".", ",")));
+                // row, the first null cell ends the column, and the text must parse with
+                // logCulture.
+                zm1 = (Convert.ToDouble(logfile[1, i].Replace(".", ","), logCulture));
                 for (int y = 2; y < logfile.GetLength(0); y++)
                 {
                     if (logfile[y, i] == null) break;
-                    zm2 = Convert.ToDouble(logfile[y, i].Replace(".", ","));
+                    zm2 = Convert.ToDouble(logfile[y, i].Replace(".", ","), logCulture);
                     if (zm2 < zm1) zm1 = zm2;
                 }
                 // Mirror of the margin in find_max, pushing the bottom of the axis down. A

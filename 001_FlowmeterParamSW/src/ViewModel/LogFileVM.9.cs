@@ -87,6 +87,7 @@ namespace FlowmeterParamSW.ViewModel
                             arrText2.Clear();
 
                             string date_line_first = "";
+                            bool header_mismatch = false;
                             string[] log_graph;
 
                             // Test of date and time is equal. First with first later with second.
@@ -247,10 +248,12 @@ namespace FlowmeterParamSW.ViewModel
                                                 {
                                                     // On a mismatch the status shows log_view[21] and
                                                     // the message box is raised from this worker thread.
-                                                    // This file's name slot is cleared and the header
-                                                    // scan stops.
+                                                    // This file's name slot is cleared, the header scan
+                                                    // stops and none of its lines are merged.
                                                     _processing_status = Translation.log_view[21];
                                                     OnPropertyChanged("Processing_status");
+                                                    header_mismatch = true;
+                                                    arrText2_index = arrText.Count;
                                                     MessageBox.Show(Translation.log_view[22], "Error",
                                                         MessageBoxButton.OK, MessageBoxImage.Hand);
 
@@ -304,7 +307,7 @@ namespace FlowmeterParamSW.ViewModel
 
                                 // The table is rebuilt after each file from everything merged so
                                 // far. After the last file it holds the header row plus the data
-                                // rows of every file in sorted order.
+                                // rows of every file whose header matched, in sorted order.
                                 var help_data = new string[arrText2.Count];
 
                                 // Pass arrText2 to array.
@@ -619,10 +622,12 @@ namespace FlowmeterParamSW.ViewModel
                             OnPropertyChanged("Selected_Item_1");
 
                             Console.WriteLine("1: " + _processing_status + ", " + Translation.log_view[21]);
-                            // The done text log_view[15] replaces the status unless the status
-                            // currently equals log_view[21].
-                            if (_processing_status.Equals(Translation.log_view[21]))
+                            // The done text log_view[15] replaces the status unless a header did
+                            // not match, which shows log_view[21] again after the steps above.
+                            if (header_mismatch)
                             {
+                                _processing_status = Translation.log_view[21];
+                                OnPropertyChanged("Processing_status");
                             }
                             else
                             {
@@ -649,13 +654,15 @@ namespace FlowmeterParamSW.ViewModel
                         
                         // With one file picked, a second single-select dialog supplies the
                         // partner. Its file then goes through the same .TXT check below.
+                        // Cancelling it ends the load, as cancelling the first dialog does.
                         if (path.GetLength(0) < 2)
                         {
                             var help_path = path;
                             path= new string[2];
                             path[0] = help_path[0];
                             openFileDialog.Multiselect = false;
-                            openFileDialog.ShowDialog();
+                            if (openFileDialog.ShowDialog() != WinForms.DialogResult.OK)
+                                return;
                             path[1] = openFileDialog.FileName;
                         }
 
@@ -825,7 +832,7 @@ namespace FlowmeterParamSW.ViewModel
                                             }
                                             else
                                             {
-                                                logfile[i - line_number, 0] = help_arrText[i];
+                                                logfile[i - line_number, logfile_help.GetLength(1)] = help_arrText[i];
                                             }
                                         }
                                     }

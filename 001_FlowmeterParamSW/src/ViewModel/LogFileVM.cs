@@ -144,6 +144,13 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string[,] logfile = new string[1, 25];
 
+        /// <summary>
+        /// The logs are read with a decimal comma once their dots are turned into commas, and the
+        /// timeline holds dd.MM.yyyy dates, so both are parsed with this culture whatever the
+        /// culture of the machine.
+        /// </summary>
+        public static readonly System.Globalization.CultureInfo logCulture = System.Globalization.CultureInfo.GetCultureInfo("de-DE");
+
         private string additionalInformation = "";
 
         public string curserposition_x = "";
