@@ -76,6 +76,23 @@ namespace FlowmeterParamSW.Tests
                     Assert.Equal(filtered[i].Value, cutoff[i].Value);
             }
 
+            // A trigger above 100 % is never reached: the scan stops at the last sample, and the
+            // cut-off keeps it and the 40 before it.
+            FieldInfo triggerField = typeof(ScanVM).GetField("cutoffTrigger", BindingFlags.NonPublic | BindingFlags.Static);
+            triggerField.SetValue(null, 1.5f);
+            try
+            {
+                ScanVM.calculateFFTandCrossCor();
+                cutoff = ScanVM.DataScanUpCutoff.ToList();
+                for (int i = 0; i < Samples; i++)
+                    Assert.Equal(i < Samples - 41 ? 0f : filtered[i].Value, cutoff[i].Value);
+            }
+            finally
+            {
+                triggerField.SetValue(null, 0.9f);
+                ScanVM.calculateFFTandCrossCor();
+            }
+
             // Lag 0 sits in the middle; the downstream channel lags by 7 samples, 0.7 µs.
             foreach (var correlation in new[] { ScanVM.DataCrossCorrelation, ScanVM.DataCrossCorrelationFiltered, ScanVM.DataCrossCorrelationCutoff })
             {

@@ -325,7 +325,7 @@ namespace FlowmeterParamSW.ViewModel
                     // inside surface at the await and reach the catch below.
                     await Task.Run(() =>
                     {
-                        using (Stream source = File.Open(path, FileMode.Open))
+                        using (Stream source = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                         {
                             using (BinaryReader binaryReader = new BinaryReader(source))
                             {
@@ -378,11 +378,12 @@ namespace FlowmeterParamSW.ViewModel
 
 
                                 // Each 4-byte frame holds one 16-bit sample per channel, so 4096
-                                // data bytes give 1024 points.
+                                // data bytes give 1024 points. A partial frame at the end of a
+                                // truncated file is left out.
                                 dataXValue = new float[waveData.Length / 4];
 
                                 //convert wave data to scan up and scan down data
-                                for (int i = 0; i < waveData.Length; i += 4)
+                                for (int i = 0; i + 4 <= waveData.Length; i += 4)
                                 {
                                     dataXValue[i / 4] = t1;
                                     // The first 16-bit value of a frame is the upstream channel
@@ -551,13 +552,14 @@ namespace FlowmeterParamSW.ViewModel
 
             // Each start index moves forward to the first sample that reaches trigger times peak.
             // With a trigger of at most 100 %, the peak sample itself ends the scan. If the peak
-            // is 0, the scan stops at index 0.
+            // is 0, the scan stops at index 0. A trigger above 100 % is never reached, and the
+            // scan stops at the last sample.
             int indexStartUp = 0;
             int indexEndUp = nos - 1;
             int indexStartDown = 0;
             int indexEndDown = nos - 1;
-            while (Math.Abs(invFFTFilteredUp[indexStartUp].Re) < (maxValueUp * cutoffTrigger)) indexStartUp++;
-            while (Math.Abs(invFFTFilteredDown[indexStartDown].Re) < (maxValueDown * cutoffTrigger)) indexStartDown++;
+            while (indexStartUp < nos - 1 && Math.Abs(invFFTFilteredUp[indexStartUp].Re) < (maxValueUp * cutoffTrigger)) indexStartUp++;
+            while (indexStartDown < nos - 1 && Math.Abs(invFFTFilteredDown[indexStartDown].Re) < (maxValueDown * cutoffTrigger)) indexStartDown++;
             // The window runs from the first crossing minus backward to the crossing plus forward:
             // a crossing at 300 with 40/120 keeps samples 260..420. A negative start keeps from
             // the first sample, and an end past nos - 1 keeps up to the last.
