@@ -85,10 +85,20 @@ namespace FlowmeterParamSW.Tests
             Assert.Equal(100m, model.ParameterDetailsList[38].ParameterDecimalValue);
             Assert.Equal(Utils.Description(FlowUnit.M3_H), model.ParameterDetailsList[29].ParameterValue);
 
+            // The PT100 offsets and the range of a difference output are differences: they scale by
+            // 1.8 and a zero stays zero.
+            model.ParameterDetailsList[47].ParameterValue = "1.5";
+            io.AnalogOutput1 = Utils.Description(AnalogOutputType.DiffTemperature);
             io.TemperatureUnit = Utils.Description(TemperatureUnit.F);
             Assert.Equal(68m, model.ParameterDetailsList[132].ParameterDecimalValue);
+            Assert.Equal(2.7m, model.ParameterDetailsList[47].ParameterDecimalValue);
+            Assert.Equal(0m, model.ParameterDetailsList[48].ParameterDecimalValue);
+            Assert.Equal(180m, model.ParameterDetailsList[38].ParameterDecimalValue);
             io.TemperatureUnit = Utils.Description(TemperatureUnit.C);
             Assert.Equal(20m, model.ParameterDetailsList[132].ParameterDecimalValue);
+            Assert.Equal(1.5m, model.ParameterDetailsList[47].ParameterDecimalValue);
+            Assert.Equal(0m, model.ParameterDetailsList[48].ParameterDecimalValue);
+            Assert.Equal(100m, model.ParameterDetailsList[38].ParameterDecimalValue);
 
             // The velocity unit's setter also recalculates the delay, which names WPF types.
             model.ConvertParametersForVelocityUnit(Utils.Description(VelocityUnit.M_S), Utils.Description(VelocityUnit.FT_S));

@@ -1101,15 +1101,17 @@ namespace FlowmeterParamSW.Model
             // values unchanged.
             if ((ParameterDetailsList[36].ParameterValue == Utils.Description(AnalogOutputType.DiffTemperature)) || (ParameterDetailsList[36].ParameterValue == Utils.Description(AnalogOutputType.TemperaturePT100_T1)) || ParameterDetailsList[36].ParameterValue == Utils.Description(AnalogOutputType.TemperaturePT100_T2))
             {
+                // A range of the difference T2-T1 only scales, without the zero point shift of 32.
+                double shift = ParameterDetailsList[36].ParameterValue == Utils.Description(AnalogOutputType.DiffTemperature) ? 0 : 32;
                 if (previousUnit == "°C" && newUnit == "°F")
                 {
-                    ParameterDetailsList[37].ParameterValue = ((ParameterDetailsList[37].ParameterFloatValue * 1.8) + 32).ToString("0.00", CultureInfo.InvariantCulture);
-                    ParameterDetailsList[38].ParameterValue = ((ParameterDetailsList[38].ParameterFloatValue * 1.8) + 32).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[37].ParameterValue = ((ParameterDetailsList[37].ParameterFloatValue * 1.8) + shift).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[38].ParameterValue = ((ParameterDetailsList[38].ParameterFloatValue * 1.8) + shift).ToString("0.00", CultureInfo.InvariantCulture);
                 }
                 else if (previousUnit == "°F" && newUnit == "°C")
                 {
-                    ParameterDetailsList[37].ParameterValue = ((ParameterDetailsList[37].ParameterFloatValue - 32) * (0.5555555555555556)).ToString("0.00", CultureInfo.InvariantCulture);
-                    ParameterDetailsList[38].ParameterValue = ((ParameterDetailsList[38].ParameterFloatValue - 32) * (0.5555555555555556)).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[37].ParameterValue = ((ParameterDetailsList[37].ParameterFloatValue - shift) * (0.5555555555555556)).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[38].ParameterValue = ((ParameterDetailsList[38].ParameterFloatValue - shift) * (0.5555555555555556)).ToString("0.00", CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -1118,15 +1120,17 @@ namespace FlowmeterParamSW.Model
             }
             if ((ParameterDetailsList[39].ParameterValue == Utils.Description(AnalogOutputType.DiffTemperature)) || (ParameterDetailsList[39].ParameterValue == Utils.Description(AnalogOutputType.TemperaturePT100_T1)) || ParameterDetailsList[39].ParameterValue == Utils.Description(AnalogOutputType.TemperaturePT100_T2))
             {
+                // A range of the difference T2-T1 only scales, without the zero point shift of 32.
+                double shift = ParameterDetailsList[39].ParameterValue == Utils.Description(AnalogOutputType.DiffTemperature) ? 0 : 32;
                 if (previousUnit == "°C" && newUnit == "°F")
                 {
-                    ParameterDetailsList[40].ParameterValue = (ParameterDetailsList[40].ParameterFloatValue * 1.8 + 32).ToString("0.00", CultureInfo.InvariantCulture);
-                    ParameterDetailsList[41].ParameterValue = (ParameterDetailsList[41].ParameterFloatValue * 1.8 + 32).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[40].ParameterValue = (ParameterDetailsList[40].ParameterFloatValue * 1.8 + shift).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[41].ParameterValue = (ParameterDetailsList[41].ParameterFloatValue * 1.8 + shift).ToString("0.00", CultureInfo.InvariantCulture);
                 }
                 else if (previousUnit == "°F" && newUnit == "°C")
                 {
-                    ParameterDetailsList[40].ParameterValue = ((ParameterDetailsList[40].ParameterFloatValue - 32) * (0.5555555555555556)).ToString("0.00", CultureInfo.InvariantCulture);
-                    ParameterDetailsList[41].ParameterValue = ((ParameterDetailsList[41].ParameterFloatValue - 32) * (0.5555555555555556)).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[40].ParameterValue = ((ParameterDetailsList[40].ParameterFloatValue - shift) * (0.5555555555555556)).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[41].ParameterValue = ((ParameterDetailsList[41].ParameterFloatValue - shift) * (0.5555555555555556)).ToString("0.00", CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -1135,15 +1139,17 @@ namespace FlowmeterParamSW.Model
             }
             if ((ParameterDetailsList[42].ParameterValue == Utils.Description(RelayType.DiffTemperature)) || (ParameterDetailsList[42].ParameterValue == Utils.Description(RelayType.TemperaturePT100_T1)) || ParameterDetailsList[42].ParameterValue == Utils.Description(RelayType.TemperaturePT100_T2))
             {
+                // A range of the difference T2-T1 only scales, without the zero point shift of 32.
+                double shift = ParameterDetailsList[42].ParameterValue == Utils.Description(RelayType.DiffTemperature) ? 0 : 32;
                 if (previousUnit == "°C" && newUnit == "°F")
                 {
-                    ParameterDetailsList[43].ParameterValue = (ParameterDetailsList[43].ParameterFloatValue * 1.8 + 32).ToString("0.00", CultureInfo.InvariantCulture);
-                    ParameterDetailsList[44].ParameterValue = (ParameterDetailsList[44].ParameterFloatValue * 1.8 + 32).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[43].ParameterValue = (ParameterDetailsList[43].ParameterFloatValue * 1.8 + shift).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[44].ParameterValue = (ParameterDetailsList[44].ParameterFloatValue * 1.8 + shift).ToString("0.00", CultureInfo.InvariantCulture);
                 }
                 else if (previousUnit == "°F" && newUnit == "°C")
                 {
-                    ParameterDetailsList[43].ParameterValue = ((ParameterDetailsList[43].ParameterFloatValue - 32) * (0.5555555555555556)).ToString("0.00", CultureInfo.InvariantCulture);
-                    ParameterDetailsList[44].ParameterValue = ((ParameterDetailsList[44].ParameterFloatValue - 32) * (0.5555555555555556)).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[43].ParameterValue = ((ParameterDetailsList[43].ParameterFloatValue - shift) * (0.5555555555555556)).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[44].ParameterValue = ((ParameterDetailsList[44].ParameterFloatValue - shift) * (0.5555555555555556)).ToString("0.00", CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -1165,15 +1171,15 @@ namespace FlowmeterParamSW.Model
                 //do nothing
             }
 
-            // The PT100 offsets 47, 48 and 49 use the same affine formula as absolute temperatures
-            // and are kept at one decimal.
+            // The PT100 offsets 47, 48 and 49 are temperature differences, so they are only scaled
+            // by 1.8 or 5/9, without the 32 of absolute temperatures, and kept at one decimal.
             if ((previousUnit == "°C" && newUnit == "°F"))
             {
-                ParameterDetailsList[47].ParameterValue = (ParameterDetailsList[47].ParameterFloatValue * 1.8 + 32).ToString("0.0", CultureInfo.InvariantCulture);
+                ParameterDetailsList[47].ParameterValue = (ParameterDetailsList[47].ParameterFloatValue * 1.8).ToString("0.0", CultureInfo.InvariantCulture);
             }
             else if ((previousUnit == "°F" && newUnit == "°C"))
             {
-                ParameterDetailsList[47].ParameterValue = ((ParameterDetailsList[47].ParameterFloatValue - 32) * (0.5555555555555556)).ToString("0.0", CultureInfo.InvariantCulture);
+                ParameterDetailsList[47].ParameterValue = (ParameterDetailsList[47].ParameterFloatValue * (0.5555555555555556)).ToString("0.0", CultureInfo.InvariantCulture);
             }
             else
             {
@@ -1181,11 +1187,11 @@ namespace FlowmeterParamSW.Model
             }
             if ((previousUnit == "°C" && newUnit == "°F"))
             {
-                ParameterDetailsList[48].ParameterValue = (ParameterDetailsList[48].ParameterFloatValue * 1.8 + 32).ToString("0.0", CultureInfo.InvariantCulture);
+                ParameterDetailsList[48].ParameterValue = (ParameterDetailsList[48].ParameterFloatValue * 1.8).ToString("0.0", CultureInfo.InvariantCulture);
             }
             else if ((previousUnit == "°F" && newUnit == "°C"))
             {
-                ParameterDetailsList[48].ParameterValue = ((ParameterDetailsList[48].ParameterFloatValue - 32) * (0.5555555555555556)).ToString("0.0", CultureInfo.InvariantCulture);
+                ParameterDetailsList[48].ParameterValue = (ParameterDetailsList[48].ParameterFloatValue * (0.5555555555555556)).ToString("0.0", CultureInfo.InvariantCulture);
             }
             else
             {
@@ -1193,11 +1199,11 @@ namespace FlowmeterParamSW.Model
             }
             if ((previousUnit == "°C" && newUnit == "°F"))
             {
-                ParameterDetailsList[49].ParameterValue = (ParameterDetailsList[49].ParameterFloatValue * 1.8 + 32).ToString("0.0", CultureInfo.InvariantCulture);
+                ParameterDetailsList[49].ParameterValue = (ParameterDetailsList[49].ParameterFloatValue * 1.8).ToString("0.0", CultureInfo.InvariantCulture);
             }
             else if ((previousUnit == "°F" && newUnit == "°C"))
             {
-                ParameterDetailsList[49].ParameterValue = ((ParameterDetailsList[49].ParameterFloatValue - 32) * (0.5555555555555556)).ToString("0.0", CultureInfo.InvariantCulture);
+                ParameterDetailsList[49].ParameterValue = (ParameterDetailsList[49].ParameterFloatValue * (0.5555555555555556)).ToString("0.0", CultureInfo.InvariantCulture);
             }
             else
             {
@@ -1248,6 +1254,9 @@ namespace FlowmeterParamSW.Model
 
         }
 
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         /// <summary>
         /// Method prints the Parameter details of the application.
         /// </summary>
@@ -1275,7 +1284,10 @@ namespace FlowmeterParamSW.Model
 
                     // Create an image
                     System.Drawing.Bitmap bitmap = (System.Drawing.Bitmap)Properties.Resources.ResourceManager.GetObject("logo");
-                    BitmapSource img = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(bitmap.GetHbitmap(), IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
+                    IntPtr hBitmap = bitmap.GetHbitmap();
+                    BitmapSource img = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
+                    // The image keeps its own copy of the pixels, so the GDI bitmap is released.
+                    DeleteObject(hBitmap);
                     Image I_Logo = new Image { Source = img };
                     I_Logo.Width = 160.00;
                     I_Logo.HorizontalAlignment = HorizontalAlignment.Right;

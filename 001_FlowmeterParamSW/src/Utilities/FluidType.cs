@@ -53,7 +53,7 @@ namespace FlowmeterParamSW.Utilities
         [Description("Beer;Bier")]
         Beer = 14, //14
 
-        [Description("R134a Tetrafluoroethane;R124a Tetraflourethan")]
+        [Description("R134a Tetrafluoroethane;R134a Tetrafluorethan")]
         R134ATetrafluoroethane = 15, //15
 
         /// <summary>
