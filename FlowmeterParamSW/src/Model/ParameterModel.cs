@@ -466,13 +466,11 @@ namespace FlowmeterParamSW.Model
             parameterDetailsList[132].DefaultValue = "20.00";
             parameterDetailsList[127].DefaultValue = "0.000";
 
-            var par1 = parameterDetailsList[106];
             // Pipe (106) and lining (109) share the same default, assigned in one chained
             // statement.
-            parameterDetailsList[109].DefaultValue = par1.DefaultValue = "0.2818";
+            parameterDetailsList[109].DefaultValue = parameterDetailsList[106].DefaultValue = "0.2818";
 
-            var par2 = parameterDetailsList[107];
-            parameterDetailsList[110].DefaultValue = par2.DefaultValue = "14.000";
+            parameterDetailsList[110].DefaultValue = parameterDetailsList[107].DefaultValue = "14.000";
 
             // Every parameter starts at its default, so header entries start with whatever default
             // they have, normally empty.
@@ -546,7 +544,7 @@ namespace FlowmeterParamSW.Model
                     // Raises a notification under the method's name rather than a property name.
                     // Only listeners that check for "Choose_NoS" react.
                     OnPropertyChanged("Choose_NoS");
-                    MessageBox.Show(Translation.messages[0] + "256" + Translation.messages[1], "Information", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                    MessageBox.Show(Translation.messages[0] + "256" + Translation.messages[1], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
             }
             
@@ -556,7 +554,7 @@ namespace FlowmeterParamSW.Model
                 {
                     ParameterDetailsList[3].ParameterValue = "1024";
                     OnPropertyChanged("Choose_NoS");
-                    MessageBox.Show(Translation.messages[0] + "1024" + Translation.messages[1], "Information", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                    MessageBox.Show(Translation.messages[0] + "1024" + Translation.messages[1], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
             }
             else if (((corrected_pipe_ID) >= 1000.0) && (ParameterDetailsList[1].ParameterValue != "XUC-PW-F21"))
@@ -565,7 +563,7 @@ namespace FlowmeterParamSW.Model
                 {
                     ParameterDetailsList[3].ParameterValue = "512";
                     OnPropertyChanged("Choose_NoS");
-                    MessageBox.Show(Translation.messages[0] + "512" + Translation.messages[1], "Information", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                    MessageBox.Show(Translation.messages[0] + "512" + Translation.messages[1], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
             }
             else if (((corrected_pipe_ID) >= 30.0) && ((corrected_pipe_ID) < 1000.0))
@@ -574,7 +572,7 @@ namespace FlowmeterParamSW.Model
                 {
                     ParameterDetailsList[3].ParameterValue = "512";
                     OnPropertyChanged("Choose_NoS");
-                    MessageBox.Show(Translation.messages[0] + "512" + Translation.messages[1], "Information", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                    MessageBox.Show(Translation.messages[0] + "512" + Translation.messages[1], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
             }
         }
@@ -586,31 +584,31 @@ namespace FlowmeterParamSW.Model
         {
             // Reads the MUS firmware field (66) and requires exactly two dot-separated parts. The
             // "1.XX" and "2.XX" forms set during import satisfy this.
-            string MUC_version = ParameterDetailsList[66].ParameterValue; //index of MUS version parameter
+            string MUS_version = ParameterDetailsList[66].ParameterValue; //index of MUS version parameter
 
-            string[] MUC_version_array = MUC_version.Trim().Split(new char[] { '.' });
+            string[] MUS_version_array = MUS_version.Trim().Split(new char[] { '.' });
 
-            if (MUC_version_array.Length != 2)
+            if (MUS_version_array.Length != 2)
                 return;
 
             // For "1.XX", part 0 is 1, so both tests fail before part 1 is parsed, giving false.
             // For "2.XX", part 0 is 2 and the first test is true, so "XX" is never converted. A
             // part 0 that is not numeric throws.
-            bool isSoftwareOlder = (Convert.ToInt16(MUC_version_array[0]) > 1) || ((Convert.ToInt16(MUC_version_array[0]) == 2) && (Convert.ToInt16(MUC_version_array[1]) > 0));
+            bool isSoftwareNewer = (Convert.ToInt16(MUS_version_array[0]) > 1) || ((Convert.ToInt16(MUS_version_array[0]) == 2) && (Convert.ToInt16(MUS_version_array[1]) > 0));
 
             // A false result allows only the one-byte option and forces the sample count to 1024.
-            if (!isSoftwareOlder)
+            if (!isSoftwareNewer)
             {
                 NumberOfSamplesAllowed.Clear();
                 NumberOfSamplesAllowed.Add(Utils.Description(Sample.OneByte));
                 if (ParameterDetailsList[3].ParameterValue != "1024")
                 {
                     ParameterDetailsList[3].ParameterValue = "1024";
-                    MessageBox.Show(Translation.messages[2], "Information", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                    MessageBox.Show(Translation.messages[2], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
 
                 }
             }
-            else if (isSoftwareOlder)
+            else if (isSoftwareNewer)
             {
                 NumberOfSamplesAllowed.Clear();
                 NumberOfSamplesAllowed.Add(Utils.Description(Sample.ZeroByte));
@@ -757,7 +755,7 @@ namespace FlowmeterParamSW.Model
                                 // other invalid value falls back to its default.
                                 parameterDetailsList[parameterIndex].ParameterValue =
                                     (parameterIndex == 13 || parameterIndex == 19 || parameterIndex == 7) ? "User define" : parameterDetailsList[parameterIndex].DefaultValue;
-                                MessageBox.Show(Value_not_valid_1 + parameterDetailsList[parameterIndex].ParameterName + Value_not_valid_2, "Information", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                                MessageBox.Show(Value_not_valid_1 + parameterDetailsList[parameterIndex].ParameterName + Value_not_valid_2, "Information", MessageBoxButton.OK, MessageBoxImage.Information);
                             }
 
                             /* Maximum value of correction time is half number of samples or number of samples */
@@ -1110,8 +1108,8 @@ namespace FlowmeterParamSW.Model
                 }
                 else if (previousUnit == "°F" && newUnit == "°C")
                 {
-                    ParameterDetailsList[37].ParameterValue = ((ParameterDetailsList[37].ParameterFloatValue - shift) * (0.5555555555555556)).ToString("0.00", CultureInfo.InvariantCulture);
-                    ParameterDetailsList[38].ParameterValue = ((ParameterDetailsList[38].ParameterFloatValue - shift) * (0.5555555555555556)).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[37].ParameterValue = ((ParameterDetailsList[37].ParameterFloatValue - shift) * (5.0 / 9.0)).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[38].ParameterValue = ((ParameterDetailsList[38].ParameterFloatValue - shift) * (5.0 / 9.0)).ToString("0.00", CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -1129,8 +1127,8 @@ namespace FlowmeterParamSW.Model
                 }
                 else if (previousUnit == "°F" && newUnit == "°C")
                 {
-                    ParameterDetailsList[40].ParameterValue = ((ParameterDetailsList[40].ParameterFloatValue - shift) * (0.5555555555555556)).ToString("0.00", CultureInfo.InvariantCulture);
-                    ParameterDetailsList[41].ParameterValue = ((ParameterDetailsList[41].ParameterFloatValue - shift) * (0.5555555555555556)).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[40].ParameterValue = ((ParameterDetailsList[40].ParameterFloatValue - shift) * (5.0 / 9.0)).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[41].ParameterValue = ((ParameterDetailsList[41].ParameterFloatValue - shift) * (5.0 / 9.0)).ToString("0.00", CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -1148,8 +1146,8 @@ namespace FlowmeterParamSW.Model
                 }
                 else if (previousUnit == "°F" && newUnit == "°C")
                 {
-                    ParameterDetailsList[43].ParameterValue = ((ParameterDetailsList[43].ParameterFloatValue - shift) * (0.5555555555555556)).ToString("0.00", CultureInfo.InvariantCulture);
-                    ParameterDetailsList[44].ParameterValue = ((ParameterDetailsList[44].ParameterFloatValue - shift) * (0.5555555555555556)).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[43].ParameterValue = ((ParameterDetailsList[43].ParameterFloatValue - shift) * (5.0 / 9.0)).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[44].ParameterValue = ((ParameterDetailsList[44].ParameterFloatValue - shift) * (5.0 / 9.0)).ToString("0.00", CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -1164,7 +1162,7 @@ namespace FlowmeterParamSW.Model
             }
             else if ((previousUnit == "°F" && newUnit == "°C"))
             {
-                ParameterDetailsList[132].ParameterValue = ((ParameterDetailsList[132].ParameterFloatValue - 32) * (0.5555555555555556)).ToString("0.00", CultureInfo.InvariantCulture);  //132 is for COMPENSATION_TEMPERATURE only
+                ParameterDetailsList[132].ParameterValue = ((ParameterDetailsList[132].ParameterFloatValue - 32) * (5.0 / 9.0)).ToString("0.00", CultureInfo.InvariantCulture);  //132 is for COMPENSATION_TEMPERATURE only
             }
             else
             {
@@ -1179,7 +1177,7 @@ namespace FlowmeterParamSW.Model
             }
             else if ((previousUnit == "°F" && newUnit == "°C"))
             {
-                ParameterDetailsList[47].ParameterValue = (ParameterDetailsList[47].ParameterFloatValue * (0.5555555555555556)).ToString("0.0", CultureInfo.InvariantCulture);
+                ParameterDetailsList[47].ParameterValue = (ParameterDetailsList[47].ParameterFloatValue * (5.0 / 9.0)).ToString("0.0", CultureInfo.InvariantCulture);
             }
             else
             {
@@ -1191,7 +1189,7 @@ namespace FlowmeterParamSW.Model
             }
             else if ((previousUnit == "°F" && newUnit == "°C"))
             {
-                ParameterDetailsList[48].ParameterValue = (ParameterDetailsList[48].ParameterFloatValue * (0.5555555555555556)).ToString("0.0", CultureInfo.InvariantCulture);
+                ParameterDetailsList[48].ParameterValue = (ParameterDetailsList[48].ParameterFloatValue * (5.0 / 9.0)).ToString("0.0", CultureInfo.InvariantCulture);
             }
             else
             {
@@ -1203,7 +1201,7 @@ namespace FlowmeterParamSW.Model
             }
             else if ((previousUnit == "°F" && newUnit == "°C"))
             {
-                ParameterDetailsList[49].ParameterValue = (ParameterDetailsList[49].ParameterFloatValue * (0.5555555555555556)).ToString("0.0", CultureInfo.InvariantCulture);
+                ParameterDetailsList[49].ParameterValue = (ParameterDetailsList[49].ParameterFloatValue * (5.0 / 9.0)).ToString("0.0", CultureInfo.InvariantCulture);
             }
             else
             {

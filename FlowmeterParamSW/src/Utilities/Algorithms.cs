@@ -528,18 +528,18 @@ namespace FlowmeterParamSW.Utilities
         /// </summary>
         public int GetTransducerType(string transducer)
         {
-            int x = XUDC21;
+            int transducerIndex = XUDC21;
 
             if (transducer.EndsWith("21"))
-                x = XUDC21;
+                transducerIndex = XUDC21;
             else if (transducer.EndsWith("20"))
-                x = XUDC20;
+                transducerIndex = XUDC20;
             else if (transducer.EndsWith("10"))
-                x = XUDC10;
+                transducerIndex = XUDC10;
             else if (transducer.EndsWith("05"))
-                x = XUDC05;
+                transducerIndex = XUDC05;
 
-            return x;
+            return transducerIndex;
         }
 
         /// <summary>

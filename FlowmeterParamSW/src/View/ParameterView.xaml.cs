@@ -22,8 +22,7 @@ namespace FlowmeterParamSW.View {
 
         public ParameterView() {
             InitializeComponent();
-            ParameterVM vm = new ParameterVM();
-            this.DataContext = vm;
+            this.DataContext = new ParameterVM();
             ScanView._paramView = this;
         }
     }

@@ -56,8 +56,7 @@ namespace FlowmeterParamSW.View {
         private void ConfigureChartControls()
         {
             // Create a dummy line series in order to display a empty grid as default
-            Series sampleData = GetDummyLineSeries();
-            Graph.Series.Add(sampleData);
+            Graph.Series.Add(GetDummyLineSeries());
 
             Graph.ChartAreas[0].CursorX.IsUserSelectionEnabled = true;
             Graph.ChartAreas[0].CursorY.IsUserSelectionEnabled = true;

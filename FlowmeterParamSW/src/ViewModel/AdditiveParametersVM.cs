@@ -253,7 +253,7 @@ namespace FlowmeterParamSW.ViewModel
                 // reject the input.
                 if (_model.ParameterDetailsList[132].ParameterFloatValue > 150)
                 {
-                    MessageBox.Show(Translation.messages[21], "Information", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                    MessageBox.Show(Translation.messages[21], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
                 OnPropertyChanged("CompensationTemperature");
             }

@@ -309,7 +309,7 @@ namespace FlowmeterParamSW.ViewModel
                 // model's value, so it applies to whatever SetParameterValue actually stored.
                 if(_model.ParameterDetailsList[99].ParameterFloatValue < 40 && _model.ParameterDetailsList[99].ParameterFloatValue >= 0)
                 {
-                    MessageBox.Show(Translation.messages[22], "Information",MessageBoxButton.OK,MessageBoxImage.Asterisk); 
+                    MessageBox.Show(Translation.messages[22], "Information",MessageBoxButton.OK,MessageBoxImage.Information); 
                 }                
             }
         }

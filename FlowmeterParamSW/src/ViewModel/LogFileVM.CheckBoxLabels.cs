@@ -1080,33 +1080,33 @@ namespace FlowmeterParamSW.ViewModel
         /// becomes "AI1". Matching is exact and case-sensitive. Any other input, including "" and
         /// null, is returned unchanged, and a null input comes back as null.
         /// </summary>
-        private string short_checkbox_label(string i)
+        private string short_checkbox_label(string column_name)
         {
-            switch (i)
+            switch (column_name)
             {
                 case "AnalogInput1":
-                    i = "AI1";
+                    column_name = "AI1";
                     break;
                 case "AnalogInput2":
-                    i = "AI2";
+                    column_name = "AI2";
                     break;
                 // The case label keeps the leading space, and the result drops it. An input of "
                 // Status" therefore comes back as "Status", and "Status" without the space matches
                 // no case but is returned as the same text. " SigQ" and " Battery" behave the same
                 // way.
                 case " Status":
-                    i = "Status";
+                    column_name = "Status";
                     break;
                 case " SigQ":
-                    i = "SigQ";
+                    column_name = "SigQ";
                     break;
                 case " Battery":
-                    i = "Battery";
+                    column_name = "Battery";
                     break;
             }
             // Only the names listed above are changed. Every other name reaches this line as it
             // was passed in.
-            return i;
+            return column_name;
         }
     }
 }

@@ -49,7 +49,7 @@ namespace FlowmeterParamSW.ViewModel
                         if (path.GetLength(0) > 10)
                         {
                             MessageBox.Show(Translation.log_view[16], "Error", MessageBoxButton.OK,
-                                MessageBoxImage.Hand);
+                                MessageBoxImage.Error);
                             return;
                         }
 
@@ -60,7 +60,7 @@ namespace FlowmeterParamSW.ViewModel
                             if (!path[i].EndsWith(".TXT", StringComparison.CurrentCultureIgnoreCase))
                             {
                                 MessageBox.Show(Translation.log_view[18] + path[i] + Translation.log_view[19], "Error",
-                                    MessageBoxButton.OK, MessageBoxImage.Hand);
+                                    MessageBoxButton.OK, MessageBoxImage.Error);
                                 return;
                             }
                         }
@@ -255,7 +255,7 @@ namespace FlowmeterParamSW.ViewModel
                                                     header_mismatch = true;
                                                     arrText2_index = arrText.Count;
                                                     MessageBox.Show(Translation.log_view[22], "Error",
-                                                        MessageBoxButton.OK, MessageBoxImage.Hand);
+                                                        MessageBoxButton.OK, MessageBoxImage.Error);
 
                                                     switch (j)
                                                     {
@@ -318,19 +318,19 @@ namespace FlowmeterParamSW.ViewModel
 
                                 // Row 0 of the merged data is the first file's header, so an empty
                                 // first file throws here.
-                                var line3 = help_data[0].ToString();
+                                var header_line = help_data[0].ToString();
 
                                 int number_last = 0;
                                 // Count of number of comma.
-                                while (line3.Contains(";"))
+                                while (header_line.Contains(";"))
                                 {
                                     // Counts the ';' separators in the header. Example:
                                     // "Date;Time;A;B" has three, so number becomes 3 and the table
                                     // gets four columns. number is reset per file so counts never
                                     // accumulate.
-                                    number_last = line3.LastIndexOf(';');
+                                    number_last = header_line.LastIndexOf(';');
                                     number++;
-                                    line3 = line3.Remove(number_last);
+                                    header_line = header_line.Remove(number_last);
                                 }
 
                                 // The column count comes from the header only. A data row with
@@ -591,12 +591,10 @@ namespace FlowmeterParamSW.ViewModel
                             }
 
 
-                            int label_index = 0;
-
                             _processing_status = Translation.log_view[14];
                             OnPropertyChanged("Processing_status");
 
-                            update_checkbox_label(label_index);
+                            update_checkbox_label(0);
 
                             OnPropertyChanged("Start_date1");
                             OnPropertyChanged("Start_date2");
@@ -648,7 +646,7 @@ namespace FlowmeterParamSW.ViewModel
                         if (path.GetLength(0) > 2)
                         {
                             MessageBox.Show(Translation.log_view[17], "Error", MessageBoxButton.OK,
-                                MessageBoxImage.Hand);
+                                MessageBoxImage.Error);
                             return;
                         }  
                         
@@ -671,7 +669,7 @@ namespace FlowmeterParamSW.ViewModel
                             if (!path[i].EndsWith(".TXT", StringComparison.CurrentCultureIgnoreCase))
                             {
                                 MessageBox.Show(Translation.log_view[18] + path[i] + Translation.log_view[19], "Error",
-                                    MessageBoxButton.OK, MessageBoxImage.Hand);
+                                    MessageBoxButton.OK, MessageBoxImage.Error);
                                 return;
                             }
                         }
@@ -780,7 +778,6 @@ namespace FlowmeterParamSW.ViewModel
                                     }
                                     else
                                     {
-                                        int rows = logfile.GetLength(0);
                                         // This copy lets the first file's cells be moved into the
                                         // wider table built below.
                                         var logfile_help = new string[logfile.GetLength(0), logfile.GetLength(1)];
@@ -1282,7 +1279,7 @@ namespace FlowmeterParamSW.ViewModel
                 // logs, surface at the await and end here. The user sees only log_view[23], and
                 // the exception message goes to the console.
                 Console.WriteLine("Exception occured :" + ex.Message);
-                MessageBox.Show(Translation.log_view[23], "Error", MessageBoxButton.OK, MessageBoxImage.Hand);
+                MessageBox.Show(Translation.log_view[23], "Error", MessageBoxButton.OK, MessageBoxImage.Error);
             }
         }
         #endregion

@@ -318,7 +318,7 @@ namespace FlowmeterParamSW.ViewModel
                     // position, and its chunk IDs are not compared.
                     if (!path.EndsWith(".WAV", StringComparison.CurrentCultureIgnoreCase))
                     {
-                        MessageBox.Show("Selected file is not a wave file. Please select a proper one.", "Error", MessageBoxButton.OK, MessageBoxImage.Hand);
+                        MessageBox.Show("Selected file is not a wave file. Please select a proper one.", "Error", MessageBoxButton.OK, MessageBoxImage.Error);
                         return;
                     }
                     // Parsing and the full recompute run on a pool thread. Exceptions thrown
@@ -351,7 +351,7 @@ namespace FlowmeterParamSW.ViewModel
                                 // After its 16 standard bytes, the fmt chunk must carry three
                                 // floats (T1, TauR and TauD, in seconds) and five ints in exactly
                                 // this order. The data chunk header must follow directly.
-                                int BitsPerSec = binaryReader.ReadInt16();
+                                int BitsPerSample = binaryReader.ReadInt16();
 
                                 float T1 = binaryReader.ReadSingle();
                                 float TauR = binaryReader.ReadSingle();
@@ -388,10 +388,10 @@ namespace FlowmeterParamSW.ViewModel
                                     dataXValue[i / 4] = t1;
                                     // The first 16-bit value of a frame is the upstream channel
                                     // and the second is the downstream channel.
-                                    Int16 channel0 = BitConverter.ToInt16(waveData, i);
-                                    DataScanUp.Add(new KeyValuePair<float, int>(t1, channel0));
-                                    channel0 = BitConverter.ToInt16(waveData, i + 2);
-                                    DataScanDown.Add(new KeyValuePair<float, int>(t1, channel0));
+                                    Int16 sample = BitConverter.ToInt16(waveData, i);
+                                    DataScanUp.Add(new KeyValuePair<float, int>(t1, sample));
+                                    sample = BitConverter.ToInt16(waveData, i + 2);
+                                    DataScanDown.Add(new KeyValuePair<float, int>(t1, sample));
                                     t1 += timeStep;
                                 }
                                 nos = DataScanUp.Count;
@@ -436,7 +436,7 @@ namespace FlowmeterParamSW.ViewModel
             catch (Exception e)
             {
                 Console.WriteLine("Exception occured :" + e.Message);
-                MessageBox.Show("Error while reading the file!", "Error", MessageBoxButton.OK, MessageBoxImage.Hand);
+                MessageBox.Show("Error while reading the file!", "Error", MessageBoxButton.OK, MessageBoxImage.Error);
             }
 
         }
