@@ -36,12 +36,12 @@ namespace FlowmeterParamSW.Model
         {
             // Translation texts keep line breaks as the two characters backslash and n, so they
             // are turned into real newlines before being shown in a message box.
-            get { return Translation.messages[3].Replace("\\n", "\n"); }
+            get { return Translation.messages[(int)Translation.MessagesEnum.value_not_valid_1].Replace("\\n", "\n"); }
         }
 
         public String Value_not_valid_2
         {
-            get { return Translation.messages[4].Replace("\\n", "\n"); }
+            get { return Translation.messages[(int)Translation.MessagesEnum.value_not_valid_2].Replace("\\n", "\n"); }
 
         }
 
@@ -544,7 +544,7 @@ namespace FlowmeterParamSW.Model
                     // Raises a notification under the method's name rather than a property name.
                     // Only listeners that check for "Choose_NoS" react.
                     OnPropertyChanged("Choose_NoS");
-                    MessageBox.Show(Translation.messages[0] + "256" + Translation.messages[1], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
+                    MessageBox.Show(Translation.messages[(int)Translation.MessagesEnum.recommended_NoS_1] + "256" + Translation.messages[(int)Translation.MessagesEnum.recommended_NoS_2], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
             }
             
@@ -554,7 +554,7 @@ namespace FlowmeterParamSW.Model
                 {
                     ParameterDetailsList[3].ParameterValue = "1024";
                     OnPropertyChanged("Choose_NoS");
-                    MessageBox.Show(Translation.messages[0] + "1024" + Translation.messages[1], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
+                    MessageBox.Show(Translation.messages[(int)Translation.MessagesEnum.recommended_NoS_1] + "1024" + Translation.messages[(int)Translation.MessagesEnum.recommended_NoS_2], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
             }
             else if (((corrected_pipe_ID) >= 1000.0) && (ParameterDetailsList[1].ParameterValue != "XUC-PW-F21"))
@@ -563,7 +563,7 @@ namespace FlowmeterParamSW.Model
                 {
                     ParameterDetailsList[3].ParameterValue = "512";
                     OnPropertyChanged("Choose_NoS");
-                    MessageBox.Show(Translation.messages[0] + "512" + Translation.messages[1], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
+                    MessageBox.Show(Translation.messages[(int)Translation.MessagesEnum.recommended_NoS_1] + "512" + Translation.messages[(int)Translation.MessagesEnum.recommended_NoS_2], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
             }
             else if (((corrected_pipe_ID) >= 30.0) && ((corrected_pipe_ID) < 1000.0))
@@ -572,7 +572,7 @@ namespace FlowmeterParamSW.Model
                 {
                     ParameterDetailsList[3].ParameterValue = "512";
                     OnPropertyChanged("Choose_NoS");
-                    MessageBox.Show(Translation.messages[0] + "512" + Translation.messages[1], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
+                    MessageBox.Show(Translation.messages[(int)Translation.MessagesEnum.recommended_NoS_1] + "512" + Translation.messages[(int)Translation.MessagesEnum.recommended_NoS_2], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
             }
         }
@@ -604,7 +604,7 @@ namespace FlowmeterParamSW.Model
                 if (ParameterDetailsList[3].ParameterValue != "1024")
                 {
                     ParameterDetailsList[3].ParameterValue = "1024";
-                    MessageBox.Show(Translation.messages[2], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
+                    MessageBox.Show(Translation.messages[(int)Translation.MessagesEnum.samples_firmware], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
 
                 }
             }

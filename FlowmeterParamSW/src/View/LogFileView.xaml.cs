@@ -18,7 +18,7 @@ namespace FlowmeterParamSW.View
     public partial class LogFileView : UserControl
     {
         public LogFileVM _logfileVM;
-        public static string _label_axis_x { get { return Translation.log_view[7]; } }
+        public static string _label_axis_x { get { return Translation.log_view[(int)Translation.LogViewLabelsEnum.X_axis_label]; } }
 
 
         public LogFileView()

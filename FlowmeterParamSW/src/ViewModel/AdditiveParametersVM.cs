@@ -72,41 +72,41 @@ namespace FlowmeterParamSW.ViewModel
         public string Alternative_transducer_distance_section_label
         {
             get
-            { return Translation.additive_param[0]; }
+            { return Translation.additive_param[(int)Translation.AdditiveParamLabelsEnum.Alternative_transducer_distance_section]; }
         }
         public string Status_label
         {
-            get { return Translation.additive_param[1]; }
+            get { return Translation.additive_param[(int)Translation.AdditiveParamLabelsEnum.Status]; }
         }
         public string Distance_label
         {
-            get { return Translation.additive_param[2]; }
+            get { return Translation.additive_param[(int)Translation.AdditiveParamLabelsEnum.Distance]; }
         }
 
         public string Gauge_temperature_parameters_section_label
         {
-            get { return Translation.additive_param[3]; }
+            get { return Translation.additive_param[(int)Translation.AdditiveParamLabelsEnum.Gauge_temperature_parameters_section]; }
         }
         public string Compensation_status_label
         {
-            get { return Translation.additive_param[4]; }
+            get { return Translation.additive_param[(int)Translation.AdditiveParamLabelsEnum.Compensation_status]; }
         }
         public string Compensation_type_label
         {
-            get { return Translation.additive_param[5]; }
+            get { return Translation.additive_param[(int)Translation.AdditiveParamLabelsEnum.Compensation_type]; }
         }
         public string Compensation_temperature_label
         {
-            get { return Translation.additive_param[6]; }
+            get { return Translation.additive_param[(int)Translation.AdditiveParamLabelsEnum.Compensation_temperature]; }
         }
 
         public string Conduit_parameters_section_label
         {
-            get { return Translation.additive_param[7]; }
+            get { return Translation.additive_param[(int)Translation.AdditiveParamLabelsEnum.Conduit_parameters_section]; }
         }
         public string Pipe_roughness_label
         {
-            get { return Translation.additive_param[8]; }
+            get { return Translation.additive_param[(int)Translation.AdditiveParamLabelsEnum.Pipe_roughness]; }
         }
 
         public string Status
@@ -253,7 +253,7 @@ namespace FlowmeterParamSW.ViewModel
                 // reject the input.
                 if (_model.ParameterDetailsList[132].ParameterFloatValue > 150)
                 {
-                    MessageBox.Show(Translation.messages[21], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
+                    MessageBox.Show(Translation.messages[(int)Translation.MessagesEnum.MSG_TRANSDUCER_SPEC], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
                 OnPropertyChanged("CompensationTemperature");
             }

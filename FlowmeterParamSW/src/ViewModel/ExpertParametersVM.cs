@@ -59,7 +59,7 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string Transducer_Parameters_Section_Label
         {
-            get { return Translation.expert_param[0]; }
+            get { return Translation.expert_param[(int)Translation.ExpertParamLabelsEnum.Transducer_Parameters_Section]; }
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string Number_of_samples_Label
         {
-            get { return Translation.expert_param[1]; }
+            get { return Translation.expert_param[(int)Translation.ExpertParamLabelsEnum.Number_of_samples]; }
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string Send_Code_Label
         {
-            get { return Translation.expert_param[2]; }
+            get { return Translation.expert_param[(int)Translation.ExpertParamLabelsEnum.Send_Code]; }
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string Delay_Label
         {
-            get { return Translation.expert_param[3]; }
+            get { return Translation.expert_param[(int)Translation.ExpertParamLabelsEnum.Delay_Label]; }
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string Expert_Parameters_Section_Label
         {
-            get { return Translation.expert_param[4]; }
+            get { return Translation.expert_param[(int)Translation.ExpertParamLabelsEnum.Expert_Parameters_Section]; }
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string Burnout_Label
         {
-            get { return Translation.expert_param[5]; }
+            get { return Translation.expert_param[(int)Translation.ExpertParamLabelsEnum.Burnout_Label]; }
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string T1_method_Label
         {
-            get { return Translation.expert_param[6]; }
+            get { return Translation.expert_param[(int)Translation.ExpertParamLabelsEnum.T1_method_Label]; }
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string Gain_Label
         {
-            get { return Translation.expert_param[7]; }
+            get { return Translation.expert_param[(int)Translation.ExpertParamLabelsEnum.Gain_Label]; }
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string Quality_K2_Label
         {
-            get { return Translation.expert_param[8]; }
+            get { return Translation.expert_param[(int)Translation.ExpertParamLabelsEnum.Quality_K2]; }
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string Xdcr_Freq_Label
         {
-            get { return Translation.expert_param[9]; }
+            get { return Translation.expert_param[(int)Translation.ExpertParamLabelsEnum.Xdcr_Freq_Label]; }
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string CO_Status_Label
         {
-            get { return Translation.expert_param[10]; }
+            get { return Translation.expert_param[(int)Translation.ExpertParamLabelsEnum.CO_Status]; }
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string CO_trigger_Label
         {
-            get { return Translation.expert_param[11]; }
+            get { return Translation.expert_param[(int)Translation.ExpertParamLabelsEnum.CO_trigger_Label]; }
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string CO_tv_Label
         {
-            get { return Translation.expert_param[12]; }
+            get { return Translation.expert_param[(int)Translation.ExpertParamLabelsEnum.CO_tv_Label]; }
         }
 
         /// <summary>
@@ -163,7 +163,7 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string CO_tn_Label
         {
-            get { return Translation.expert_param[13]; }
+            get { return Translation.expert_param[(int)Translation.ExpertParamLabelsEnum.CO_tn_Label]; }
         }
 
         /// <summary>
@@ -309,7 +309,7 @@ namespace FlowmeterParamSW.ViewModel
                 // model's value, so it applies to whatever SetParameterValue actually stored.
                 if(_model.ParameterDetailsList[99].ParameterFloatValue < 40 && _model.ParameterDetailsList[99].ParameterFloatValue >= 0)
                 {
-                    MessageBox.Show(Translation.messages[22], "Information",MessageBoxButton.OK,MessageBoxImage.Information); 
+                    MessageBox.Show(Translation.messages[(int)Translation.MessagesEnum.MSG_WARN_QUALITY_K2], "Information",MessageBoxButton.OK,MessageBoxImage.Information); 
                 }                
             }
         }
@@ -371,7 +371,7 @@ namespace FlowmeterParamSW.ViewModel
                 }
                 else if(!Regex.IsMatch(Utils.ToInvariantString(value), "^\\d*$") )
                 {
-                    MessageBox.Show("CO_tv"+ Translation.messages[23]);
+                    MessageBox.Show("CO_tv"+ Translation.messages[(int)Translation.MessagesEnum.MSG_NO_DECIMAL]);
                 }
                 else
                 {
@@ -398,7 +398,7 @@ namespace FlowmeterParamSW.ViewModel
                 }
                 else if(!Regex.IsMatch(Utils.ToInvariantString(value), "^\\d*$"))
                 {
-                    MessageBox.Show("CO_tn" + Translation.messages[23]);
+                    MessageBox.Show("CO_tn" + Translation.messages[(int)Translation.MessagesEnum.MSG_NO_DECIMAL]);
                 }
                 else
                 {

@@ -19,39 +19,39 @@ namespace FlowmeterParamSW.ViewModel
             _model = model;
         }
 
-        public string IO_parameters_section_label { get { return Translation.IO_param[0]; } }
-        public string Analog_output1_function_label { get { return Translation.IO_param[1]; } }
-        public string Output1_4mA_equivalent_value_label { get { return Translation.IO_param[2]; } }
-        public string Output1_20mA_equivalent_value_label { get { return Translation.IO_param[3]; } }
-        public string Analog_output2_function_label { get { return Translation.IO_param[4]; } }
-        public string Output2_4mA_equivalent_value_label { get { return Translation.IO_param[5]; } }
-        public string Output2_20mA_equivalent_value_label { get { return Translation.IO_param[6]; } }
-        public string Relay_label { get { return Translation.IO_param[7]; } }
-        public string Minimum_value_label { get { return Translation.IO_param[8]; } }
-        public string Maximum_value_label { get { return Translation.IO_param[9]; } }
-        public string Unit_parameters_section_label { get { return Translation.IO_param[10]; } }
-        public string Flow_label { get { return Translation.IO_param[11]; } }
-        public string Total_flow_label { get { return Translation.IO_param[12]; } }
-        public string Fluid_velocity_label { get { return Translation.IO_param[13]; } }
-        public string Power_label { get { return Translation.IO_param[14]; } }
-        public string Heat_label { get { return Translation.IO_param[15]; } }
-        public string Pipe_dimension_label { get { return Translation.IO_param[16]; } }
-        public string Temperature_label { get { return Translation.IO_param[17]; } }
-        public string Impulse_output_section_label { get { return Translation.IO_param[18]; } }
-        public string Impulse_output_configuration_label { get { return Translation.IO_param[19]; } }
-        public string Impulse_length_label { get { return Translation.IO_param[20]; } }
-        public string Impulse_value_label { get { return Translation.IO_param[21]; } }
-        public string Totalizer_impulse_type_label { get { return Translation.IO_param[22]; } }
-        public string Number_of_impulses_label { get { return Translation.IO_param[23]; } }
-        public string Impulse_start_label { get { return Translation.IO_param[24]; } }
-        public string Impulse_signal_type_label { get { return Translation.IO_param[25]; } }
-        public string IO_analog_input_parameters_section_label { get { return Translation.IO_param[26]; } }
-        public string Analog_input1_label { get { return Translation.IO_param[27]; } }
-        public string AI4ma_input1_label { get { return Translation.IO_param[28]; } }
-        public string AI20ma_input1_label { get { return Translation.IO_param[29]; } }
-        public string Analog_input2_label { get { return Translation.IO_param[30]; } }
-        public string AI4ma_input2_label { get { return Translation.IO_param[31]; } }
-        public string AI20ma_input2_label { get { return Translation.IO_param[32]; } }
+        public string IO_parameters_section_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.IO_parameters_section]; } }
+        public string Analog_output1_function_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Analog_output1_function]; } }
+        public string Output1_4mA_equivalent_value_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Output1_4mA_equivalent_value]; } }
+        public string Output1_20mA_equivalent_value_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Output1_20mA_equivalent_value]; } }
+        public string Analog_output2_function_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Analog_output2_function]; } }
+        public string Output2_4mA_equivalent_value_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Output2_4mA_equivalent_value]; } }
+        public string Output2_20mA_equivalent_value_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Output2_20mA_equivalent_value]; } }
+        public string Relay_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Relay]; } }
+        public string Minimum_value_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Minimum_value]; } }
+        public string Maximum_value_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Maximum_value]; } }
+        public string Unit_parameters_section_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Unit_parameters_section]; } }
+        public string Flow_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Flow]; } }
+        public string Total_flow_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Total_flow]; } }
+        public string Fluid_velocity_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Fluid_velocity]; } }
+        public string Power_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Power]; } }
+        public string Heat_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Heat]; } }
+        public string Pipe_dimension_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Pipe_dimension]; } }
+        public string Temperature_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Temperature]; } }
+        public string Impulse_output_section_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Impulse_output_section]; } }
+        public string Impulse_output_configuration_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Impulse_output_configuration]; } }
+        public string Impulse_length_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Impulse_length]; } }
+        public string Impulse_value_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Impulse_value]; } }
+        public string Totalizer_impulse_type_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Totalizer_impulse_type]; } }
+        public string Number_of_impulses_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Number_of_impulses]; } }
+        public string Impulse_start_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Impulse_start]; } }
+        public string Impulse_signal_type_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Impulse_signal_type]; } }
+        public string IO_analog_input_parameters_section_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.IO_analog_input_parameters_section]; } }
+        public string Analog_input1_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Analog_input1]; } }
+        public string AI4ma_input1_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.AI4ma_input1]; } }
+        public string AI20ma_input1_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.AI20ma_input1]; } }
+        public string Analog_input2_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.Analog_input2]; } }
+        public string AI4ma_input2_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.AI4ma_input2]; } }
+        public string AI20ma_input2_label { get { return Translation.IO_param[(int)Translation.IOParamLabelsEnum.AI20ma_input2]; } }
 
         public string AnalogOutput1
         {

@@ -48,7 +48,7 @@ namespace FlowmeterParamSW.ViewModel
                         // fileName_12.
                         if (path.GetLength(0) > 10)
                         {
-                            MessageBox.Show(Translation.log_view[16], "Error", MessageBoxButton.OK,
+                            MessageBox.Show(Translation.log_view[(int)Translation.LogViewLabelsEnum.import_max_file_number], "Error", MessageBoxButton.OK,
                                 MessageBoxImage.Error);
                             return;
                         }
@@ -59,7 +59,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             if (!path[i].EndsWith(".TXT", StringComparison.CurrentCultureIgnoreCase))
                             {
-                                MessageBox.Show(Translation.log_view[18] + path[i] + Translation.log_view[19], "Error",
+                                MessageBox.Show(Translation.log_view[(int)Translation.LogViewLabelsEnum.import_selected_file_no_log_1] + path[i] + Translation.log_view[(int)Translation.LogViewLabelsEnum.import_selected_file_no_log_2], "Error",
                                     MessageBoxButton.OK, MessageBoxImage.Error);
                                 return;
                             }
@@ -69,10 +69,10 @@ namespace FlowmeterParamSW.ViewModel
 
                         // The status is set before the worker starts so it shows while files are
                         // read.
-                        _processing_status = Translation.log_view[10];
+                        _processing_status = Translation.log_view[(int)Translation.LogViewLabelsEnum.import_progress];
                         OnPropertyChanged("Processing_status");
 
-                        imported_files = Translation.log_view[20];
+                        imported_files = Translation.log_view[(int)Translation.LogViewLabelsEnum.import_files];
 
                         // Sorted with the default string comparer. The file that sorts first
                         // supplies the reference header, fileName_3 and the first rows of the
@@ -250,11 +250,11 @@ namespace FlowmeterParamSW.ViewModel
                                                     // the message box is raised from this worker thread.
                                                     // This file's name slot is cleared, the header scan
                                                     // stops and none of its lines are merged.
-                                                    _processing_status = Translation.log_view[21];
+                                                    _processing_status = Translation.log_view[(int)Translation.LogViewLabelsEnum.import_interupt_types];
                                                     OnPropertyChanged("Processing_status");
                                                     header_mismatch = true;
                                                     arrText2_index = arrText.Count;
-                                                    MessageBox.Show(Translation.log_view[22], "Error",
+                                                    MessageBox.Show(Translation.log_view[(int)Translation.LogViewLabelsEnum.import_interupt_types_message], "Error",
                                                         MessageBoxButton.OK, MessageBoxImage.Error);
 
                                                     switch (j)
@@ -302,7 +302,7 @@ namespace FlowmeterParamSW.ViewModel
                                     }
                                 }
 
-                                _processing_status = Translation.log_view[11];
+                                _processing_status = Translation.log_view[(int)Translation.LogViewLabelsEnum.import_process_data];
                                 OnPropertyChanged("Processing_status");
 
                                 // The table is rebuilt after each file from everything merged so
@@ -347,7 +347,7 @@ namespace FlowmeterParamSW.ViewModel
                                 number = 0;
                             }
 
-                            _processing_status = Translation.log_view[12];
+                            _processing_status = Translation.log_view[(int)Translation.LogViewLabelsEnum.import_generate_timeline];
                             OnPropertyChanged("Processing_status");
 
                             // Row 0 joins the two header cells as they stand. Only rows from 1 on
@@ -535,8 +535,8 @@ namespace FlowmeterParamSW.ViewModel
                             // carries on before the value is applied.
                             Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                             {
-                                if (header == "Flow") AdditionalInformation = Translation.log_view[8];
-                                else AdditionalInformation = Translation.log_view[9];
+                                if (header == "Flow") AdditionalInformation = Translation.log_view[(int)Translation.LogViewLabelsEnum.single_channel];
+                                else AdditionalInformation = Translation.log_view[(int)Translation.LogViewLabelsEnum.double_channel];
                             }));
 
 
@@ -547,7 +547,7 @@ namespace FlowmeterParamSW.ViewModel
                             }
 
 
-                            _processing_status = Translation.log_view[13];
+                            _processing_status = Translation.log_view[(int)Translation.LogViewLabelsEnum.import_generate_datasets];
                             OnPropertyChanged("Processing_status");
 
                             for (int i = 2; i < logfile.GetLength(1); i++)
@@ -591,7 +591,7 @@ namespace FlowmeterParamSW.ViewModel
                             }
 
 
-                            _processing_status = Translation.log_view[14];
+                            _processing_status = Translation.log_view[(int)Translation.LogViewLabelsEnum.import_update_graph];
                             OnPropertyChanged("Processing_status");
 
                             update_checkbox_label(0);
@@ -619,17 +619,17 @@ namespace FlowmeterParamSW.ViewModel
                             Selected_Item_1 = _items1[1];
                             OnPropertyChanged("Selected_Item_1");
 
-                            Console.WriteLine("1: " + _processing_status + ", " + Translation.log_view[21]);
+                            Console.WriteLine("1: " + _processing_status + ", " + Translation.log_view[(int)Translation.LogViewLabelsEnum.import_interupt_types]);
                             // The done text log_view[15] replaces the status unless a header did
                             // not match, which shows log_view[21] again after the steps above.
                             if (header_mismatch)
                             {
-                                _processing_status = Translation.log_view[21];
+                                _processing_status = Translation.log_view[(int)Translation.LogViewLabelsEnum.import_interupt_types];
                                 OnPropertyChanged("Processing_status");
                             }
                             else
                             {
-                                _processing_status = Translation.log_view[15];
+                                _processing_status = Translation.log_view[(int)Translation.LogViewLabelsEnum.import_complete];
                                 OnPropertyChanged("Processing_status");
                             }
                         });
@@ -645,7 +645,7 @@ namespace FlowmeterParamSW.ViewModel
                         // Comparison works on exactly two files.
                         if (path.GetLength(0) > 2)
                         {
-                            MessageBox.Show(Translation.log_view[17], "Error", MessageBoxButton.OK,
+                            MessageBox.Show(Translation.log_view[(int)Translation.LogViewLabelsEnum.import_max_file_number_compare], "Error", MessageBoxButton.OK,
                                 MessageBoxImage.Error);
                             return;
                         }  
@@ -668,7 +668,7 @@ namespace FlowmeterParamSW.ViewModel
                         {
                             if (!path[i].EndsWith(".TXT", StringComparison.CurrentCultureIgnoreCase))
                             {
-                                MessageBox.Show(Translation.log_view[18] + path[i] + Translation.log_view[19], "Error",
+                                MessageBox.Show(Translation.log_view[(int)Translation.LogViewLabelsEnum.import_selected_file_no_log_1] + path[i] + Translation.log_view[(int)Translation.LogViewLabelsEnum.import_selected_file_no_log_2], "Error",
                                     MessageBoxButton.OK, MessageBoxImage.Error);
                                 return;
                             }
@@ -676,7 +676,7 @@ namespace FlowmeterParamSW.ViewModel
 
                         #endregion
 
-                        _processing_status = Translation.log_view[10];
+                        _processing_status = Translation.log_view[(int)Translation.LogViewLabelsEnum.import_progress];
                         string split_path = path[0];
                         string[] filename = split_path.Split('\\');
                         // Only the part after the last '\\' is kept as the displayed file name.
@@ -1258,13 +1258,13 @@ namespace FlowmeterParamSW.ViewModel
                                 AdditionalInformation = "";
                             }));
 
-                            Console.WriteLine("2: " + _processing_status + ", " + Translation.log_view[21]);
-                            if (_processing_status.Equals(Translation.log_view[21]))
+                            Console.WriteLine("2: " + _processing_status + ", " + Translation.log_view[(int)Translation.LogViewLabelsEnum.import_interupt_types]);
+                            if (_processing_status.Equals(Translation.log_view[(int)Translation.LogViewLabelsEnum.import_interupt_types]))
                             {
                             }
                             else
                             {
-                                _processing_status = Translation.log_view[15];
+                                _processing_status = Translation.log_view[(int)Translation.LogViewLabelsEnum.import_complete];
                                 OnPropertyChanged("Processing_status");
                             }
                         });
@@ -1279,7 +1279,7 @@ namespace FlowmeterParamSW.ViewModel
                 // logs, surface at the await and end here. The user sees only log_view[23], and
                 // the exception message goes to the console.
                 Console.WriteLine("Exception occured :" + ex.Message);
-                MessageBox.Show(Translation.log_view[23], "Error", MessageBoxButton.OK, MessageBoxImage.Error);
+                MessageBox.Show(Translation.log_view[(int)Translation.LogViewLabelsEnum.import_error], "Error", MessageBoxButton.OK, MessageBoxImage.Error);
             }
         }
         #endregion

@@ -51,8 +51,8 @@ namespace FlowmeterParamSW.ViewModel
         /// <summary>
         /// The captions of the two selections, shown where no file name stands.
         /// </summary>
-        public string _label_selection1 { get { return Translation.log_view[0]; } }
-        public string _label_selection2 { get { return Translation.log_view[1]; } }
+        public string _label_selection1 { get { return Translation.log_view[(int)Translation.LogViewLabelsEnum.Label_selection_1]; } }
+        public string _label_selection2 { get { return Translation.log_view[(int)Translation.LogViewLabelsEnum.Label_selection_2]; } }
 
         /// <summary>
         /// One series a channel: time key "dd.MM.yyyy HH:mm:ss" and value. Column i of the log
@@ -354,9 +354,9 @@ namespace FlowmeterParamSW.ViewModel
         public string Imported_Files { get { return imported_files; } }
         public string Cursor_control { get { return cursor_control; } }
         public string Cursor_use { get { return cursor_use; } }
-        public string Compare_files_label { get { return Translation.log_view[6]; } }
-        public string Start_time_label { get { return Translation.log_view[4]; } }
-        public string End_time_label { get { return Translation.log_view[5]; } }
+        public string Compare_files_label { get { return Translation.log_view[(int)Translation.LogViewLabelsEnum.Compare_files]; } }
+        public string Start_time_label { get { return Translation.log_view[(int)Translation.LogViewLabelsEnum.Start_time]; } }
+        public string End_time_label { get { return Translation.log_view[(int)Translation.LogViewLabelsEnum.End_time]; } }
 
         public string AdditionalInformation
         {

@@ -229,12 +229,12 @@ namespace FlowmeterParamSW.ViewModel
         /// be filled when a LogFileVM is created. With the indexes used here (0, 1, 2, 3 and 20) it
         /// needs at least 21 entries, or construction throws an IndexOutOfRangeException.
         /// </summary>
-        private string imported_files = Translation.log_view[20];
-        private string cursor_control = Translation.log_view[2];
-        private string cursor_use = Translation.log_view[3];
+        private string imported_files = Translation.log_view[(int)Translation.LogViewLabelsEnum.import_files];
+        private string cursor_control = Translation.log_view[(int)Translation.LogViewLabelsEnum.cursor_control];
+        private string cursor_use = Translation.log_view[(int)Translation.LogViewLabelsEnum.cursor_use];
 
-        private string fileName_1 = Translation.log_view[0];
-        private string fileName_2 = Translation.log_view[1];
+        private string fileName_1 = Translation.log_view[(int)Translation.LogViewLabelsEnum.Label_selection_1];
+        private string fileName_2 = Translation.log_view[(int)Translation.LogViewLabelsEnum.Label_selection_2];
         /// <summary>
         /// Only the first two file names get translated text at construction; fileName_3 through
         /// fileName_12 start empty.

@@ -14,9 +14,9 @@ namespace FlowmeterParamSW.ViewModel
             ParameterVM.Main_VM = this;
         }
 
-        public string Parameters_tab { get { return Translation.main[0]; } }
-        public string View_Scan_tab { get { return Translation.main[1]; } }
-        public string Log_File_tab { get { return Translation.main[2]; } }
+        public string Parameters_tab { get { return Translation.main[(int)Translation.MainViewTabsEnum.Parameters]; } }
+        public string View_Scan_tab { get { return Translation.main[(int)Translation.MainViewTabsEnum.View_Scan]; } }
+        public string Log_File_tab { get { return Translation.main[(int)Translation.MainViewTabsEnum.Log_File]; } }
 
         public void Refresh()
         {

@@ -109,12 +109,12 @@ namespace FlowmeterParamSW.ViewModel
         /// Tab captions come from the loaded language table by fixed position, so the table order
         /// must match these six tabs.
         /// </summary>
-        public string Quick_setup_parameters_tab { get { return Translation.parameter[0]; } }
-        public string IO_parameter_and_units_tab { get { return Translation.parameter[1]; } }
-        public string System_information_tab { get { return Translation.parameter[2]; } }
-        public string Calibration_parameter_tab { get { return Translation.parameter[3]; } }
-        public string Expert_parameter_tab { get { return Translation.parameter[4]; } }
-        public string Additive_parameter_tab { get { return Translation.parameter[5]; } }
+        public string Quick_setup_parameters_tab { get { return Translation.parameter[(int)Translation.ParameterViewTabsEnum.Quick_setup_parameter]; } }
+        public string IO_parameter_and_units_tab { get { return Translation.parameter[(int)Translation.ParameterViewTabsEnum.IO_parameter_and_units]; } }
+        public string System_information_tab { get { return Translation.parameter[(int)Translation.ParameterViewTabsEnum.System_information]; } }
+        public string Calibration_parameter_tab { get { return Translation.parameter[(int)Translation.ParameterViewTabsEnum.Calibration_parameter]; } }
+        public string Expert_parameter_tab { get { return Translation.parameter[(int)Translation.ParameterViewTabsEnum.Expert_parameter]; } }
+        public string Additive_parameter_tab { get { return Translation.parameter[(int)Translation.ParameterViewTabsEnum.Additive_parameter]; } }
 
         public List<string> Language_Selection
         {

@@ -28,37 +28,37 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         private bool _isCircumferenceSelected = false;
 
-        public string Transducer_mounting_section_label { get { return Translation.quick_setup_param[0]; } }
-        public string Flowmeter_type_label { get { return Translation.quick_setup_param[1]; } }
-        public string Transducer_type_label { get { return Translation.quick_setup_param[2]; } }
-        public string Mounting_method_label { get { return Translation.quick_setup_param[3]; } }
-        public string Pipe_material_section_label { get { return Translation.quick_setup_param[4]; } }
-        public string Pipe_material_label { get { return Translation.quick_setup_param[5]; } }
-        public string User_sonic_velocity_label { get { return Translation.quick_setup_param[6]; } }
-        public string Pipe_poisson_number_label { get { return Translation.quick_setup_param[7]; } }
-        public string Pipe_thermal_coefficient_label { get { return Translation.quick_setup_param[8]; } }
-        public string Fluid_section_label { get { return Translation.quick_setup_param[9]; } }
-        public string Fluid_label { get { return Translation.quick_setup_param[10]; } }
-        public string Sonic_velocity_label { get { return Translation.quick_setup_param[11]; } }
-        public string Kinematic_viscosity_label { get { return Translation.quick_setup_param[12]; } }
-        public string Heat_capacity_label { get { return Translation.quick_setup_param[13]; } }
-        public string Density_label { get { return Translation.quick_setup_param[14]; } }
-        public string Pipe_dimensions_section_label { get { return Translation.quick_setup_param[15]; } }
-        public string Circumference_label { get { return Translation.quick_setup_param[16]; } }
-        public string Diameter_label { get { return Translation.quick_setup_param[17]; } }
-        public string Circumference_or_diameter_value_label { get { return Translation.quick_setup_param[18]; } }
-        public string Pipe_wall_thickness_label { get { return Translation.quick_setup_param[19]; } }
-        public string Pipe_liner_section_label { get { return Translation.quick_setup_param[20]; } }
-        public string Pipe_liner_label { get { return Translation.quick_setup_param[21]; } }
-        public string Pipe_liner_thickness_label { get { return Translation.quick_setup_param[22]; } }
-        public string Pipe_lining_sonic_velocity_label { get { return Translation.quick_setup_param[23]; } }
-        public string Pipe_lining_poisson_number_label { get { return Translation.quick_setup_param[24]; } }
-        public string Pipe_lining_thermal_coefficient_label { get { return Translation.quick_setup_param[25]; } }
-        public string Mounting_bar_setup_section_label { get { return Translation.quick_setup_param[26]; } }
-        public string Bar_index_label { get { return Translation.quick_setup_param[27]; } }
-        public string Bar_type_label { get { return Translation.quick_setup_param[28]; } }
-        public string Rail_index_label { get { return Translation.quick_setup_param[29]; } }
-        public string Sensor_distance_label { get { return Translation.quick_setup_param[30]; } }
+        public string Transducer_mounting_section_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Transducer_mounting_section]; } }
+        public string Flowmeter_type_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Flowmeter_type]; } }
+        public string Transducer_type_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Transducer_type]; } }
+        public string Mounting_method_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Mounting_method]; } }
+        public string Pipe_material_section_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Pipe_material_section]; } }
+        public string Pipe_material_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Pipe_material]; } }
+        public string User_sonic_velocity_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.User_sonic_velocity]; } }
+        public string Pipe_poisson_number_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Pipe_poisson_number]; } }
+        public string Pipe_thermal_coefficient_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Pipe_thermal_coefficient]; } }
+        public string Fluid_section_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Fluid_section]; } }
+        public string Fluid_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Fluid]; } }
+        public string Sonic_velocity_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Sonic_velocity]; } }
+        public string Kinematic_viscosity_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Kinematic_viscosity]; } }
+        public string Heat_capacity_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Heat_capacity]; } }
+        public string Density_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Density]; } }
+        public string Pipe_dimensions_section_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Pipe_dimensions_section]; } }
+        public string Circumference_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Circumference]; } }
+        public string Diameter_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Diameter]; } }
+        public string Circumference_or_diameter_value_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Circumference_or_diameter_value]; } }
+        public string Pipe_wall_thickness_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Pipe_wall_thickness]; } }
+        public string Pipe_liner_section_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Pipe_liner_section]; } }
+        public string Pipe_liner_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Pipe_liner]; } }
+        public string Pipe_liner_thickness_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Pipe_liner_thickness]; } }
+        public string Pipe_lining_sonic_velocity_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Pipe_lining_sonic_velocity]; } }
+        public string Pipe_lining_poisson_number_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Pipe_lining_poisson_number]; } }
+        public string Pipe_lining_thermal_coefficient_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Pipe_lining_thermal_coefficient]; } }
+        public string Mounting_bar_setup_section_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Mounting_bar_setup_section]; } }
+        public string Bar_index_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Bar_index]; } }
+        public string Bar_type_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Bar_type]; } }
+        public string Rail_index_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Rail_index]; } }
+        public string Sensor_distance_label { get { return Translation.quick_setup_param[(int)Translation.QuickParamLabelsEnum.Sensor_distance]; } }
 
         /// <summary>
         /// Fixed or portable meter. The model swaps its transducer list with it, so the list and

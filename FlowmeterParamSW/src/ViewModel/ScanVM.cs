@@ -223,7 +223,7 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return Translation.scan_view[0];
+                return Translation.scan_view[(int)Translation.ScanViewLabelsEnum.Cross_correlation_tab];
             }
         }
 
@@ -232,7 +232,7 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return Translation.scan_view[1];
+                return Translation.scan_view[(int)Translation.ScanViewLabelsEnum.Filtered_graphs_section];
             }
         }
         public static string lowerFrequencyBoundLabel;
@@ -240,7 +240,7 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return Translation.scan_view[2];
+                return Translation.scan_view[(int)Translation.ScanViewLabelsEnum.Lower_frequency_bound];
             }
         }
         public static string upperFrequencyBoundLabel;
@@ -248,7 +248,7 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return Translation.scan_view[3];
+                return Translation.scan_view[(int)Translation.ScanViewLabelsEnum.Upper_frequency_bound];
             }
         }
         public static string filterSettingsLabel;
@@ -256,7 +256,7 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return Translation.scan_view[4];
+                return Translation.scan_view[(int)Translation.ScanViewLabelsEnum.Button_copy_filter];
             }
         }
         public static string cutoffGraphsLabel;
@@ -264,7 +264,7 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return Translation.scan_view[5];
+                return Translation.scan_view[(int)Translation.ScanViewLabelsEnum.Cutoff_graphs_section];
             }
         }
         public static string coSettingsCopyLabel;
@@ -272,7 +272,7 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return Translation.scan_view[6];
+                return Translation.scan_view[(int)Translation.ScanViewLabelsEnum.Button_copy_co];
             }
         }
         public static string coSettingsWriteLabel;
@@ -280,7 +280,7 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return Translation.scan_view[7];
+                return Translation.scan_view[(int)Translation.ScanViewLabelsEnum.Button_write_co];
             }
         }
         public static string refreshLabel;
@@ -288,7 +288,7 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return Translation.scan_view[8];
+                return Translation.scan_view[(int)Translation.ScanViewLabelsEnum.Refresh];
             }
         }
 

@@ -24,84 +24,84 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return Translation.system_info_param[0];
+                return Translation.system_info_param[(int)Translation.SystemInfoParamLabelsEnum.General_parameters_section];
             }
         }
         public string Language_package_label
         {
             get
             {
-                return Translation.system_info_param[1];
+                return Translation.system_info_param[(int)Translation.SystemInfoParamLabelsEnum.Language_package];
             }
         }
         public string Language_label
         {
             get
             {
-                return Translation.system_info_param[2];
+                return Translation.system_info_param[(int)Translation.SystemInfoParamLabelsEnum.Language];
             }
         }
         public string AutoWindow_label
         {
             get
             {
-                return Translation.system_info_param[3];
+                return Translation.system_info_param[(int)Translation.SystemInfoParamLabelsEnum.AutoWindow];
             }
         }
         public string LCD_brightness_label
         {
             get
             {
-                return Translation.system_info_param[4];
+                return Translation.system_info_param[(int)Translation.SystemInfoParamLabelsEnum.LCD_brightness];
             }
         }
         public string MC_firmware_version_label
         {
             get
             {
-                return Translation.system_info_param[5];
+                return Translation.system_info_param[(int)Translation.SystemInfoParamLabelsEnum.MC_firmware_version];
             }
         }
         public string MC_production_date_label
         {
             get
             {
-                return Translation.system_info_param[6];
+                return Translation.system_info_param[(int)Translation.SystemInfoParamLabelsEnum.MC_production_date];
             }
         }
         public string MUS_class_label
         {
             get
             {
-                return Translation.system_info_param[7];
+                return Translation.system_info_param[(int)Translation.SystemInfoParamLabelsEnum.MUS_class];
             }
         }
         public string MUS_type_label
         {
             get
             {
-                return Translation.system_info_param[8];
+                return Translation.system_info_param[(int)Translation.SystemInfoParamLabelsEnum.MUS_type];
             }
         }
         public string MUS_firmware_version_label
         {
             get
             {
-                return Translation.system_info_param[9];
+                return Translation.system_info_param[(int)Translation.SystemInfoParamLabelsEnum.MUS_firmware_version];
             }
         }
         public string MUS_serial_no_label
         {
             get
             {
-                return Translation.system_info_param[10];
+                return Translation.system_info_param[(int)Translation.SystemInfoParamLabelsEnum.MUS_serial_no];
             }
         }
         public string MUS_production_date_label
         {
             get
             {
-                return Translation.system_info_param[11];
+                return Translation.system_info_param[(int)Translation.SystemInfoParamLabelsEnum.MUS_production_date];
             }
         }
 
