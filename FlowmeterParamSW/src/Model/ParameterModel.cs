@@ -331,146 +331,146 @@ namespace FlowmeterParamSW.Model
 
             // Defaults are assigned by index after all entries exist. Every index used here must
             // match the order of the Add calls above.
-            parameterDetailsList[1].DefaultValue = "XUC-FW-F10";
-            parameterDetailsList[2].DefaultValue = Utils.Description(MountingMethod.VMode);
-            parameterDetailsList[3].DefaultValue = Utils.Description(Sample.OneByte);
-            parameterDetailsList[4].DefaultValue = Utils.Description(SendCode.Barker7);
-            parameterDetailsList[5].DefaultValue = "327";
+            parameterDetailsList[(int)ParameterIndex.TransducerType].DefaultValue = "XUC-FW-F10";
+            parameterDetailsList[(int)ParameterIndex.MountType].DefaultValue = Utils.Description(MountingMethod.VMode);
+            parameterDetailsList[(int)ParameterIndex.NumberOfSamples].DefaultValue = Utils.Description(Sample.OneByte);
+            parameterDetailsList[(int)ParameterIndex.SendCode].DefaultValue = Utils.Description(SendCode.Barker7);
+            parameterDetailsList[(int)ParameterIndex.Delay].DefaultValue = "327";
 
-            parameterDetailsList[7].DefaultValue = Utils.Description(FluidType.Water20C);
-            parameterDetailsList[8].DefaultValue = "1486.0";
-            parameterDetailsList[9].DefaultValue = "1.004";
-            parameterDetailsList[10].DefaultValue = "4.182";
-            parameterDetailsList[11].DefaultValue = "998.21";
+            parameterDetailsList[(int)ParameterIndex.FluidType].DefaultValue = Utils.Description(FluidType.Water20C);
+            parameterDetailsList[(int)ParameterIndex.FluidSpeedSound].DefaultValue = "1486.0";
+            parameterDetailsList[(int)ParameterIndex.KinematicViscosity].DefaultValue = "1.004";
+            parameterDetailsList[(int)ParameterIndex.HeatCapacity].DefaultValue = "4.182";
+            parameterDetailsList[(int)ParameterIndex.Density].DefaultValue = "998.21";
 
-            parameterDetailsList[13].DefaultValue = Utils.Description(PipeMaterial.SSteel);
+            parameterDetailsList[(int)ParameterIndex.Pipe].DefaultValue = Utils.Description(PipeMaterial.SSteel);
             // The default circumference is consistent with the default outer diameter: 133.57 × π
             // ≈ 419.62.
-            parameterDetailsList[14].DefaultValue = "419.623";
-            parameterDetailsList[15].DefaultValue = "133.57";
-            parameterDetailsList[16].DefaultValue = "2.55";
-            parameterDetailsList[17].DefaultValue = "5660.00";
+            parameterDetailsList[(int)ParameterIndex.Circumference].DefaultValue = "419.623";
+            parameterDetailsList[(int)ParameterIndex.Diameter].DefaultValue = "133.57";
+            parameterDetailsList[(int)ParameterIndex.PipeThickness].DefaultValue = "2.55";
+            parameterDetailsList[(int)ParameterIndex.PipeSpeedSound].DefaultValue = "5660.00";
 
-            parameterDetailsList[19].DefaultValue = Utils.Description(LiningMaterial.NoLining);
-            parameterDetailsList[20].DefaultValue = "0.000";
-            parameterDetailsList[21].DefaultValue = "5660.00";
+            parameterDetailsList[(int)ParameterIndex.Lining].DefaultValue = Utils.Description(LiningMaterial.NoLining);
+            parameterDetailsList[(int)ParameterIndex.LiningThickness].DefaultValue = "0.000";
+            parameterDetailsList[(int)ParameterIndex.LiningSpeedSound].DefaultValue = "5660.00";
 
-            parameterDetailsList[23].DefaultValue = "5";
-            parameterDetailsList[24].DefaultValue = "0.01";
-            parameterDetailsList[25].DefaultValue = "0";
-            parameterDetailsList[26].DefaultValue = "0.00";
-            parameterDetailsList[27].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.FlowDamping].DefaultValue = "5";
+            parameterDetailsList[(int)ParameterIndex.CutoffFlow].DefaultValue = "0.01";
+            parameterDetailsList[(int)ParameterIndex.LamdaCorrection].DefaultValue = "0";
+            parameterDetailsList[(int)ParameterIndex.DtCorrection].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.Offset].DefaultValue = "0.00";
 
-            parameterDetailsList[29].DefaultValue = Utils.Description(FlowUnit.M3_H);
-            parameterDetailsList[30].DefaultValue = Utils.Description(TotalFlowUnit.M3);
-            parameterDetailsList[31].DefaultValue = Utils.Description(VelocityUnit.M_S);
-            parameterDetailsList[32].DefaultValue = Utils.Description(PowerUnit.MW);
-            parameterDetailsList[33].DefaultValue = Utils.Description(HeatUnit.MWH);
-            parameterDetailsList[34].DefaultValue = Utils.Description(DimensionUnit.MM);
+            parameterDetailsList[(int)ParameterIndex.FlowUnit].DefaultValue = Utils.Description(FlowUnit.M3_H);
+            parameterDetailsList[(int)ParameterIndex.TotalFlowUnit].DefaultValue = Utils.Description(TotalFlowUnit.M3);
+            parameterDetailsList[(int)ParameterIndex.FluidVelocityUnit].DefaultValue = Utils.Description(VelocityUnit.M_S);
+            parameterDetailsList[(int)ParameterIndex.PowerUnit].DefaultValue = Utils.Description(PowerUnit.MW);
+            parameterDetailsList[(int)ParameterIndex.HeatUnit].DefaultValue = Utils.Description(HeatUnit.MWH);
+            parameterDetailsList[(int)ParameterIndex.PipeDimensionUnit].DefaultValue = Utils.Description(DimensionUnit.MM);
             // Index 129 is set with the unit defaults even though it belongs to the
             // gauge-temperature section further down.
-            parameterDetailsList[129].DefaultValue = Utils.Description(TemperatureUnit.C);
+            parameterDetailsList[(int)ParameterIndex.TemperatureUnit].DefaultValue = Utils.Description(TemperatureUnit.C);
 
-            parameterDetailsList[36].DefaultValue = Utils.Description(AnalogOutputType.Flow);
-            parameterDetailsList[37].DefaultValue = "0.00";
-            parameterDetailsList[38].DefaultValue = "100.00";
-            parameterDetailsList[39].DefaultValue = Utils.Description(AnalogOutputType.Flow);
-            parameterDetailsList[40].DefaultValue = "0.00";
-            parameterDetailsList[41].DefaultValue = "100.00";
-            parameterDetailsList[42].DefaultValue = Utils.Description(RelayType.Flow);
-            parameterDetailsList[43].DefaultValue = "0.00";
-            parameterDetailsList[44].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.AnalogOutput1].DefaultValue = Utils.Description(AnalogOutputType.Flow);
+            parameterDetailsList[(int)ParameterIndex.AnalogOutput1_4ma].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.AnalogOutput1_20ma].DefaultValue = "100.00";
+            parameterDetailsList[(int)ParameterIndex.AnalogOutput2].DefaultValue = Utils.Description(AnalogOutputType.Flow);
+            parameterDetailsList[(int)ParameterIndex.AnalogOutput2_4ma].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.AnalogOutput2_20ma].DefaultValue = "100.00";
+            parameterDetailsList[(int)ParameterIndex.Relay].DefaultValue = Utils.Description(RelayType.Flow);
+            parameterDetailsList[(int)ParameterIndex.MinimumValue].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.MaximumValue].DefaultValue = "0.00";
 
-            parameterDetailsList[120].DefaultValue = Utils.Description(AnalogInput1.ElectricCurrent);
-            parameterDetailsList[121].DefaultValue = "0.00";
-            parameterDetailsList[122].DefaultValue = "0.00";
-            parameterDetailsList[123].DefaultValue = Utils.Description(AnalogInput2.ElectricCurrent);
-            parameterDetailsList[124].DefaultValue = "0.00";
-            parameterDetailsList[125].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.AnalogInput1].DefaultValue = Utils.Description(AnalogInput1.ElectricCurrent);
+            parameterDetailsList[(int)ParameterIndex.AnalogInput1_4ma].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.AnalogInput1_20ma].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.AnalogInput2].DefaultValue = Utils.Description(AnalogInput2.ElectricCurrent);
+            parameterDetailsList[(int)ParameterIndex.AnalogInput2_4ma].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.AnalogInput2_20ma].DefaultValue = "0.00";
 
-            parameterDetailsList[46].DefaultValue = "5";
-            parameterDetailsList[47].DefaultValue = "0.0";
-            parameterDetailsList[48].DefaultValue = "0.0";
-            parameterDetailsList[49].DefaultValue = "0.0";
+            parameterDetailsList[(int)ParameterIndex.PT100Damping].DefaultValue = "5";
+            parameterDetailsList[(int)ParameterIndex.OffsetT1].DefaultValue = "0.0";
+            parameterDetailsList[(int)ParameterIndex.OffsetT2].DefaultValue = "0.0";
+            parameterDetailsList[(int)ParameterIndex.OffsetDifference].DefaultValue = "0.0";
 
-            parameterDetailsList[51].DefaultValue = Utils.Description(ImpulseOutputFunction.TotalFlow);
-            parameterDetailsList[52].DefaultValue = Utils.Description(ImpulseLength.Forty);
-            parameterDetailsList[53].DefaultValue = "0.0";
-            parameterDetailsList[54].DefaultValue = Utils.Description(TotalizerImpulseType.TotalFlowPlus);
-            parameterDetailsList[55].DefaultValue = "0.00";
-            parameterDetailsList[56].DefaultValue = "0.00";
-            parameterDetailsList[57].DefaultValue = Utils.Description(ImpulseSignalType.High);
+            parameterDetailsList[(int)ParameterIndex.ImpulseOutputType].DefaultValue = Utils.Description(ImpulseOutputFunction.TotalFlow);
+            parameterDetailsList[(int)ParameterIndex.ImpulseLength].DefaultValue = Utils.Description(ImpulseLength.Forty);
+            parameterDetailsList[(int)ParameterIndex.ImpulseValue].DefaultValue = "0.0";
+            parameterDetailsList[(int)ParameterIndex.TotalizerImpulseType].DefaultValue = Utils.Description(TotalizerImpulseType.TotalFlowPlus);
+            parameterDetailsList[(int)ParameterIndex.NumberOfImpulses].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.ImpulseStart].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.ImpulseSignalType].DefaultValue = Utils.Description(ImpulseSignalType.High);
 
-            parameterDetailsList[59].DefaultValue = "English";
-            parameterDetailsList[60].DefaultValue = Utils.Description(AutoWindowState.Off);
-            parameterDetailsList[61].DefaultValue = "19";
-            parameterDetailsList[62].DefaultValue = "1.43.3";
-            parameterDetailsList[63].DefaultValue = "Oct 13 2016";
-            parameterDetailsList[64].DefaultValue = "1";
-            parameterDetailsList[65].DefaultValue = "1";
+            parameterDetailsList[(int)ParameterIndex.Language].DefaultValue = "English";
+            parameterDetailsList[(int)ParameterIndex.AutoWindow].DefaultValue = Utils.Description(AutoWindowState.Off);
+            parameterDetailsList[(int)ParameterIndex.LcdBrightness].DefaultValue = "19";
+            parameterDetailsList[(int)ParameterIndex.MC_FirmwareVersion].DefaultValue = "1.43.3";
+            parameterDetailsList[(int)ParameterIndex.MC_ProductionDate].DefaultValue = "Oct 13 2016";
+            parameterDetailsList[(int)ParameterIndex.MUS_Class].DefaultValue = "1";
+            parameterDetailsList[(int)ParameterIndex.MUS_Type].DefaultValue = "1";
             // Stored in the collapsed "1.XX" form that UpdateNumberOfSamples and the load and save
             // mapping expect. Save turns it back into a concrete version.
-            parameterDetailsList[66].DefaultValue = "1.XX";
-            parameterDetailsList[67].DefaultValue = "12345";
+            parameterDetailsList[(int)ParameterIndex.MUS_FirmwareVersion].DefaultValue = "1.XX";
+            parameterDetailsList[(int)ParameterIndex.MUS_SerialNo].DefaultValue = "12345";
             // With 66 as "1.XX", UpdateNumberOfSamples offers only the one-byte sample option and
             // forces index 3 to 1024.
-            parameterDetailsList[68].DefaultValue = "Mar-13";
+            parameterDetailsList[(int)ParameterIndex.MUS_ProductionDate].DefaultValue = "Mar-13";
 
-            parameterDetailsList[70].DefaultValue = "0.00";
-            parameterDetailsList[71].DefaultValue = "0.00";
-            parameterDetailsList[72].DefaultValue = "0.00";
-            parameterDetailsList[73].DefaultValue = "0.00";
-            parameterDetailsList[74].DefaultValue = "0.00";
-            parameterDetailsList[75].DefaultValue = "0.00";
-            parameterDetailsList[76].DefaultValue = "0.00";
-            parameterDetailsList[77].DefaultValue = "0.00";
-            parameterDetailsList[78].DefaultValue = "0.00";
-            parameterDetailsList[79].DefaultValue = "0.00";
-            parameterDetailsList[80].DefaultValue = "0.00";
-            parameterDetailsList[81].DefaultValue = "0.00";
-            parameterDetailsList[82].DefaultValue = "0.00";
-            parameterDetailsList[83].DefaultValue = "0.00";
-            parameterDetailsList[84].DefaultValue = "0.00";
-            parameterDetailsList[85].DefaultValue = "0.00";
-            parameterDetailsList[86].DefaultValue = "0.00";
-            parameterDetailsList[87].DefaultValue = "0.00";
-            parameterDetailsList[88].DefaultValue = "0.00";
-            parameterDetailsList[89].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.FlowVelocity1].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.FlowVelocity2].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.FlowVelocity3].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.FlowVelocity4].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.FlowVelocity5].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.FlowVelocity6].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.FlowVelocity7].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.FlowVelocity8].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.FlowVelocity9].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.FlowVelocity10].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.FlowCorrection1].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.FlowCorrection2].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.FlowCorrection3].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.FlowCorrection4].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.FlowCorrection5].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.FlowCorrection6].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.FlowCorrection7].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.FlowCorrection8].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.FlowCorrection9].DefaultValue = "0.00";
+            parameterDetailsList[(int)ParameterIndex.FlowCorrection10].DefaultValue = "0.00";
 
-            parameterDetailsList[91].DefaultValue = "0.000";
-            parameterDetailsList[92].DefaultValue = "0.000";
-            parameterDetailsList[93].DefaultValue = "0.000";
-            parameterDetailsList[94].DefaultValue = "0.000";
-            parameterDetailsList[115].DefaultValue = "0.000";
-            parameterDetailsList[116].DefaultValue = "0.000";
-            parameterDetailsList[117].DefaultValue = "0.000";
-            parameterDetailsList[118].DefaultValue = "0.000";
+            parameterDetailsList[(int)ParameterIndex.AnalogOutput1Correction_4ma].DefaultValue = "0.000";
+            parameterDetailsList[(int)ParameterIndex.AnalogOutput1Correction_20ma].DefaultValue = "0.000";
+            parameterDetailsList[(int)ParameterIndex.AnalogOutput2Correction_4ma].DefaultValue = "0.000";
+            parameterDetailsList[(int)ParameterIndex.AnalogOutput2Correction_20ma].DefaultValue = "0.000";
+            parameterDetailsList[(int)ParameterIndex.AnalogInput1Correction_4ma].DefaultValue = "0.000";
+            parameterDetailsList[(int)ParameterIndex.AnalogInput1Correction_20ma].DefaultValue = "0.000";
+            parameterDetailsList[(int)ParameterIndex.AnalogInput2Correction_4ma].DefaultValue = "0.000";
+            parameterDetailsList[(int)ParameterIndex.AnalogInput2Correction_20ma].DefaultValue = "0.000";
 
-            parameterDetailsList[96].DefaultValue = "0";
-            parameterDetailsList[97].DefaultValue = Utils.Description(T1MethodType.T1A);
-            parameterDetailsList[98].DefaultValue = "36";
-            parameterDetailsList[99].DefaultValue = "40";
-            parameterDetailsList[100].DefaultValue = "2000";
-            parameterDetailsList[101].DefaultValue = "0";
-            parameterDetailsList[102].DefaultValue = "90";
-            parameterDetailsList[103].DefaultValue = "40";
-            parameterDetailsList[104].DefaultValue = "120";
+            parameterDetailsList[(int)ParameterIndex.Burnout].DefaultValue = "0";
+            parameterDetailsList[(int)ParameterIndex.T1Method].DefaultValue = Utils.Description(T1MethodType.T1A);
+            parameterDetailsList[(int)ParameterIndex.Gain].DefaultValue = "36";
+            parameterDetailsList[(int)ParameterIndex.QualityK2].DefaultValue = "40";
+            parameterDetailsList[(int)ParameterIndex.XdcrFreq].DefaultValue = "2000";
+            parameterDetailsList[(int)ParameterIndex.CO_Active].DefaultValue = "0";
+            parameterDetailsList[(int)ParameterIndex.CO_Trigger].DefaultValue = "90";
+            parameterDetailsList[(int)ParameterIndex.CO_TV].DefaultValue = "40";
+            parameterDetailsList[(int)ParameterIndex.CO_TN].DefaultValue = "120";
 
-            parameterDetailsList[112].DefaultValue = "DISABLE";
-            parameterDetailsList[113].DefaultValue = "0.000";
+            parameterDetailsList[(int)ParameterIndex.Status].DefaultValue = "DISABLE";
+            parameterDetailsList[(int)ParameterIndex.Distance].DefaultValue = "0.000";
 
-            parameterDetailsList[130].DefaultValue = "DISABLE";
+            parameterDetailsList[(int)ParameterIndex.CompensationStatus].DefaultValue = "DISABLE";
             // Kept as text in the table. On save it is written as 0 to 4 and mapped back from
             // those numbers on load.
-            parameterDetailsList[131].DefaultValue = "constant";
-            parameterDetailsList[132].DefaultValue = "20.00";
-            parameterDetailsList[127].DefaultValue = "0.000";
+            parameterDetailsList[(int)ParameterIndex.CompensationType].DefaultValue = "constant";
+            parameterDetailsList[(int)ParameterIndex.CompensationTemperature].DefaultValue = "20.00";
+            parameterDetailsList[(int)ParameterIndex.GaugeRoughness].DefaultValue = "0.000";
 
             // Pipe (106) and lining (109) share the same default, assigned in one chained
             // statement.
-            parameterDetailsList[109].DefaultValue = parameterDetailsList[106].DefaultValue = "0.2818";
+            parameterDetailsList[(int)ParameterIndex.LiningPoissonNumber].DefaultValue = parameterDetailsList[(int)ParameterIndex.PipePoissonNumber].DefaultValue = "0.2818";
 
-            parameterDetailsList[110].DefaultValue = parameterDetailsList[107].DefaultValue = "14.000";
+            parameterDetailsList[(int)ParameterIndex.LiningThermalCoefficient].DefaultValue = parameterDetailsList[(int)ParameterIndex.PipeThermalCoefficient].DefaultValue = "14.000";
 
             // Every parameter starts at its default, so header entries start with whatever default
             // they have, normally empty.
@@ -500,7 +500,7 @@ namespace FlowmeterParamSW.Model
         {
             // Expects three dot-separated numeric parts such as "1.43.3". Anything with another
             // part count leaves the unit list unchanged.
-            string MUC_version = ParameterDetailsList[62].ParameterValue; //index of MUC version parameter
+            string MUC_version = ParameterDetailsList[(int)ParameterIndex.MC_FirmwareVersion].ParameterValue; //index of MUC version parameter
 
             string[] MUC_version_array = MUC_version.Trim().Split(new char[] { '.' });
 
@@ -531,16 +531,16 @@ namespace FlowmeterParamSW.Model
             // The effective inner diameter is the diameter minus twice the pipe wall minus four
             // times the lining thickness. With defaults: 133.57 − 2 × 2.55 − 4 × 0 = 128.47. That
             // falls in the 30 to 1000 band, which gives 512.
-            float corrected_pipe_ID = ParameterDetailsList[15].ParameterFloatValue - 2 * ParameterDetailsList[16].ParameterFloatValue - 4 * ParameterDetailsList[20].ParameterFloatValue;
+            float corrected_pipe_ID = ParameterDetailsList[(int)ParameterIndex.Diameter].ParameterFloatValue - 2 * ParameterDetailsList[(int)ParameterIndex.PipeThickness].ParameterFloatValue - 4 * ParameterDetailsList[(int)ParameterIndex.LiningThickness].ParameterFloatValue;
             // The thresholds are in the current dimension unit. After switching units,
             // ConvertParametersForDimensionUnit changes the values that this comparison sees.
             if ((corrected_pipe_ID) < 30.0)
             {
                 // The user is only notified when the value actually changes, so repeated calls
                 // stay silent.
-                if (ParameterDetailsList[3].ParameterValue != "256")
+                if (ParameterDetailsList[(int)ParameterIndex.NumberOfSamples].ParameterValue != "256")
                 {
-                    ParameterDetailsList[3].ParameterValue = "256";
+                    ParameterDetailsList[(int)ParameterIndex.NumberOfSamples].ParameterValue = "256";
                     // Raises a notification under the method's name rather than a property name.
                     // Only listeners that check for "Choose_NoS" react.
                     OnPropertyChanged("Choose_NoS");
@@ -548,29 +548,29 @@ namespace FlowmeterParamSW.Model
                 }
             }
             
-            else if (((corrected_pipe_ID) >= 1000.0) && (ParameterDetailsList[1].ParameterValue == "XUC-PW-F21"))
+            else if (((corrected_pipe_ID) >= 1000.0) && (ParameterDetailsList[(int)ParameterIndex.TransducerType].ParameterValue == "XUC-PW-F21"))
             {
-                if (ParameterDetailsList[3].ParameterValue != "1024")
+                if (ParameterDetailsList[(int)ParameterIndex.NumberOfSamples].ParameterValue != "1024")
                 {
-                    ParameterDetailsList[3].ParameterValue = "1024";
+                    ParameterDetailsList[(int)ParameterIndex.NumberOfSamples].ParameterValue = "1024";
                     OnPropertyChanged("Choose_NoS");
                     MessageBox.Show(Translation.messages[(int)Translation.MessagesEnum.recommended_NoS_1] + "1024" + Translation.messages[(int)Translation.MessagesEnum.recommended_NoS_2], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
             }
-            else if (((corrected_pipe_ID) >= 1000.0) && (ParameterDetailsList[1].ParameterValue != "XUC-PW-F21"))
+            else if (((corrected_pipe_ID) >= 1000.0) && (ParameterDetailsList[(int)ParameterIndex.TransducerType].ParameterValue != "XUC-PW-F21"))
             {
-                if (ParameterDetailsList[3].ParameterValue != "512")
+                if (ParameterDetailsList[(int)ParameterIndex.NumberOfSamples].ParameterValue != "512")
                 {
-                    ParameterDetailsList[3].ParameterValue = "512";
+                    ParameterDetailsList[(int)ParameterIndex.NumberOfSamples].ParameterValue = "512";
                     OnPropertyChanged("Choose_NoS");
                     MessageBox.Show(Translation.messages[(int)Translation.MessagesEnum.recommended_NoS_1] + "512" + Translation.messages[(int)Translation.MessagesEnum.recommended_NoS_2], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
             }
             else if (((corrected_pipe_ID) >= 30.0) && ((corrected_pipe_ID) < 1000.0))
             {
-                if (ParameterDetailsList[3].ParameterValue != "512")
+                if (ParameterDetailsList[(int)ParameterIndex.NumberOfSamples].ParameterValue != "512")
                 {
-                    ParameterDetailsList[3].ParameterValue = "512";
+                    ParameterDetailsList[(int)ParameterIndex.NumberOfSamples].ParameterValue = "512";
                     OnPropertyChanged("Choose_NoS");
                     MessageBox.Show(Translation.messages[(int)Translation.MessagesEnum.recommended_NoS_1] + "512" + Translation.messages[(int)Translation.MessagesEnum.recommended_NoS_2], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
@@ -584,7 +584,7 @@ namespace FlowmeterParamSW.Model
         {
             // Reads the MUS firmware field (66) and requires exactly two dot-separated parts. The
             // "1.XX" and "2.XX" forms set during import satisfy this.
-            string MUS_version = ParameterDetailsList[66].ParameterValue; //index of MUS version parameter
+            string MUS_version = ParameterDetailsList[(int)ParameterIndex.MUS_FirmwareVersion].ParameterValue; //index of MUS version parameter
 
             string[] MUS_version_array = MUS_version.Trim().Split(new char[] { '.' });
 
@@ -601,9 +601,9 @@ namespace FlowmeterParamSW.Model
             {
                 NumberOfSamplesAllowed.Clear();
                 NumberOfSamplesAllowed.Add(Utils.Description(Sample.OneByte));
-                if (ParameterDetailsList[3].ParameterValue != "1024")
+                if (ParameterDetailsList[(int)ParameterIndex.NumberOfSamples].ParameterValue != "1024")
                 {
-                    ParameterDetailsList[3].ParameterValue = "1024";
+                    ParameterDetailsList[(int)ParameterIndex.NumberOfSamples].ParameterValue = "1024";
                     MessageBox.Show(Translation.messages[(int)Translation.MessagesEnum.samples_firmware], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
 
                 }
@@ -754,21 +754,21 @@ namespace FlowmeterParamSW.Model
                                 // properties read from the file are then kept as they are. Every
                                 // other invalid value falls back to its default.
                                 parameterDetailsList[parameterIndex].ParameterValue =
-                                    (parameterIndex == 13 || parameterIndex == 19 || parameterIndex == 7) ? "User define" : parameterDetailsList[parameterIndex].DefaultValue;
+                                    (parameterIndex == (int)ParameterIndex.Pipe || parameterIndex == (int)ParameterIndex.Lining || parameterIndex == (int)ParameterIndex.FluidType) ? "User define" : parameterDetailsList[parameterIndex].DefaultValue;
                                 MessageBox.Show(Value_not_valid_1 + parameterDetailsList[parameterIndex].ParameterName + Value_not_valid_2, "Information", MessageBoxButton.OK, MessageBoxImage.Information);
                             }
 
                             /* Maximum value of correction time is half number of samples or number of samples */
-                            if (parameterIndex == 3)
+                            if (parameterIndex == (int)ParameterIndex.NumberOfSamples)
                             {
-                                parameterDetailsList[104].MaximumValue = parameterDetailsList[103].MaximumValue = parameterDetailsList[parameterIndex].ParameterFloatValue / 2;
+                                parameterDetailsList[(int)ParameterIndex.CO_TN].MaximumValue = parameterDetailsList[(int)ParameterIndex.CO_TV].MaximumValue = parameterDetailsList[parameterIndex].ParameterFloatValue / 2;
                             }
                             // When 101 is 0, the limit is raised to the full sample count. This
                             // only works if index 3 has already been read, and in a file written
                             // by Save it has, because 3 comes before 101.
-                            if (parameterIndex == 101 && (parameterDetailsList[parameterIndex].ParameterFloatValue == 0))
+                            if (parameterIndex == (int)ParameterIndex.CO_Active && (parameterDetailsList[parameterIndex].ParameterFloatValue == 0))
                             {
-                                parameterDetailsList[104].MaximumValue = parameterDetailsList[103].MaximumValue = parameterDetailsList[3].ParameterFloatValue;
+                                parameterDetailsList[(int)ParameterIndex.CO_TN].MaximumValue = parameterDetailsList[(int)ParameterIndex.CO_TV].MaximumValue = parameterDetailsList[(int)ParameterIndex.NumberOfSamples].ParameterFloatValue;
                             }
                         }
                     }
@@ -782,8 +782,8 @@ namespace FlowmeterParamSW.Model
                 // The new table is put in place before the dependent updates below, because they
                 // read ParameterDetailsList.
                 ParameterDetailsList = parameterDetailsList;
-                if (!NumberOfSamplesAllowed.Contains(ParameterDetailsList[3].ParameterValue))
-                    NumberOfSamplesAllowed.Add(ParameterDetailsList[3].ParameterValue);
+                if (!NumberOfSamplesAllowed.Contains(ParameterDetailsList[(int)ParameterIndex.NumberOfSamples].ParameterValue))
+                    NumberOfSamplesAllowed.Add(ParameterDetailsList[(int)ParameterIndex.NumberOfSamples].ParameterValue);
 
                 // The order matters: the unit list depends on index 62, the delay on the loaded
                 // geometry, and the meter type and language package on indexes 1 and 59.
@@ -792,8 +792,8 @@ namespace FlowmeterParamSW.Model
 
                 // The meter type is inferred from the transducer. Anything not in the fixed list
                 // is treated as portable.
-                FlowmeterType = DataProvider.Instance.FixedFlowMeterTypes.Contains(ParameterDetailsList[1].ParameterValue) ? Utils.Description(FlowMeterType.Fixed) : Utils.Description(FlowMeterType.Portable);
-                SelectedLanguagePackage = DataProvider.Instance.GetLanguagePackageForSelectedOption(ParameterDetailsList[59].ParameterValue);
+                FlowmeterType = DataProvider.Instance.FixedFlowMeterTypes.Contains(ParameterDetailsList[(int)ParameterIndex.TransducerType].ParameterValue) ? Utils.Description(FlowMeterType.Fixed) : Utils.Description(FlowMeterType.Portable);
+                SelectedLanguagePackage = DataProvider.Instance.GetLanguagePackageForSelectedOption(ParameterDetailsList[(int)ParameterIndex.Language].ParameterValue);
                 
                     return true;
             }
@@ -895,7 +895,7 @@ namespace FlowmeterParamSW.Model
             MountingBarInformation = _algorithms.CalculateDelay(ParameterDetailsList);
 
             // Written in invariant format so the value parses the same way in any culture.
-            ParameterDetailsList[5].ParameterValue = Utils.ToInvariantString(_mountingBarInfo.Delay);
+            ParameterDetailsList[(int)ParameterIndex.Delay].ParameterValue = Utils.ToInvariantString(_mountingBarInfo.Delay);
         }
 
         /// <summary>
@@ -930,17 +930,17 @@ namespace FlowmeterParamSW.Model
 
             // Decimal arithmetic avoids adding float noise when values are converted back and
             // forth.
-            decimal circumference = ParameterDetailsList[14].ParameterDecimalValue;
-            ParameterDetailsList[14].ParameterValue = (circumference * factor).ToString("0.000", CultureInfo.InvariantCulture);
+            decimal circumference = ParameterDetailsList[(int)ParameterIndex.Circumference].ParameterDecimalValue;
+            ParameterDetailsList[(int)ParameterIndex.Circumference].ParameterValue = (circumference * factor).ToString("0.000", CultureInfo.InvariantCulture);
 
-            decimal pipeDiameter = ParameterDetailsList[15].ParameterDecimalValue;
-            ParameterDetailsList[15].ParameterValue = (pipeDiameter * factor).ToString("0.000", CultureInfo.InvariantCulture);
+            decimal pipeDiameter = ParameterDetailsList[(int)ParameterIndex.Diameter].ParameterDecimalValue;
+            ParameterDetailsList[(int)ParameterIndex.Diameter].ParameterValue = (pipeDiameter * factor).ToString("0.000", CultureInfo.InvariantCulture);
 
-            decimal pipeThickness = ParameterDetailsList[16].ParameterDecimalValue;
-            ParameterDetailsList[16].ParameterValue = (pipeThickness * factor).ToString("0.000", CultureInfo.InvariantCulture);
+            decimal pipeThickness = ParameterDetailsList[(int)ParameterIndex.PipeThickness].ParameterDecimalValue;
+            ParameterDetailsList[(int)ParameterIndex.PipeThickness].ParameterValue = (pipeThickness * factor).ToString("0.000", CultureInfo.InvariantCulture);
 
-            decimal liningThickness = ParameterDetailsList[20].ParameterDecimalValue;
-            ParameterDetailsList[20].ParameterValue = (liningThickness * factor).ToString("0.000", CultureInfo.InvariantCulture);
+            decimal liningThickness = ParameterDetailsList[(int)ParameterIndex.LiningThickness].ParameterDecimalValue;
+            ParameterDetailsList[(int)ParameterIndex.LiningThickness].ParameterValue = (liningThickness * factor).ToString("0.000", CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -954,53 +954,53 @@ namespace FlowmeterParamSW.Model
             // correction velocities, and any output limits bound to a velocity.
             decimal factor = DataProvider.Instance.VelocityUnitFactors[newUnit] / DataProvider.Instance.VelocityUnitFactors[previousUnit];
 
-            decimal pipeSonicVelocity = ParameterDetailsList[17].ParameterDecimalValue;
-            ParameterDetailsList[17].ParameterValue = (pipeSonicVelocity * factor).ToString("0.00", CultureInfo.InvariantCulture);
+            decimal pipeSonicVelocity = ParameterDetailsList[(int)ParameterIndex.PipeSpeedSound].ParameterDecimalValue;
+            ParameterDetailsList[(int)ParameterIndex.PipeSpeedSound].ParameterValue = (pipeSonicVelocity * factor).ToString("0.00", CultureInfo.InvariantCulture);
 
-            decimal liningSonicVelocity = ParameterDetailsList[21].ParameterDecimalValue;
-            ParameterDetailsList[21].ParameterValue = (liningSonicVelocity * factor).ToString("0.00", CultureInfo.InvariantCulture);
+            decimal liningSonicVelocity = ParameterDetailsList[(int)ParameterIndex.LiningSpeedSound].ParameterDecimalValue;
+            ParameterDetailsList[(int)ParameterIndex.LiningSpeedSound].ParameterValue = (liningSonicVelocity * factor).ToString("0.00", CultureInfo.InvariantCulture);
 
-            decimal mediumSonicVelocity = ParameterDetailsList[8].ParameterDecimalValue;
+            decimal mediumSonicVelocity = ParameterDetailsList[(int)ParameterIndex.FluidSpeedSound].ParameterDecimalValue;
             // The medium sound speed is kept at one decimal to match its format in the table. The
             // other values use two.
-            ParameterDetailsList[8].ParameterValue = (mediumSonicVelocity * factor).ToString("0.0", CultureInfo.InvariantCulture);
+            ParameterDetailsList[(int)ParameterIndex.FluidSpeedSound].ParameterValue = (mediumSonicVelocity * factor).ToString("0.0", CultureInfo.InvariantCulture);
 
-            decimal cutoffFlow = ParameterDetailsList[24].ParameterDecimalValue;
-            ParameterDetailsList[24].ParameterValue = (cutoffFlow * factor).ToString("0.00", CultureInfo.InvariantCulture);
+            decimal cutoffFlow = ParameterDetailsList[(int)ParameterIndex.CutoffFlow].ParameterDecimalValue;
+            ParameterDetailsList[(int)ParameterIndex.CutoffFlow].ParameterValue = (cutoffFlow * factor).ToString("0.00", CultureInfo.InvariantCulture);
 
 
-            ParameterDetailsList[70].ParameterValue = (ParameterDetailsList[70].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
-            ParameterDetailsList[71].ParameterValue = (ParameterDetailsList[71].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
-            ParameterDetailsList[72].ParameterValue = (ParameterDetailsList[72].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
-            ParameterDetailsList[73].ParameterValue = (ParameterDetailsList[73].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
-            ParameterDetailsList[74].ParameterValue = (ParameterDetailsList[74].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
-            ParameterDetailsList[75].ParameterValue = (ParameterDetailsList[75].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
-            ParameterDetailsList[76].ParameterValue = (ParameterDetailsList[76].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
-            ParameterDetailsList[77].ParameterValue = (ParameterDetailsList[77].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
-            ParameterDetailsList[78].ParameterValue = (ParameterDetailsList[78].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
-            ParameterDetailsList[79].ParameterValue = (ParameterDetailsList[79].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+            ParameterDetailsList[(int)ParameterIndex.FlowVelocity1].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.FlowVelocity1].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+            ParameterDetailsList[(int)ParameterIndex.FlowVelocity2].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.FlowVelocity2].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+            ParameterDetailsList[(int)ParameterIndex.FlowVelocity3].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.FlowVelocity3].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+            ParameterDetailsList[(int)ParameterIndex.FlowVelocity4].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.FlowVelocity4].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+            ParameterDetailsList[(int)ParameterIndex.FlowVelocity5].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.FlowVelocity5].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+            ParameterDetailsList[(int)ParameterIndex.FlowVelocity6].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.FlowVelocity6].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+            ParameterDetailsList[(int)ParameterIndex.FlowVelocity7].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.FlowVelocity7].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+            ParameterDetailsList[(int)ParameterIndex.FlowVelocity8].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.FlowVelocity8].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+            ParameterDetailsList[(int)ParameterIndex.FlowVelocity9].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.FlowVelocity9].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+            ParameterDetailsList[(int)ParameterIndex.FlowVelocity10].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.FlowVelocity10].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
 
 
             // Analog output and relay limits are only rescaled when their source is a velocity
             // quantity. Limits for other sources keep their values.
-            string analogOutput1Type = ParameterDetailsList[36].ParameterValue;
+            string analogOutput1Type = ParameterDetailsList[(int)ParameterIndex.AnalogOutput1].ParameterValue;
             if (analogOutput1Type == Utils.Description(AnalogOutputType.FluidVelocity) || analogOutput1Type == Utils.Description(AnalogOutputType.SonicVelocity))
             {
-                ParameterDetailsList[37].ParameterValue = (ParameterDetailsList[37].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
-                ParameterDetailsList[38].ParameterValue = (ParameterDetailsList[38].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_4ma].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_4ma].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_20ma].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_20ma].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
             }
 
-            string analogOutput2Type = ParameterDetailsList[39].ParameterValue;
+            string analogOutput2Type = ParameterDetailsList[(int)ParameterIndex.AnalogOutput2].ParameterValue;
             if (analogOutput2Type == Utils.Description(AnalogOutputType.FluidVelocity) || analogOutput2Type == Utils.Description(AnalogOutputType.SonicVelocity))
             {
-                ParameterDetailsList[40].ParameterValue = (ParameterDetailsList[40].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
-                ParameterDetailsList[41].ParameterValue = (ParameterDetailsList[41].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_4ma].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_4ma].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_20ma].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_20ma].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
             }
-            string relay = ParameterDetailsList[42].ParameterValue;
+            string relay = ParameterDetailsList[(int)ParameterIndex.Relay].ParameterValue;
             if (relay == Utils.Description(RelayType.FluidVelocity) || relay == Utils.Description(RelayType.SonicVelocity))
             {
-                ParameterDetailsList[43].ParameterValue = (ParameterDetailsList[43].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
-                ParameterDetailsList[44].ParameterValue = (ParameterDetailsList[44].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.MinimumValue].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.MinimumValue].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.MaximumValue].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.MaximumValue].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
             }
         }
 
@@ -1015,20 +1015,20 @@ namespace FlowmeterParamSW.Model
             // decimals after scaling.
             decimal factor = DataProvider.Instance.FlowUnitFactors[newUnit] / DataProvider.Instance.FlowUnitFactors[previousUnit];
 
-            if (ParameterDetailsList[36].ParameterValue == Utils.Description(AnalogOutputType.Flow))
+            if (ParameterDetailsList[(int)ParameterIndex.AnalogOutput1].ParameterValue == Utils.Description(AnalogOutputType.Flow))
             {
-                ParameterDetailsList[37].ParameterValue = (ParameterDetailsList[37].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
-                ParameterDetailsList[38].ParameterValue = (ParameterDetailsList[38].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_4ma].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_4ma].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_20ma].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_20ma].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
             }
-            if (ParameterDetailsList[39].ParameterValue == Utils.Description(AnalogOutputType.Flow))
+            if (ParameterDetailsList[(int)ParameterIndex.AnalogOutput2].ParameterValue == Utils.Description(AnalogOutputType.Flow))
             {
-                ParameterDetailsList[40].ParameterValue = (ParameterDetailsList[40].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
-                ParameterDetailsList[41].ParameterValue = (ParameterDetailsList[41].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_4ma].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_4ma].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_20ma].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_20ma].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
             }
-            if (ParameterDetailsList[42].ParameterValue == Utils.Description(RelayType.Flow))
+            if (ParameterDetailsList[(int)ParameterIndex.Relay].ParameterValue == Utils.Description(RelayType.Flow))
             {
-                ParameterDetailsList[43].ParameterValue = (ParameterDetailsList[43].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
-                ParameterDetailsList[44].ParameterValue = (ParameterDetailsList[44].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.MinimumValue].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.MinimumValue].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.MaximumValue].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.MaximumValue].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
             }
         }
 
@@ -1041,15 +1041,15 @@ namespace FlowmeterParamSW.Model
         {
             decimal factor = DataProvider.Instance.PowerUnitFactors[newUnit] / DataProvider.Instance.PowerUnitFactors[previousUnit];
 
-            if (ParameterDetailsList[36].ParameterValue == Utils.Description(AnalogOutputType.Power))
+            if (ParameterDetailsList[(int)ParameterIndex.AnalogOutput1].ParameterValue == Utils.Description(AnalogOutputType.Power))
             {
-                ParameterDetailsList[37].ParameterValue = (ParameterDetailsList[37].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
-                ParameterDetailsList[38].ParameterValue = (ParameterDetailsList[38].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_4ma].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_4ma].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_20ma].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_20ma].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
             }
-            if (ParameterDetailsList[39].ParameterValue == Utils.Description(AnalogOutputType.Power))
+            if (ParameterDetailsList[(int)ParameterIndex.AnalogOutput2].ParameterValue == Utils.Description(AnalogOutputType.Power))
             {
-                ParameterDetailsList[40].ParameterValue = (ParameterDetailsList[40].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
-                ParameterDetailsList[41].ParameterValue = (ParameterDetailsList[41].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_4ma].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_4ma].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_20ma].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_20ma].ParameterDecimalValue * factor).ToString("0.00", CultureInfo.InvariantCulture);
             }
         }
 
@@ -1064,9 +1064,9 @@ namespace FlowmeterParamSW.Model
             // assigned to total flow.
             decimal factor = DataProvider.Instance.TotalFlowUnitFactors[newUnit] / DataProvider.Instance.TotalFlowUnitFactors[previousUnit];
 
-            if (ParameterDetailsList[51].ParameterValue == Utils.Description(ImpulseOutputFunction.TotalFlow))
+            if (ParameterDetailsList[(int)ParameterIndex.ImpulseOutputType].ParameterValue == Utils.Description(ImpulseOutputFunction.TotalFlow))
             {
-                ParameterDetailsList[53].ParameterValue = (ParameterDetailsList[53].ParameterDecimalValue * factor).ToString("0.0", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.ImpulseValue].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.ImpulseValue].ParameterDecimalValue * factor).ToString("0.0", CultureInfo.InvariantCulture);
             }
         }
 
@@ -1081,9 +1081,9 @@ namespace FlowmeterParamSW.Model
             // impulse output is assigned to heat.
             decimal factor = DataProvider.Instance.HeatUnitFactors[newUnit] / DataProvider.Instance.HeatUnitFactors[previousUnit];
 
-            if (ParameterDetailsList[51].ParameterValue == Utils.Description(ImpulseOutputFunction.Heat))
+            if (ParameterDetailsList[(int)ParameterIndex.ImpulseOutputType].ParameterValue == Utils.Description(ImpulseOutputFunction.Heat))
             {
-                ParameterDetailsList[53].ParameterValue = (ParameterDetailsList[53].ParameterDecimalValue * factor).ToString("0.0", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.ImpulseValue].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.ImpulseValue].ParameterDecimalValue * factor).ToString("0.0", CultureInfo.InvariantCulture);
             }
         }
 
@@ -1097,57 +1097,57 @@ namespace FlowmeterParamSW.Model
             // Temperature conversion is affine, not a factor. From °C to °F, 20 becomes 20 × 1.8 +
             // 32 = 68. From °F to °C, 68 becomes (68 − 32) × 5/9 = 20. Any other unit pair leaves
             // values unchanged.
-            if ((ParameterDetailsList[36].ParameterValue == Utils.Description(AnalogOutputType.DiffTemperature)) || (ParameterDetailsList[36].ParameterValue == Utils.Description(AnalogOutputType.TemperaturePT100_T1)) || ParameterDetailsList[36].ParameterValue == Utils.Description(AnalogOutputType.TemperaturePT100_T2))
+            if ((ParameterDetailsList[(int)ParameterIndex.AnalogOutput1].ParameterValue == Utils.Description(AnalogOutputType.DiffTemperature)) || (ParameterDetailsList[(int)ParameterIndex.AnalogOutput1].ParameterValue == Utils.Description(AnalogOutputType.TemperaturePT100_T1)) || ParameterDetailsList[(int)ParameterIndex.AnalogOutput1].ParameterValue == Utils.Description(AnalogOutputType.TemperaturePT100_T2))
             {
                 // A range of the difference T2-T1 only scales, without the zero point shift of 32.
-                double shift = ParameterDetailsList[36].ParameterValue == Utils.Description(AnalogOutputType.DiffTemperature) ? 0 : 32;
+                double shift = ParameterDetailsList[(int)ParameterIndex.AnalogOutput1].ParameterValue == Utils.Description(AnalogOutputType.DiffTemperature) ? 0 : 32;
                 if (previousUnit == "°C" && newUnit == "°F")
                 {
-                    ParameterDetailsList[37].ParameterValue = ((ParameterDetailsList[37].ParameterFloatValue * 1.8) + shift).ToString("0.00", CultureInfo.InvariantCulture);
-                    ParameterDetailsList[38].ParameterValue = ((ParameterDetailsList[38].ParameterFloatValue * 1.8) + shift).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_4ma].ParameterValue = ((ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_4ma].ParameterFloatValue * 1.8) + shift).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_20ma].ParameterValue = ((ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_20ma].ParameterFloatValue * 1.8) + shift).ToString("0.00", CultureInfo.InvariantCulture);
                 }
                 else if (previousUnit == "°F" && newUnit == "°C")
                 {
-                    ParameterDetailsList[37].ParameterValue = ((ParameterDetailsList[37].ParameterFloatValue - shift) * (5.0 / 9.0)).ToString("0.00", CultureInfo.InvariantCulture);
-                    ParameterDetailsList[38].ParameterValue = ((ParameterDetailsList[38].ParameterFloatValue - shift) * (5.0 / 9.0)).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_4ma].ParameterValue = ((ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_4ma].ParameterFloatValue - shift) * (5.0 / 9.0)).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_20ma].ParameterValue = ((ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_20ma].ParameterFloatValue - shift) * (5.0 / 9.0)).ToString("0.00", CultureInfo.InvariantCulture);
                 }
                 else
                 {
                     //do nothing
                 }
             }
-            if ((ParameterDetailsList[39].ParameterValue == Utils.Description(AnalogOutputType.DiffTemperature)) || (ParameterDetailsList[39].ParameterValue == Utils.Description(AnalogOutputType.TemperaturePT100_T1)) || ParameterDetailsList[39].ParameterValue == Utils.Description(AnalogOutputType.TemperaturePT100_T2))
+            if ((ParameterDetailsList[(int)ParameterIndex.AnalogOutput2].ParameterValue == Utils.Description(AnalogOutputType.DiffTemperature)) || (ParameterDetailsList[(int)ParameterIndex.AnalogOutput2].ParameterValue == Utils.Description(AnalogOutputType.TemperaturePT100_T1)) || ParameterDetailsList[(int)ParameterIndex.AnalogOutput2].ParameterValue == Utils.Description(AnalogOutputType.TemperaturePT100_T2))
             {
                 // A range of the difference T2-T1 only scales, without the zero point shift of 32.
-                double shift = ParameterDetailsList[39].ParameterValue == Utils.Description(AnalogOutputType.DiffTemperature) ? 0 : 32;
+                double shift = ParameterDetailsList[(int)ParameterIndex.AnalogOutput2].ParameterValue == Utils.Description(AnalogOutputType.DiffTemperature) ? 0 : 32;
                 if (previousUnit == "°C" && newUnit == "°F")
                 {
-                    ParameterDetailsList[40].ParameterValue = (ParameterDetailsList[40].ParameterFloatValue * 1.8 + shift).ToString("0.00", CultureInfo.InvariantCulture);
-                    ParameterDetailsList[41].ParameterValue = (ParameterDetailsList[41].ParameterFloatValue * 1.8 + shift).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_4ma].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_4ma].ParameterFloatValue * 1.8 + shift).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_20ma].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_20ma].ParameterFloatValue * 1.8 + shift).ToString("0.00", CultureInfo.InvariantCulture);
                 }
                 else if (previousUnit == "°F" && newUnit == "°C")
                 {
-                    ParameterDetailsList[40].ParameterValue = ((ParameterDetailsList[40].ParameterFloatValue - shift) * (5.0 / 9.0)).ToString("0.00", CultureInfo.InvariantCulture);
-                    ParameterDetailsList[41].ParameterValue = ((ParameterDetailsList[41].ParameterFloatValue - shift) * (5.0 / 9.0)).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_4ma].ParameterValue = ((ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_4ma].ParameterFloatValue - shift) * (5.0 / 9.0)).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_20ma].ParameterValue = ((ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_20ma].ParameterFloatValue - shift) * (5.0 / 9.0)).ToString("0.00", CultureInfo.InvariantCulture);
                 }
                 else
                 {
                     //do nothing
                 }
             }
-            if ((ParameterDetailsList[42].ParameterValue == Utils.Description(RelayType.DiffTemperature)) || (ParameterDetailsList[42].ParameterValue == Utils.Description(RelayType.TemperaturePT100_T1)) || ParameterDetailsList[42].ParameterValue == Utils.Description(RelayType.TemperaturePT100_T2))
+            if ((ParameterDetailsList[(int)ParameterIndex.Relay].ParameterValue == Utils.Description(RelayType.DiffTemperature)) || (ParameterDetailsList[(int)ParameterIndex.Relay].ParameterValue == Utils.Description(RelayType.TemperaturePT100_T1)) || ParameterDetailsList[(int)ParameterIndex.Relay].ParameterValue == Utils.Description(RelayType.TemperaturePT100_T2))
             {
                 // A range of the difference T2-T1 only scales, without the zero point shift of 32.
-                double shift = ParameterDetailsList[42].ParameterValue == Utils.Description(RelayType.DiffTemperature) ? 0 : 32;
+                double shift = ParameterDetailsList[(int)ParameterIndex.Relay].ParameterValue == Utils.Description(RelayType.DiffTemperature) ? 0 : 32;
                 if (previousUnit == "°C" && newUnit == "°F")
                 {
-                    ParameterDetailsList[43].ParameterValue = (ParameterDetailsList[43].ParameterFloatValue * 1.8 + shift).ToString("0.00", CultureInfo.InvariantCulture);
-                    ParameterDetailsList[44].ParameterValue = (ParameterDetailsList[44].ParameterFloatValue * 1.8 + shift).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[(int)ParameterIndex.MinimumValue].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.MinimumValue].ParameterFloatValue * 1.8 + shift).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[(int)ParameterIndex.MaximumValue].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.MaximumValue].ParameterFloatValue * 1.8 + shift).ToString("0.00", CultureInfo.InvariantCulture);
                 }
                 else if (previousUnit == "°F" && newUnit == "°C")
                 {
-                    ParameterDetailsList[43].ParameterValue = ((ParameterDetailsList[43].ParameterFloatValue - shift) * (5.0 / 9.0)).ToString("0.00", CultureInfo.InvariantCulture);
-                    ParameterDetailsList[44].ParameterValue = ((ParameterDetailsList[44].ParameterFloatValue - shift) * (5.0 / 9.0)).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[(int)ParameterIndex.MinimumValue].ParameterValue = ((ParameterDetailsList[(int)ParameterIndex.MinimumValue].ParameterFloatValue - shift) * (5.0 / 9.0)).ToString("0.00", CultureInfo.InvariantCulture);
+                    ParameterDetailsList[(int)ParameterIndex.MaximumValue].ParameterValue = ((ParameterDetailsList[(int)ParameterIndex.MaximumValue].ParameterFloatValue - shift) * (5.0 / 9.0)).ToString("0.00", CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -1158,11 +1158,11 @@ namespace FlowmeterParamSW.Model
             // are.
             if ((previousUnit == "°C" && newUnit == "°F"))
             {
-                ParameterDetailsList[132].ParameterValue = (ParameterDetailsList[132].ParameterFloatValue * 1.8 + 32).ToString("0.00", CultureInfo.InvariantCulture); //132 is for COMPENSATION_TEMPERATURE only
+                ParameterDetailsList[(int)ParameterIndex.CompensationTemperature].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.CompensationTemperature].ParameterFloatValue * 1.8 + 32).ToString("0.00", CultureInfo.InvariantCulture); //132 is for COMPENSATION_TEMPERATURE only
             }
             else if ((previousUnit == "°F" && newUnit == "°C"))
             {
-                ParameterDetailsList[132].ParameterValue = ((ParameterDetailsList[132].ParameterFloatValue - 32) * (5.0 / 9.0)).ToString("0.00", CultureInfo.InvariantCulture);  //132 is for COMPENSATION_TEMPERATURE only
+                ParameterDetailsList[(int)ParameterIndex.CompensationTemperature].ParameterValue = ((ParameterDetailsList[(int)ParameterIndex.CompensationTemperature].ParameterFloatValue - 32) * (5.0 / 9.0)).ToString("0.00", CultureInfo.InvariantCulture);  //132 is for COMPENSATION_TEMPERATURE only
             }
             else
             {
@@ -1173,11 +1173,11 @@ namespace FlowmeterParamSW.Model
             // by 1.8 or 5/9, without the 32 of absolute temperatures, and kept at one decimal.
             if ((previousUnit == "°C" && newUnit == "°F"))
             {
-                ParameterDetailsList[47].ParameterValue = (ParameterDetailsList[47].ParameterFloatValue * 1.8).ToString("0.0", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.OffsetT1].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.OffsetT1].ParameterFloatValue * 1.8).ToString("0.0", CultureInfo.InvariantCulture);
             }
             else if ((previousUnit == "°F" && newUnit == "°C"))
             {
-                ParameterDetailsList[47].ParameterValue = (ParameterDetailsList[47].ParameterFloatValue * (5.0 / 9.0)).ToString("0.0", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.OffsetT1].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.OffsetT1].ParameterFloatValue * (5.0 / 9.0)).ToString("0.0", CultureInfo.InvariantCulture);
             }
             else
             {
@@ -1185,11 +1185,11 @@ namespace FlowmeterParamSW.Model
             }
             if ((previousUnit == "°C" && newUnit == "°F"))
             {
-                ParameterDetailsList[48].ParameterValue = (ParameterDetailsList[48].ParameterFloatValue * 1.8).ToString("0.0", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.OffsetT2].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.OffsetT2].ParameterFloatValue * 1.8).ToString("0.0", CultureInfo.InvariantCulture);
             }
             else if ((previousUnit == "°F" && newUnit == "°C"))
             {
-                ParameterDetailsList[48].ParameterValue = (ParameterDetailsList[48].ParameterFloatValue * (5.0 / 9.0)).ToString("0.0", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.OffsetT2].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.OffsetT2].ParameterFloatValue * (5.0 / 9.0)).ToString("0.0", CultureInfo.InvariantCulture);
             }
             else
             {
@@ -1197,11 +1197,11 @@ namespace FlowmeterParamSW.Model
             }
             if ((previousUnit == "°C" && newUnit == "°F"))
             {
-                ParameterDetailsList[49].ParameterValue = (ParameterDetailsList[49].ParameterFloatValue * 1.8).ToString("0.0", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.OffsetDifference].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.OffsetDifference].ParameterFloatValue * 1.8).ToString("0.0", CultureInfo.InvariantCulture);
             }
             else if ((previousUnit == "°F" && newUnit == "°C"))
             {
-                ParameterDetailsList[49].ParameterValue = (ParameterDetailsList[49].ParameterFloatValue * (5.0 / 9.0)).ToString("0.0", CultureInfo.InvariantCulture);
+                ParameterDetailsList[(int)ParameterIndex.OffsetDifference].ParameterValue = (ParameterDetailsList[(int)ParameterIndex.OffsetDifference].ParameterFloatValue * (5.0 / 9.0)).ToString("0.0", CultureInfo.InvariantCulture);
             }
             else
             {

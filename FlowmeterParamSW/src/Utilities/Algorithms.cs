@@ -129,7 +129,7 @@ namespace FlowmeterParamSW.Utilities
             {
                 // An unmatched description gives the enum default. If that default is none of Z, V
                 // or W, pathfactor keeps its value from the previous call on this instance.
-                actgauge_transdcr_mount_type = Enum.GetValues(typeof(MountingMethod)).Cast<MountingMethod>().FirstOrDefault(v => Utils.Description(v) == parameterList[2].ParameterValue);
+                actgauge_transdcr_mount_type = Enum.GetValues(typeof(MountingMethod)).Cast<MountingMethod>().FirstOrDefault(v => Utils.Description(v) == parameterList[(int)ParameterIndex.MountType].ParameterValue);
 
                 if (actgauge_transdcr_mount_type == MountingMethod.ZMode)
                 {
@@ -146,7 +146,7 @@ namespace FlowmeterParamSW.Utilities
 
                 // Unknown type names fall back to XUDC21, so every table lookup below stays in
                 // range.
-                transducer = GetTransducerType(parameterList[1].ParameterValue);
+                transducer = GetTransducerType(parameterList[(int)ParameterIndex.TransducerType].ParameterValue);
 
                 if (transducer == XUDC21)
                 {
@@ -159,7 +159,7 @@ namespace FlowmeterParamSW.Utilities
 
                 // Throws for text that is not a whole number from 0 to 65535; the outer catch then
                 // returns the "NA" result.
-                numbersamp = Convert.ToUInt16(parameterList[3].ParameterValue);
+                numbersamp = Convert.ToUInt16(parameterList[(int)ParameterIndex.NumberOfSamples].ParameterValue);
 
                 if (transducer == XUDC21 || transducer == XUDC20)
                 {
@@ -177,7 +177,7 @@ namespace FlowmeterParamSW.Utilities
                 // rate.
                 sampstep = 1000.0 / samprate;
 
-                transd_freq = Utils.ConvertToDouble(parameterList[100].ParameterValue);
+                transd_freq = Utils.ConvertToDouble(parameterList[(int)ParameterIndex.XdcrFreq].ParameterValue);
 
                 // Zero means no frequency was entered, so a per-type default is used. Without it
                 // the later division by transd_freq would give infinity.
@@ -197,9 +197,9 @@ namespace FlowmeterParamSW.Utilities
                     }
                 }
 
-                thickpipemat = GetDimensionInBaseUnit(parameterList[16].ParameterFloatValue, parameterList[34].ParameterValue);
-                actgauge_pipe_diameterout = GetDimensionInBaseUnit(parameterList[15].ParameterFloatValue, parameterList[34].ParameterValue);
-                actgauge_pipe_thickinlinemat = GetDimensionInBaseUnit(parameterList[20].ParameterFloatValue, parameterList[34].ParameterValue);
+                thickpipemat = GetDimensionInBaseUnit(parameterList[(int)ParameterIndex.PipeThickness].ParameterFloatValue, parameterList[(int)ParameterIndex.PipeDimensionUnit].ParameterValue);
+                actgauge_pipe_diameterout = GetDimensionInBaseUnit(parameterList[(int)ParameterIndex.Diameter].ParameterFloatValue, parameterList[(int)ParameterIndex.PipeDimensionUnit].ParameterValue);
+                actgauge_pipe_thickinlinemat = GetDimensionInBaseUnit(parameterList[(int)ParameterIndex.LiningThickness].ParameterFloatValue, parameterList[(int)ParameterIndex.PipeDimensionUnit].ParameterValue);
 
                 // Inner fluid diameter. For example, 114.3 outer with 6 wall and 0 liner gives
                 // 114.3 - 12 - 0 = 102.3. Wall and liner thickness count on both sides.
@@ -219,8 +219,8 @@ namespace FlowmeterParamSW.Utilities
                 double tempthick;
                 double tempratio;
 
-                tempratio = parameterList[106].ParameterFloatValue;
-                tempthick = GetVelocityInBaseUnit(parameterList[17].ParameterFloatValue, parameterList[31].ParameterValue);
+                tempratio = parameterList[(int)ParameterIndex.PipePoissonNumber].ParameterFloatValue;
+                tempthick = GetVelocityInBaseUnit(parameterList[(int)ParameterIndex.PipeSpeedSound].ParameterFloatValue, parameterList[(int)ParameterIndex.FluidVelocityUnit].ParameterValue);
 
                 // A zero or negative velocity becomes 1, so the divisions below cannot divide by
                 // zero.
@@ -269,8 +269,8 @@ namespace FlowmeterParamSW.Utilities
                 double thickpipemat_delay = pipepathlength / actgauge_pipe_wallsoundsp * 1000;
                 pipeaxialalignment = thickpipemat / Math.Tan(pipeangle);
 
-                tempratio = parameterList[109].ParameterFloatValue;
-                tempthick = GetVelocityInBaseUnit(parameterList[21].ParameterFloatValue, parameterList[31].ParameterValue);
+                tempratio = parameterList[(int)ParameterIndex.LiningPoissonNumber].ParameterFloatValue;
+                tempthick = GetVelocityInBaseUnit(parameterList[(int)ParameterIndex.LiningSpeedSound].ParameterFloatValue, parameterList[(int)ParameterIndex.FluidVelocityUnit].ParameterValue);
 
                 // With no liner, its thickness is 0 and it takes the wall velocity. The liner path
                 // and delay below then come out as 0, and the fluid step refracts from the wall
@@ -279,7 +279,7 @@ namespace FlowmeterParamSW.Utilities
                 {
                     actgauge_pipe_thickinlinemat = 0;
                     actgauge_pipe_coatsoundsp = actgauge_pipe_wallsoundsp;
-                    tempratio = parameterList[106].ParameterFloatValue;
+                    tempratio = parameterList[(int)ParameterIndex.PipePoissonNumber].ParameterFloatValue;
                 }
                 else
                 {
@@ -323,7 +323,7 @@ namespace FlowmeterParamSW.Utilities
                 double inline_delay = inlinepathlength / actgauge_pipe_coatsoundsp * 1000;
                 inlineaxialalignment = actgauge_pipe_thickinlinemat / Math.Tan(inlineangle);
 
-                actgauge_fluid_fluidsoundsp = GetVelocityInBaseUnit(parameterList[8].ParameterFloatValue, parameterList[31].ParameterValue);
+                actgauge_fluid_fluidsoundsp = GetVelocityInBaseUnit(parameterList[(int)ParameterIndex.FluidSpeedSound].ParameterFloatValue, parameterList[(int)ParameterIndex.FluidVelocityUnit].ParameterValue);
 
                 // Angle in the fluid, refracted from the liner. Only the upper clamp is applied
                 // here, so a magnitude of 0.99 or more is always replaced by positive 0.99.
@@ -464,20 +464,20 @@ namespace FlowmeterParamSW.Utilities
                 // override below sets both values.
                 string localTableName = barstep == BARSTEPSHORT ? "Short" : "Long";
 
-                if (parameterList[112].ParameterValue == Utils.Description(Status.Enable))
+                if (parameterList[(int)ParameterIndex.Status].ParameterValue == Utils.Description(Status.Enable))
                 {
                     localTableName = "";
                     result_barindex = 0;
-                    result_realdistfront = parameterList[113].ParameterFloatValue;
+                    result_realdistfront = parameterList[(int)ParameterIndex.Distance].ParameterFloatValue;
                 }
 
-                if (parameterList[1].ParameterValue == "XUC-FW-F05" | parameterList[1].ParameterValue == "XUC-PW-F05")
+                if (parameterList[(int)ParameterIndex.TransducerType].ParameterValue == "XUC-FW-F05" | parameterList[(int)ParameterIndex.TransducerType].ParameterValue == "XUC-PW-F05")
                 {
                     localTableName = "";
                     result_barindex = 0;
                 }
 
-                if (parameterList[2].ParameterValue == Utils.Description(MountingMethod.ZMode))
+                if (parameterList[(int)ParameterIndex.MountType].ParameterValue == Utils.Description(MountingMethod.ZMode))
                 {
                     localTableName = "";
                     result_barindex = 0;

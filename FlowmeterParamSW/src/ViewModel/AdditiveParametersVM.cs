@@ -116,8 +116,8 @@ namespace FlowmeterParamSW.ViewModel
                 // Reading Status also re-derives IsSensorDistanceEnabled, so the distance field's
                 // enabled state follows whatever value the model holds, including values loaded
                 // without going through the setter.
-                SetDistanceEnableDisable(getEnglishStatusName(_model.ParameterDetailsList[112].ParameterValue));
-                return _model.ParameterDetailsList[112].ParameterValue;
+                SetDistanceEnableDisable(getEnglishStatusName(_model.ParameterDetailsList[(int)ParameterIndex.Status].ParameterValue));
+                return _model.ParameterDetailsList[(int)ParameterIndex.Status].ParameterValue;
             }
             set
             {
@@ -125,7 +125,7 @@ namespace FlowmeterParamSW.ViewModel
                 // null, for example while its items are being rebuilt.
                 if (value == null)
                     return;
-                _model.ParameterDetailsList[112].ParameterValue = value;
+                _model.ParameterDetailsList[(int)ParameterIndex.Status].ParameterValue = value;
                 SetDistanceEnableDisable(getEnglishStatusName(value));
                 // Status, compensation status and compensation type all feed the model's delay
                 // calculation, so each setter recomputes it and raises "Delay".
@@ -152,14 +152,14 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return (_model.ParameterDetailsList[113].ParameterDecimalValue);
+                return (_model.ParameterDetailsList[(int)ParameterIndex.Distance].ParameterDecimalValue);
             }
             set
             {
-                _model.ParameterDetailsList[113].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.Distance].SetParameterValueForDecimal(value);
                 // The mounting bar keeps its own float copy of the sensor distance, which must be
                 // updated on every change or it falls out of step with entry 113.
-                _model.MountingBarInformation.SensorDistance = _model.ParameterDetailsList[113].ParameterFloatValue;
+                _model.MountingBarInformation.SensorDistance = _model.ParameterDetailsList[(int)ParameterIndex.Distance].ParameterFloatValue;
                 OnPropertyChanged("Distance");
             }
         }
@@ -168,28 +168,28 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                SetCompensationTemperatureEnableDisable(getEnglishCompensationStatusName(_model.ParameterDetailsList[130].ParameterValue));
-                SetCompensationTypeEnableDisable(getEnglishCompensationStatusName(_model.ParameterDetailsList[130].ParameterValue));
-                return _model.ParameterDetailsList[130].ParameterValue;
+                SetCompensationTemperatureEnableDisable(getEnglishCompensationStatusName(_model.ParameterDetailsList[(int)ParameterIndex.CompensationStatus].ParameterValue));
+                SetCompensationTypeEnableDisable(getEnglishCompensationStatusName(_model.ParameterDetailsList[(int)ParameterIndex.CompensationStatus].ParameterValue));
+                return _model.ParameterDetailsList[(int)ParameterIndex.CompensationStatus].ParameterValue;
             }
             set
             {
                 // Null is ignored for the same reason as in Status.
                 if (value == null)
                     return;
-                _model.ParameterDetailsList[130].ParameterValue = value;
+                _model.ParameterDetailsList[(int)ParameterIndex.CompensationStatus].ParameterValue = value;
                 // The stored value is a translated display string, so it is mapped back to its
                 // English name before comparing with "DISABLE".
-                if (getEnglishCompensationStatusName(_model.ParameterDetailsList[130].ParameterValue) == "DISABLE")
+                if (getEnglishCompensationStatusName(_model.ParameterDetailsList[(int)ParameterIndex.CompensationStatus].ParameterValue) == "DISABLE")
                 {
                     // Turning compensation off resets the type to "constant" in the current language
                     // and the reference temperature to 20.00 when the unit in entry 129 is "°C",
                     // otherwise to 68.00 (20 °C expressed in °F).
-                    _model.ParameterDetailsList[131].ParameterValue = Utils.Description(Utilities.CompensationType.Type_0);
-                    if(_model.ParameterDetailsList[129].ParameterValue == "°C")
-                        _model.ParameterDetailsList[132].ParameterValue = ("20.00");
+                    _model.ParameterDetailsList[(int)ParameterIndex.CompensationType].ParameterValue = Utils.Description(Utilities.CompensationType.Type_0);
+                    if(_model.ParameterDetailsList[(int)ParameterIndex.TemperatureUnit].ParameterValue == "°C")
+                        _model.ParameterDetailsList[(int)ParameterIndex.CompensationTemperature].ParameterValue = ("20.00");
                     else
-                        _model.ParameterDetailsList[132].ParameterValue = ("68.00");
+                        _model.ParameterDetailsList[(int)ParameterIndex.CompensationTemperature].ParameterValue = ("68.00");
                 }
                 
                 SetCompensationTypeEnableDisable(getEnglishCompensationStatusName(value));
@@ -215,7 +215,7 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return _model.ParameterDetailsList[131].ParameterValue;
+                return _model.ParameterDetailsList[(int)ParameterIndex.CompensationType].ParameterValue;
             }
             set
             {
@@ -223,7 +223,7 @@ namespace FlowmeterParamSW.ViewModel
                 // null, for example while its items are being rebuilt.
                 if (value != null)
                 {
-                    _model.ParameterDetailsList[131].ParameterValue = (value);
+                    _model.ParameterDetailsList[(int)ParameterIndex.CompensationType].ParameterValue = (value);
                     UpdateDelayValue();
                     OnPropertyChanged("CompensationType");
                 }
@@ -244,14 +244,14 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return (_model.ParameterDetailsList[132].ParameterDecimalValue);
+                return (_model.ParameterDetailsList[(int)ParameterIndex.CompensationTemperature].ParameterDecimalValue);
             }
             set
             {
-                _model.ParameterDetailsList[132].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.CompensationTemperature].SetParameterValueForDecimal(value);
                 // Values above 150 are still stored; the message box only informs and does not
                 // reject the input.
-                if (_model.ParameterDetailsList[132].ParameterFloatValue > 150)
+                if (_model.ParameterDetailsList[(int)ParameterIndex.CompensationTemperature].ParameterFloatValue > 150)
                 {
                     MessageBox.Show(Translation.messages[(int)Translation.MessagesEnum.MSG_TRANSDUCER_SPEC], "Information", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
@@ -263,7 +263,7 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return (_model.ParameterDetailsList[129].ParameterValue);
+                return (_model.ParameterDetailsList[(int)ParameterIndex.TemperatureUnit].ParameterValue);
             }
         }
 
@@ -271,11 +271,11 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return (_model.ParameterDetailsList[127].ParameterDecimalValue);
+                return (_model.ParameterDetailsList[(int)ParameterIndex.GaugeRoughness].ParameterDecimalValue);
             }
             set
             {
-                _model.ParameterDetailsList[127].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.GaugeRoughness].SetParameterValueForDecimal(value);
                 OnPropertyChanged("GaugeRoughness");
             }
         }
@@ -327,7 +327,7 @@ namespace FlowmeterParamSW.ViewModel
                     return (Utils.Description(statusEnumValue, false)).Split(';')[0];                     
                 }
             }
-            return _model.ParameterDetailsList[112].DefaultValue;
+            return _model.ParameterDetailsList[(int)ParameterIndex.Status].DefaultValue;
         }
 
         /// <summary>
@@ -343,7 +343,7 @@ namespace FlowmeterParamSW.ViewModel
                     return (Utils.Description(statusEnumValue, false)).Split(';')[0];
                 }
             }
-            return  _model.ParameterDetailsList[130].DefaultValue;
+            return  _model.ParameterDetailsList[(int)ParameterIndex.CompensationStatus].DefaultValue;
         }
 
 

@@ -65,10 +65,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(0)]
         public decimal DampingFlow
         {
-            get { return _model.ParameterDetailsList[23].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowDamping].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[23].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FlowDamping].SetParameterValueForDecimal(value);
                 OnPropertyChanged("DampingFlow");
             }
         }
@@ -77,10 +77,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal CutoffFlow
         {
-            get { return _model.ParameterDetailsList[24].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.CutoffFlow].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[24].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.CutoffFlow].SetParameterValueForDecimal(value);
                 OnPropertyChanged("CutoffFlow");
             }
         }
@@ -89,10 +89,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(0)]
         public decimal Lamdacorr
         {
-            get { return _model.ParameterDetailsList[25].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.LamdaCorrection].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[25].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.LamdaCorrection].SetParameterValueForDecimal(value);
                 OnPropertyChanged("Lamdacorr");
             }
         }
@@ -101,10 +101,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal Dtcorr
         {
-            get { return _model.ParameterDetailsList[26].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.DtCorrection].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[26].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.DtCorrection].SetParameterValueForDecimal(value);
                 OnPropertyChanged("Dtcorr");
             }
         }
@@ -113,10 +113,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal Offset
         {
-            get { return _model.ParameterDetailsList[27].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.Offset].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[27].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.Offset].SetParameterValueForDecimal(value);
                 OnPropertyChanged("Offset");
             }
         }
@@ -125,10 +125,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(0)]
         public decimal DampingPT100
         {
-            get { return _model.ParameterDetailsList[46].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.PT100Damping].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[46].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.PT100Damping].SetParameterValueForDecimal(value);
                 OnPropertyChanged("DampingPT100");
             }
         }
@@ -137,10 +137,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(1)]
         public decimal OffsetT1
         {
-            get { return _model.ParameterDetailsList[47].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.OffsetT1].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[47].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.OffsetT1].SetParameterValueForDecimal(value);
                 OnPropertyChanged("OffsetT1");
             }
         }
@@ -149,10 +149,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(1)]
         public decimal OffsetT2
         {
-            get { return _model.ParameterDetailsList[48].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.OffsetT2].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[48].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.OffsetT2].SetParameterValueForDecimal(value);
                 OnPropertyChanged("OffsetT2");
             }
         }
@@ -161,10 +161,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(1)]
         public decimal OffsetDiff
         {
-            get { return _model.ParameterDetailsList[49].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.OffsetDifference].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[49].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.OffsetDifference].SetParameterValueForDecimal(value);
                 OnPropertyChanged("OffsetDiff");
             }
         }
@@ -173,10 +173,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(3)]
         public decimal AnalogOutput1Correction4mA
         {
-            get { return _model.ParameterDetailsList[91].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput1Correction_4ma].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[91].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput1Correction_4ma].SetParameterValueForDecimal(value);
                 OnPropertyChanged("AnalogOutput1Correction4mA");
             }
         }
@@ -185,10 +185,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(3)]
         public decimal AnalogOutput1Correction20mA
         {
-            get { return _model.ParameterDetailsList[92].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput1Correction_20ma].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[92].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput1Correction_20ma].SetParameterValueForDecimal(value);
                 OnPropertyChanged("AnalogOutput1Correction20mA");
             }
         }
@@ -197,10 +197,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(3)]
         public decimal AnalogOutput2Correction4mA
         {
-            get { return _model.ParameterDetailsList[93].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput2Correction_4ma].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[93].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput2Correction_4ma].SetParameterValueForDecimal(value);
                 OnPropertyChanged("AnalogOutput2Correction4mA");
             }
         }
@@ -209,10 +209,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(3)]
         public decimal AnalogOutput2Correction20mA
         {
-            get { return _model.ParameterDetailsList[94].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput2Correction_20ma].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[94].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput2Correction_20ma].SetParameterValueForDecimal(value);
                 OnPropertyChanged("AnalogOutput2Correction20mA");
             }
         }
@@ -221,10 +221,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(3)]
         public decimal AnalogInput1Correction4mA
         {
-            get { return _model.ParameterDetailsList[115].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput1Correction_4ma].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[115].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput1Correction_4ma].SetParameterValueForDecimal(value);
                 OnPropertyChanged("AnalogInput1Correction4mA");
             }
         }
@@ -233,10 +233,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(3)]
         public decimal AnalogInput1Correction20mA
         {
-            get { return _model.ParameterDetailsList[116].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput1Correction_20ma].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[116].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput1Correction_20ma].SetParameterValueForDecimal(value);
                 OnPropertyChanged("AnalogInput1Correction20mA");
             }
         }
@@ -245,10 +245,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(3)]
         public decimal AnalogInput2Correction4mA
         {
-            get { return _model.ParameterDetailsList[117].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput2Correction_4ma].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[117].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput2Correction_4ma].SetParameterValueForDecimal(value);
                 OnPropertyChanged("AnalogInput2Correction4mA");
             }
         }
@@ -257,10 +257,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(3)]
         public decimal AnalogInput2Correction20mA
         {
-            get { return _model.ParameterDetailsList[118].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput2Correction_20ma].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[118].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput2Correction_20ma].SetParameterValueForDecimal(value);
                 OnPropertyChanged("AnalogInput2Correction20mA");
             }
         }
@@ -269,10 +269,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal FlowVelocity1
         {
-            get { return _model.ParameterDetailsList[70].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowVelocity1].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[70].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FlowVelocity1].SetParameterValueForDecimal(value);
                 OnPropertyChanged("FlowVelocity1");
             }
         }
@@ -281,10 +281,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal FlowVelocity2
         {
-            get { return _model.ParameterDetailsList[71].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowVelocity2].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[71].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FlowVelocity2].SetParameterValueForDecimal(value);
                 OnPropertyChanged("FlowVelocity2");
             }
         }
@@ -293,10 +293,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal FlowVelocity3
         {
-            get { return _model.ParameterDetailsList[72].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowVelocity3].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[72].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FlowVelocity3].SetParameterValueForDecimal(value);
                 OnPropertyChanged("FlowVelocity3");
             }
         }
@@ -305,10 +305,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal FlowVelocity4
         {
-            get { return _model.ParameterDetailsList[73].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowVelocity4].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[73].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FlowVelocity4].SetParameterValueForDecimal(value);
                 OnPropertyChanged("FlowVelocity4");
             }
         }
@@ -317,10 +317,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal FlowVelocity5
         {
-            get { return _model.ParameterDetailsList[74].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowVelocity5].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[74].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FlowVelocity5].SetParameterValueForDecimal(value);
                 OnPropertyChanged("FlowVelocity5");
             }
         }
@@ -329,10 +329,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal FlowVelocity6
         {
-            get { return _model.ParameterDetailsList[75].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowVelocity6].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[75].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FlowVelocity6].SetParameterValueForDecimal(value);
                 OnPropertyChanged("FlowVelocity6");
             }
         }
@@ -341,10 +341,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal FlowVelocity7
         {
-            get { return _model.ParameterDetailsList[76].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowVelocity7].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[76].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FlowVelocity7].SetParameterValueForDecimal(value);
                 OnPropertyChanged("FlowVelocity7");
             }
         }
@@ -353,10 +353,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal FlowVelocity8
         {
-            get { return _model.ParameterDetailsList[77].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowVelocity8].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[77].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FlowVelocity8].SetParameterValueForDecimal(value);
                 OnPropertyChanged("FlowVelocity8");
             }
         }
@@ -365,10 +365,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal FlowVelocity9
         {
-            get { return _model.ParameterDetailsList[78].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowVelocity9].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[78].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FlowVelocity9].SetParameterValueForDecimal(value);
                 OnPropertyChanged("FlowVelocity9");
             }
         }
@@ -377,10 +377,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal FlowVelocity10
         {
-            get { return _model.ParameterDetailsList[79].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowVelocity10].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[79].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FlowVelocity10].SetParameterValueForDecimal(value);
                 OnPropertyChanged("FlowVelocity10");
             }
         }
@@ -389,10 +389,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal FlowCorrectionValue1
         {
-            get { return _model.ParameterDetailsList[80].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowCorrection1].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[80].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FlowCorrection1].SetParameterValueForDecimal(value);
                 OnPropertyChanged("FlowCorrectionValue1");
             }
         }
@@ -401,10 +401,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal FlowCorrectionValue2
         {
-            get { return _model.ParameterDetailsList[81].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowCorrection2].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[81].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FlowCorrection2].SetParameterValueForDecimal(value);
                 OnPropertyChanged("FlowCorrectionValue2");
             }
         }
@@ -413,10 +413,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal FlowCorrectionValue3
         {
-            get { return _model.ParameterDetailsList[82].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowCorrection3].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[82].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FlowCorrection3].SetParameterValueForDecimal(value);
                 OnPropertyChanged("FlowCorrectionValue3");
             }
         }
@@ -425,10 +425,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal FlowCorrectionValue4
         {
-            get { return _model.ParameterDetailsList[83].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowCorrection4].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[83].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FlowCorrection4].SetParameterValueForDecimal(value);
                 OnPropertyChanged("FlowCorrectionValue4");
             }
         }
@@ -437,10 +437,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal FlowCorrectionValue5
         {
-            get { return _model.ParameterDetailsList[84].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowCorrection5].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[84].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FlowCorrection5].SetParameterValueForDecimal(value);
                 OnPropertyChanged("FlowCorrectionValue5");
             }
         }
@@ -449,10 +449,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal FlowCorrectionValue6
         {
-            get { return _model.ParameterDetailsList[85].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowCorrection6].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[85].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FlowCorrection6].SetParameterValueForDecimal(value);
                 OnPropertyChanged("FlowCorrectionValue6");
             }
         }
@@ -461,10 +461,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal FlowCorrectionValue7
         {
-            get { return _model.ParameterDetailsList[86].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowCorrection7].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[86].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FlowCorrection7].SetParameterValueForDecimal(value);
                 OnPropertyChanged("FlowCorrectionValue7");
             }
         }
@@ -473,10 +473,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal FlowCorrectionValue8
         {
-            get { return _model.ParameterDetailsList[87].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowCorrection8].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[87].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FlowCorrection8].SetParameterValueForDecimal(value);
                 OnPropertyChanged("FlowCorrectionValue8");
             }
         }
@@ -485,10 +485,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal FlowCorrectionValue9
         {
-            get { return _model.ParameterDetailsList[88].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowCorrection9].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[88].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FlowCorrection9].SetParameterValueForDecimal(value);
                 OnPropertyChanged("FlowCorrectionValue9");
             }
         }
@@ -497,10 +497,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal FlowCorrectionValue10
         {
-            get { return _model.ParameterDetailsList[89].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowCorrection10].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[89].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FlowCorrection10].SetParameterValueForDecimal(value);
                 OnPropertyChanged("FlowCorrectionValue10");
             }
         }

@@ -189,10 +189,10 @@ namespace FlowmeterParamSW.ViewModel
         {
             // Each parameter is addressed by a fixed index in ParameterDetailsList. These indexes
             // must match the list order built by the model.
-            get { return _model.ParameterDetailsList[3].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.NumberOfSamples].ParameterValue; }
             set
             {
-                _model.ParameterDetailsList[3].ParameterValue = value;
+                _model.ParameterDetailsList[(int)ParameterIndex.NumberOfSamples].ParameterValue = value;
                 // The delay in the model depends on the sample count, so it is recalculated after
                 // the new value is stored. Delay is raised again so the view does not show a stale
                 // figure.
@@ -206,10 +206,10 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public String SendCode
         {
-            get { return _model.ParameterDetailsList[4].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.SendCode].ParameterValue; }
             set
             {
-                _model.ParameterDetailsList[4].ParameterValue = value;
+                _model.ParameterDetailsList[(int)ParameterIndex.SendCode].ParameterValue = value;
                 // The send code also feeds the delay calculation, so the delay is refreshed here
                 // too.
                 UpdateDelayValue();
@@ -231,14 +231,14 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return (_model.ParameterDetailsList[5].ParameterDecimalValue);
+                return (_model.ParameterDetailsList[(int)ParameterIndex.Delay].ParameterDecimalValue);
             }
             
             set
             {
                 // The Range and Decimal attributes only describe the limits. The value is passed
                 // to the model without checking them here.
-                _model.ParameterDetailsList[5].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.Delay].SetParameterValueForDecimal(value);
                 OnPropertyChanged("Delay");
             }
         }
@@ -252,11 +252,11 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return _model.ParameterDetailsList[96].ParameterDecimalValue;
+                return _model.ParameterDetailsList[(int)ParameterIndex.Burnout].ParameterDecimalValue;
             }
             set
             {
-                _model.ParameterDetailsList[96].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.Burnout].SetParameterValueForDecimal(value);
                 OnPropertyChanged("Burnout");
             }
         }
@@ -268,11 +268,11 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return _model.ParameterDetailsList[97].ParameterValue;
+                return _model.ParameterDetailsList[(int)ParameterIndex.T1Method].ParameterValue;
             }
             set
             {
-                _model.ParameterDetailsList[97].ParameterValue = value;
+                _model.ParameterDetailsList[(int)ParameterIndex.T1Method].ParameterValue = value;
                 OnPropertyChanged("T1Method");
             }
         }
@@ -291,7 +291,7 @@ namespace FlowmeterParamSW.ViewModel
         {
             // Gain has only a getter, so the screen shows it but cannot change it. The Range
             // attribute is not enforced by this code.
-            get { return _model.ParameterDetailsList[98].ParameterFloatValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.Gain].ParameterFloatValue; }
         }
 
         /// <summary>
@@ -301,13 +301,13 @@ namespace FlowmeterParamSW.ViewModel
         [Range(0, 99, ErrorMessage = "Invalid value!")]
         public float QualityK2
         {
-            get { return _model.ParameterDetailsList[99].ParameterFloatValue; }
-            set { _model.ParameterDetailsList[99].SetParameterValue(value);
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.QualityK2].ParameterFloatValue; }
+            set { _model.ParameterDetailsList[(int)ParameterIndex.QualityK2].SetParameterValue(value);
                 OnPropertyChanged("QualityK2");
                 // The warning shows after the value is stored and after the change is raised. A
                 // low limit is accepted, and the user is only informed. The check reads back the
                 // model's value, so it applies to whatever SetParameterValue actually stored.
-                if(_model.ParameterDetailsList[99].ParameterFloatValue < 40 && _model.ParameterDetailsList[99].ParameterFloatValue >= 0)
+                if(_model.ParameterDetailsList[(int)ParameterIndex.QualityK2].ParameterFloatValue < 40 && _model.ParameterDetailsList[(int)ParameterIndex.QualityK2].ParameterFloatValue >= 0)
                 {
                     MessageBox.Show(Translation.messages[(int)Translation.MessagesEnum.MSG_WARN_QUALITY_K2], "Information",MessageBoxButton.OK,MessageBoxImage.Information); 
                 }                
@@ -319,9 +319,9 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public Decimal Xdcr_Freq
         {
-            get { return _model.ParameterDetailsList[100].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.XdcrFreq].ParameterDecimalValue; }
             // The private setter means only this class can change the transducer frequency.
-            private set { _model.ParameterDetailsList[100].SetParameterValueForDecimal(value); 
+            private set { _model.ParameterDetailsList[(int)ParameterIndex.XdcrFreq].SetParameterValueForDecimal(value); 
                 OnPropertyChanged("Xdcr_Freq");
             }
         }
@@ -332,10 +332,10 @@ namespace FlowmeterParamSW.ViewModel
 
         public int CO_active
         {
-            get { return _model.ParameterDetailsList[101].ParameterIntegerValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.CO_Active].ParameterIntegerValue; }
             set
             {
-                _model.ParameterDetailsList[101].SetParameterValue(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.CO_Active].SetParameterValue(value);
                 OnPropertyChanged("CO_active");
             }
         }
@@ -347,10 +347,10 @@ namespace FlowmeterParamSW.ViewModel
         [Range(0, 99, ErrorMessage = "Invalid value!")]
         public float CO_trigger
         {
-            get { return _model.ParameterDetailsList[102].ParameterFloatValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.CO_Trigger].ParameterFloatValue; }
             set
             {
-                _model.ParameterDetailsList[102].SetParameterValue(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.CO_Trigger].SetParameterValue(value);
                 OnPropertyChanged("CO_trigger");
             }
         }
@@ -360,7 +360,7 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public float CO_tv
         {
-            get { return _model.ParameterDetailsList[103].ParameterFloatValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.CO_TV].ParameterFloatValue; }
             set
             {
                 // Out-of-range input only shows a message and is never stored, so the bound
@@ -375,7 +375,7 @@ namespace FlowmeterParamSW.ViewModel
                 }
                 else
                 {
-                _model.ParameterDetailsList[103].SetParameterValue(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.CO_TV].SetParameterValue(value);
                 OnPropertyChanged("CO_tv");
                 }
             }
@@ -386,7 +386,7 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public float CO_tn
         {
-            get { return _model.ParameterDetailsList[104].ParameterFloatValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.CO_TN].ParameterFloatValue; }
             set
             {
                 // This uses the same rules as CO_tv: the value must be from zero to half of
@@ -402,7 +402,7 @@ namespace FlowmeterParamSW.ViewModel
                 }
                 else
                 {
-                    _model.ParameterDetailsList[104].SetParameterValue(value);
+                    _model.ParameterDetailsList[(int)ParameterIndex.CO_TN].SetParameterValue(value);
                     OnPropertyChanged("CO_tn");
                 }
             }

@@ -55,12 +55,12 @@ namespace FlowmeterParamSW.ViewModel
 
         public string AnalogOutput1
         {
-            get { return _model.ParameterDetailsList[36].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput1].ParameterValue; }
             set
             {
                 if (value != null)
                 {
-                    _model.ParameterDetailsList[36].ParameterValue = value;
+                    _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput1].ParameterValue = value;
                     OnPropertyChanged("AnalogOutput1");
                 }
             }
@@ -75,10 +75,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal Output1_4mA
         {
-            get { return _model.ParameterDetailsList[37].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_4ma].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[37].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_4ma].SetParameterValueForDecimal(value);
                 OnPropertyChanged("Output1_4mA");
             }
         }
@@ -87,22 +87,22 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal Output1_20mA
         {
-            get { return _model.ParameterDetailsList[38].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_20ma].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[38].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput1_20ma].SetParameterValueForDecimal(value);
                 OnPropertyChanged("Output1_20mA");
             }
         }
 
         public string AnalogOutput2
         {
-            get { return _model.ParameterDetailsList[39].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput2].ParameterValue; }
             set
             {
                 if (value != null)
                 {
-                    _model.ParameterDetailsList[39].ParameterValue = value;
+                    _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput2].ParameterValue = value;
                     OnPropertyChanged("AnalogOutput2");
                 }
             }
@@ -112,10 +112,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal Output2_4mA
         {
-            get { return _model.ParameterDetailsList[40].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_4ma].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[40].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_4ma].SetParameterValueForDecimal(value);
                 OnPropertyChanged("Output2_4mA");
             }
         }
@@ -124,22 +124,22 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal Output2_20mA
         {
-            get { return _model.ParameterDetailsList[41].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_20ma].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[41].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput2_20ma].SetParameterValueForDecimal(value);
                 OnPropertyChanged("Output2_20mA");
             }
         }
 
         public string Relay
         {
-            get { return _model.ParameterDetailsList[42].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.Relay].ParameterValue; }
             set
             {
                 if (value != null)
                 {
-                    _model.ParameterDetailsList[42].ParameterValue = value;
+                    _model.ParameterDetailsList[(int)ParameterIndex.Relay].ParameterValue = value;
                     OnPropertyChanged("Relay");
                 }
             }
@@ -154,10 +154,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal MinimumValue
         {
-            get { return _model.ParameterDetailsList[43].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.MinimumValue].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[43].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.MinimumValue].SetParameterValueForDecimal(value);
                 OnPropertyChanged("MinimumValue");
             }
         }
@@ -166,10 +166,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal MaximumValue
         {
-            get { return _model.ParameterDetailsList[44].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.MaximumValue].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[44].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.MaximumValue].SetParameterValueForDecimal(value);
                 OnPropertyChanged("MaximumValue");
             }
         }
@@ -179,13 +179,13 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string FlowUnit
         {
-            get { return _model.ParameterDetailsList[29].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FlowUnit].ParameterValue; }
             set
             {
                 if (value != null)
                 {
-                    _model.ConvertParametersForFlowUnit(_model.ParameterDetailsList[29].ParameterValue, value);
-                    _model.ParameterDetailsList[29].ParameterValue = value;
+                    _model.ConvertParametersForFlowUnit(_model.ParameterDetailsList[(int)ParameterIndex.FlowUnit].ParameterValue, value);
+                    _model.ParameterDetailsList[(int)ParameterIndex.FlowUnit].ParameterValue = value;
                     Refresh();
                 }
             }
@@ -201,13 +201,13 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string TotalFlowUnit
         {
-            get { return _model.ParameterDetailsList[30].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.TotalFlowUnit].ParameterValue; }
             set
             {
                 if (value != null)
                 {
-                    _model.ConvertParametersForTotalFlowUnit(_model.ParameterDetailsList[30].ParameterValue, value);
-                    _model.ParameterDetailsList[30].ParameterValue = value;
+                    _model.ConvertParametersForTotalFlowUnit(_model.ParameterDetailsList[(int)ParameterIndex.TotalFlowUnit].ParameterValue, value);
+                    _model.ParameterDetailsList[(int)ParameterIndex.TotalFlowUnit].ParameterValue = value;
                     Refresh();
                 }
             }
@@ -223,13 +223,13 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string VelocityUnit
         {
-            get { return _model.ParameterDetailsList[31].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FluidVelocityUnit].ParameterValue; }
             set
             {
                 if (value != null)
                 {
-                    _model.ConvertParametersForVelocityUnit(_model.ParameterDetailsList[31].ParameterValue, value);
-                    _model.ParameterDetailsList[31].ParameterValue = value;
+                    _model.ConvertParametersForVelocityUnit(_model.ParameterDetailsList[(int)ParameterIndex.FluidVelocityUnit].ParameterValue, value);
+                    _model.ParameterDetailsList[(int)ParameterIndex.FluidVelocityUnit].ParameterValue = value;
                     _model.UpdateDelayValue();
                     Refresh();
                 }
@@ -246,13 +246,13 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string PowerUnit
         {
-            get { return _model.ParameterDetailsList[32].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.PowerUnit].ParameterValue; }
             set
             {
                 if (value != null)
                 {
-                    _model.ConvertParametersForPowerUnit(_model.ParameterDetailsList[32].ParameterValue, value);
-                    _model.ParameterDetailsList[32].ParameterValue = value;
+                    _model.ConvertParametersForPowerUnit(_model.ParameterDetailsList[(int)ParameterIndex.PowerUnit].ParameterValue, value);
+                    _model.ParameterDetailsList[(int)ParameterIndex.PowerUnit].ParameterValue = value;
                     Refresh();
                 }
             }
@@ -268,13 +268,13 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string HeatUnit
         {
-            get { return _model.ParameterDetailsList[33].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.HeatUnit].ParameterValue; }
             set
             {
                 if (value != null)
                 {
-                    _model.ConvertParametersForHeatUnit(_model.ParameterDetailsList[33].ParameterValue, value);
-                    _model.ParameterDetailsList[33].ParameterValue = value;
+                    _model.ConvertParametersForHeatUnit(_model.ParameterDetailsList[(int)ParameterIndex.HeatUnit].ParameterValue, value);
+                    _model.ParameterDetailsList[(int)ParameterIndex.HeatUnit].ParameterValue = value;
                     Refresh();
                 }
             }
@@ -290,13 +290,13 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string DimensionUnit
         {
-            get { return _model.ParameterDetailsList[34].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.PipeDimensionUnit].ParameterValue; }
             set
             {
                 if (value != null)
                 {
-                    _model.ConvertParametersForDimensionUnit(_model.ParameterDetailsList[34].ParameterValue, value);
-                    _model.ParameterDetailsList[34].ParameterValue = value;
+                    _model.ConvertParametersForDimensionUnit(_model.ParameterDetailsList[(int)ParameterIndex.PipeDimensionUnit].ParameterValue, value);
+                    _model.ParameterDetailsList[(int)ParameterIndex.PipeDimensionUnit].ParameterValue = value;
                     _model.UpdateDelayValue();
                     Refresh();
                 }
@@ -313,13 +313,13 @@ namespace FlowmeterParamSW.ViewModel
         /// </summary>
         public string TemperatureUnit
         {
-            get { return _model.ParameterDetailsList[129].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.TemperatureUnit].ParameterValue; }
             set
             {
                 if (value != null)
                 {
-                    _model.ConvertParametersForTemperatureUnit(_model.ParameterDetailsList[129].ParameterValue, value);
-                    _model.ParameterDetailsList[129].ParameterValue = value;
+                    _model.ConvertParametersForTemperatureUnit(_model.ParameterDetailsList[(int)ParameterIndex.TemperatureUnit].ParameterValue, value);
+                    _model.ParameterDetailsList[(int)ParameterIndex.TemperatureUnit].ParameterValue = value;
                     Refresh();
                 }
             }
@@ -332,12 +332,12 @@ namespace FlowmeterParamSW.ViewModel
 
         public string ImpulseOutputConfiguration
         {
-            get { return _model.ParameterDetailsList[51].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.ImpulseOutputType].ParameterValue; }
             set
             {
                 if (value != null)
                 {
-                    _model.ParameterDetailsList[51].ParameterValue = value;
+                    _model.ParameterDetailsList[(int)ParameterIndex.ImpulseOutputType].ParameterValue = value;
                     OnPropertyChanged("ImpulseOutputConfiguration");
                 }
             }
@@ -350,12 +350,12 @@ namespace FlowmeterParamSW.ViewModel
 
         public string ImpulseLength
         {
-            get { return _model.ParameterDetailsList[52].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.ImpulseLength].ParameterValue; }
             set
             {
                 if (value != null)
                 {
-                    _model.ParameterDetailsList[52].ParameterValue = value;
+                    _model.ParameterDetailsList[(int)ParameterIndex.ImpulseLength].ParameterValue = value;
                     OnPropertyChanged("ImpulseLength");
                 }
             }
@@ -370,22 +370,22 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(0)]
         public decimal ImpulseValue
         {
-            get { return _model.ParameterDetailsList[53].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.ImpulseValue].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[53].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.ImpulseValue].SetParameterValueForDecimal(value);
                 OnPropertyChanged("ImpulseValue");
             }
         }
 
         public string TotalizerImpulseType
         {
-            get { return _model.ParameterDetailsList[54].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.TotalizerImpulseType].ParameterValue; }
             set
             {
                 if (value != null)
                 {
-                    _model.ParameterDetailsList[54].ParameterValue = value;
+                    _model.ParameterDetailsList[(int)ParameterIndex.TotalizerImpulseType].ParameterValue = value;
                     OnPropertyChanged("TotalizerImpulseType");
                 }
             }
@@ -400,10 +400,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(0)]
         public decimal NumberOfImpulses
         {
-            get { return _model.ParameterDetailsList[55].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.NumberOfImpulses].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[55].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.NumberOfImpulses].SetParameterValueForDecimal(value);
                 OnPropertyChanged("NumberOfImpulses");
             }
         }
@@ -412,22 +412,22 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(0)]
         public decimal ImpulseStart
         {
-            get { return _model.ParameterDetailsList[56].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.ImpulseStart].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[56].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.ImpulseStart].SetParameterValueForDecimal(value);
                 OnPropertyChanged("ImpulseStart");
             }
         }
 
         public string ImpulseSignalType
         {
-            get { return _model.ParameterDetailsList[57].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.ImpulseSignalType].ParameterValue; }
             set
             {
                 if (value != null)
                 {
-                    _model.ParameterDetailsList[57].ParameterValue = value;
+                    _model.ParameterDetailsList[(int)ParameterIndex.ImpulseSignalType].ParameterValue = value;
                     OnPropertyChanged("ImpulseSignalType");
                 }
             }
@@ -440,12 +440,12 @@ namespace FlowmeterParamSW.ViewModel
 
         public string AnalogInput1
         {
-            get { return _model.ParameterDetailsList[120].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput1].ParameterValue; }
             set
             {
                 if (value != null)
                 {
-                    _model.ParameterDetailsList[120].ParameterValue = value;
+                    _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput1].ParameterValue = value;
                     OnPropertyChanged("AnalogInput1");
                 }
             }
@@ -460,10 +460,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal AnalogInput1_4mA
         {
-            get { return _model.ParameterDetailsList[121].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput1_4ma].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[121].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput1_4ma].SetParameterValueForDecimal(value);
                 OnPropertyChanged("AnalogInput1_4mA");
             }
         }
@@ -472,22 +472,22 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal AnalogInput1_20mA
         {
-            get { return _model.ParameterDetailsList[122].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput1_20ma].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[122].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput1_20ma].SetParameterValueForDecimal(value);
                 OnPropertyChanged("AnalogInput1_20mA");
             }
         }
 
         public string AnalogInput2
         {
-            get { return _model.ParameterDetailsList[123].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput2].ParameterValue; }
             set
             {
                 if (value != null)
                 {
-                    _model.ParameterDetailsList[123].ParameterValue = value;
+                    _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput2].ParameterValue = value;
                     OnPropertyChanged("AnalogInput2");
                 }
             }
@@ -502,10 +502,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal AnalogInput2_4mA
         {
-            get { return _model.ParameterDetailsList[124].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput2_4ma].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[124].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput2_4ma].SetParameterValueForDecimal(value);
                 OnPropertyChanged("AnalogInput2_4mA");
             }
         }
@@ -514,10 +514,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal AnalogInput2_20mA
         {
-            get { return _model.ParameterDetailsList[125].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput2_20ma].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[125].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput2_20ma].SetParameterValueForDecimal(value);
                 OnPropertyChanged("AnalogInput2_20mA");
             }
         }

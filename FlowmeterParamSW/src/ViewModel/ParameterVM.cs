@@ -149,21 +149,21 @@ namespace FlowmeterParamSW.ViewModel
                     // The old index is read before LoadLanguageArrays runs, because each remap
                     // below must find the stored text in the language it was written in, not the
                     // one just chosen.
-                    _model.ParameterDetailsList[2].ParameterValue = getNewMountingMethodValue(oldLanguageIndex, _model.ParameterDetailsList[2].ParameterValue);
-                    _model.ParameterDetailsList[7].ParameterValue = getNewFluidTypeValue(oldLanguageIndex, _model.ParameterDetailsList[7].ParameterValue);
-                    _model.ParameterDetailsList[13].ParameterValue = getNewPipeMaterialValue(oldLanguageIndex, _model.ParameterDetailsList[13].ParameterValue);
-                    _model.ParameterDetailsList[19].ParameterValue = getNewLiningMaterialValue(oldLanguageIndex, _model.ParameterDetailsList[19].ParameterValue);
-                    _model.ParameterDetailsList[36].ParameterValue = getNewAnalogOutput1Value(oldLanguageIndex, _model.ParameterDetailsList[36].ParameterValue);
-                    _model.ParameterDetailsList[39].ParameterValue = getNewAnalogOutput2Value(oldLanguageIndex, _model.ParameterDetailsList[39].ParameterValue);
-                    _model.ParameterDetailsList[42].ParameterValue = getNewRelayValue(oldLanguageIndex, _model.ParameterDetailsList[42].ParameterValue);
-                    _model.ParameterDetailsList[54].ParameterValue = getNewTotalizerImpulseValue(oldLanguageIndex, _model.ParameterDetailsList[54].ParameterValue);
-                    _model.ParameterDetailsList[51].ParameterValue = getNewImpulseOutputValue(oldLanguageIndex, _model.ParameterDetailsList[51].ParameterValue);
-                    _model.ParameterDetailsList[120].ParameterValue = getNewAnalogInput1Value(oldLanguageIndex, _model.ParameterDetailsList[120].ParameterValue);
-                    _model.ParameterDetailsList[123].ParameterValue = getNewAnalogInput2Value(oldLanguageIndex, _model.ParameterDetailsList[123].ParameterValue);
-                    _model.ParameterDetailsList[60].ParameterValue = getNewAutoWindowValue(oldLanguageIndex, _model.ParameterDetailsList[60].ParameterValue);
-                    _model.ParameterDetailsList[112].ParameterValue = getNewStatusValue(oldLanguageIndex, _model.ParameterDetailsList[112].ParameterValue);
-                    _model.ParameterDetailsList[130].ParameterValue = getNewCompensationStatusValue(oldLanguageIndex, _model.ParameterDetailsList[130].ParameterValue);
-                    _model.ParameterDetailsList[131].ParameterValue = getNewCompensationTypeValue(oldLanguageIndex, _model.ParameterDetailsList[131].ParameterValue);                    
+                    _model.ParameterDetailsList[(int)ParameterIndex.MountType].ParameterValue = getNewMountingMethodValue(oldLanguageIndex, _model.ParameterDetailsList[(int)ParameterIndex.MountType].ParameterValue);
+                    _model.ParameterDetailsList[(int)ParameterIndex.FluidType].ParameterValue = getNewFluidTypeValue(oldLanguageIndex, _model.ParameterDetailsList[(int)ParameterIndex.FluidType].ParameterValue);
+                    _model.ParameterDetailsList[(int)ParameterIndex.Pipe].ParameterValue = getNewPipeMaterialValue(oldLanguageIndex, _model.ParameterDetailsList[(int)ParameterIndex.Pipe].ParameterValue);
+                    _model.ParameterDetailsList[(int)ParameterIndex.Lining].ParameterValue = getNewLiningMaterialValue(oldLanguageIndex, _model.ParameterDetailsList[(int)ParameterIndex.Lining].ParameterValue);
+                    _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput1].ParameterValue = getNewAnalogOutput1Value(oldLanguageIndex, _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput1].ParameterValue);
+                    _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput2].ParameterValue = getNewAnalogOutput2Value(oldLanguageIndex, _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput2].ParameterValue);
+                    _model.ParameterDetailsList[(int)ParameterIndex.Relay].ParameterValue = getNewRelayValue(oldLanguageIndex, _model.ParameterDetailsList[(int)ParameterIndex.Relay].ParameterValue);
+                    _model.ParameterDetailsList[(int)ParameterIndex.TotalizerImpulseType].ParameterValue = getNewTotalizerImpulseValue(oldLanguageIndex, _model.ParameterDetailsList[(int)ParameterIndex.TotalizerImpulseType].ParameterValue);
+                    _model.ParameterDetailsList[(int)ParameterIndex.ImpulseOutputType].ParameterValue = getNewImpulseOutputValue(oldLanguageIndex, _model.ParameterDetailsList[(int)ParameterIndex.ImpulseOutputType].ParameterValue);
+                    _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput1].ParameterValue = getNewAnalogInput1Value(oldLanguageIndex, _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput1].ParameterValue);
+                    _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput2].ParameterValue = getNewAnalogInput2Value(oldLanguageIndex, _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput2].ParameterValue);
+                    _model.ParameterDetailsList[(int)ParameterIndex.AutoWindow].ParameterValue = getNewAutoWindowValue(oldLanguageIndex, _model.ParameterDetailsList[(int)ParameterIndex.AutoWindow].ParameterValue);
+                    _model.ParameterDetailsList[(int)ParameterIndex.Status].ParameterValue = getNewStatusValue(oldLanguageIndex, _model.ParameterDetailsList[(int)ParameterIndex.Status].ParameterValue);
+                    _model.ParameterDetailsList[(int)ParameterIndex.CompensationStatus].ParameterValue = getNewCompensationStatusValue(oldLanguageIndex, _model.ParameterDetailsList[(int)ParameterIndex.CompensationStatus].ParameterValue);
+                    _model.ParameterDetailsList[(int)ParameterIndex.CompensationType].ParameterValue = getNewCompensationTypeValue(oldLanguageIndex, _model.ParameterDetailsList[(int)ParameterIndex.CompensationType].ParameterValue);                    
                     RefreshViews();
                 }
                 // An empty name raises change notice for every bound property. It runs even when
@@ -362,7 +362,7 @@ namespace FlowmeterParamSW.ViewModel
             // If no option matches, for example when the stored text is empty or typed by hand,
             // the parameter falls back to its default rather than keeping text the new language
             // cannot show.
-            return _model.ParameterDetailsList[2].DefaultValue;
+            return _model.ParameterDetailsList[(int)ParameterIndex.MountType].DefaultValue;
         }
         private string getNewFluidTypeValue(int oldLanguageIndex, string oldValue)
         {
@@ -371,7 +371,7 @@ namespace FlowmeterParamSW.ViewModel
                 if (Utils.Description(fluidType, false).Split(';')[oldLanguageIndex - 1] == oldValue)
                     return Utils.Description(fluidType);
             }
-            return _model.ParameterDetailsList[7].DefaultValue;
+            return _model.ParameterDetailsList[(int)ParameterIndex.FluidType].DefaultValue;
         }
         private string getNewPipeMaterialValue(int oldLanguageIndex, string oldValue)
         {
@@ -380,7 +380,7 @@ namespace FlowmeterParamSW.ViewModel
                 if (Utils.Description(pipeMaterial, false).Split(';')[oldLanguageIndex - 1] == oldValue)
                     return Utils.Description(pipeMaterial);
             }
-            return _model.ParameterDetailsList[13].DefaultValue;
+            return _model.ParameterDetailsList[(int)ParameterIndex.Pipe].DefaultValue;
         }
         private string getNewLiningMaterialValue(int oldLanguageIndex, string oldValue)
         {
@@ -389,7 +389,7 @@ namespace FlowmeterParamSW.ViewModel
                 if (Utils.Description(liningMaterial, false).Split(';')[oldLanguageIndex - 1] == oldValue)
                     return Utils.Description(liningMaterial);
             }
-            return _model.ParameterDetailsList[19].DefaultValue;
+            return _model.ParameterDetailsList[(int)ParameterIndex.Lining].DefaultValue;
         }
         private string getNewAnalogOutput1Value(int oldLanguageIndex, string oldValue)
         {
@@ -398,7 +398,7 @@ namespace FlowmeterParamSW.ViewModel
                 if (Utils.Description(aValue, false).Split(';')[oldLanguageIndex - 1] == oldValue)
                     return Utils.Description(aValue);
             }
-            return _model.ParameterDetailsList[36].DefaultValue;
+            return _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput1].DefaultValue;
         }
         private string getNewAnalogOutput2Value(int oldLanguageIndex, string oldValue)
         {
@@ -407,7 +407,7 @@ namespace FlowmeterParamSW.ViewModel
                 if (Utils.Description(aValue, false).Split(';')[oldLanguageIndex - 1] == oldValue)
                     return Utils.Description(aValue);
             }
-            return _model.ParameterDetailsList[39].DefaultValue;
+            return _model.ParameterDetailsList[(int)ParameterIndex.AnalogOutput2].DefaultValue;
         }
         private string getNewImpulseOutputValue(int oldLanguageIndex, string oldValue)
         {
@@ -416,7 +416,7 @@ namespace FlowmeterParamSW.ViewModel
                 if (Utils.Description(iValue, false).Split(';')[oldLanguageIndex - 1] == oldValue)
                     return Utils.Description(iValue);
             }
-            return _model.ParameterDetailsList[51].DefaultValue;
+            return _model.ParameterDetailsList[(int)ParameterIndex.ImpulseOutputType].DefaultValue;
         }
         private string getNewRelayValue(int oldLanguageIndex, string oldValue)
         {
@@ -425,7 +425,7 @@ namespace FlowmeterParamSW.ViewModel
                 if (Utils.Description(rValue, false).Split(';')[oldLanguageIndex - 1] == oldValue)
                     return Utils.Description(rValue);
             }
-            return _model.ParameterDetailsList[42].DefaultValue;
+            return _model.ParameterDetailsList[(int)ParameterIndex.Relay].DefaultValue;
         }
         private string getNewStatusValue(int oldLanguageIndex, string oldValue)
         {
@@ -434,7 +434,7 @@ namespace FlowmeterParamSW.ViewModel
                 if (Utils.Description(sValue, false).Split(';')[oldLanguageIndex - 1] == oldValue)
                     return Utils.Description(sValue);
             }
-            return _model.ParameterDetailsList[112].DefaultValue;
+            return _model.ParameterDetailsList[(int)ParameterIndex.Status].DefaultValue;
         }
         private string getNewCompensationStatusValue(int oldLanguageIndex, string oldValue)
         {
@@ -443,7 +443,7 @@ namespace FlowmeterParamSW.ViewModel
                 if (Utils.Description(cValue, false).Split(';')[oldLanguageIndex - 1] == oldValue)
                     return Utils.Description(cValue);
             }
-            return _model.ParameterDetailsList[130].DefaultValue;
+            return _model.ParameterDetailsList[(int)ParameterIndex.CompensationStatus].DefaultValue;
         }
         private string getNewCompensationTypeValue(int oldLanguageIndex, string oldValue)
         {
@@ -452,7 +452,7 @@ namespace FlowmeterParamSW.ViewModel
                 if (Utils.Description(cValue, false).Split(';')[oldLanguageIndex - 1] == oldValue)
                     return Utils.Description(cValue);
             }
-            return _model.ParameterDetailsList[131].DefaultValue;
+            return _model.ParameterDetailsList[(int)ParameterIndex.CompensationType].DefaultValue;
         }
         private string getNewAutoWindowValue(int oldLanguageIndex, string oldValue)
         {
@@ -461,7 +461,7 @@ namespace FlowmeterParamSW.ViewModel
                 if (Utils.Description(aValue, false).Split(';')[oldLanguageIndex - 1] == oldValue)
                     return Utils.Description(aValue);
             }
-            return _model.ParameterDetailsList[60].DefaultValue;
+            return _model.ParameterDetailsList[(int)ParameterIndex.AutoWindow].DefaultValue;
         }
         
         private string getNewAnalogInput1Value(int oldLanguageIndex, string oldValue)
@@ -471,7 +471,7 @@ namespace FlowmeterParamSW.ViewModel
                 if (Utils.Description(aValue, false).Split(';')[oldLanguageIndex - 1] == oldValue)
                     return Utils.Description(aValue);
             }
-            return _model.ParameterDetailsList[120].DefaultValue;
+            return _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput1].DefaultValue;
         }
         private string getNewAnalogInput2Value(int oldLanguageIndex, string oldValue)
         {
@@ -480,7 +480,7 @@ namespace FlowmeterParamSW.ViewModel
                 if (Utils.Description(aValue, false).Split(';')[oldLanguageIndex - 1] == oldValue)
                     return Utils.Description(aValue);
             }
-            return _model.ParameterDetailsList[123].DefaultValue;
+            return _model.ParameterDetailsList[(int)ParameterIndex.AnalogInput2].DefaultValue;
         }
         private string getNewTotalizerImpulseValue(int oldLanguageIndex, string oldValue)
         {
@@ -489,7 +489,7 @@ namespace FlowmeterParamSW.ViewModel
                 if (Utils.Description(tValue, false).Split(';')[oldLanguageIndex - 1] == oldValue)
                     return Utils.Description(tValue);
             }
-            return _model.ParameterDetailsList[54].DefaultValue;
+            return _model.ParameterDetailsList[(int)ParameterIndex.TotalizerImpulseType].DefaultValue;
         }
     }
 }

@@ -91,12 +91,12 @@ namespace FlowmeterParamSW.ViewModel
 
         public string TransducerType
         {
-            get { return _model.ParameterDetailsList[1].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.TransducerType].ParameterValue; }
             set
             {
                 if (value != null)
                 {
-                    _model.ParameterDetailsList[1].ParameterValue = value;
+                    _model.ParameterDetailsList[(int)ParameterIndex.TransducerType].ParameterValue = value;
                     UpdateDelayValue();
                     OnPropertyChanged("TransducerType");
                 }
@@ -105,12 +105,12 @@ namespace FlowmeterParamSW.ViewModel
 
         public string MountingMethod
         {
-            get { return _model.ParameterDetailsList[2].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.MountType].ParameterValue; }
             set
             {
                 if (value != null)
                 {
-                    _model.ParameterDetailsList[2].ParameterValue = value;
+                    _model.ParameterDetailsList[(int)ParameterIndex.MountType].ParameterValue = value;
                     UpdateDelayValue();
                     OnPropertyChanged("MountingMethod");
                 }
@@ -124,12 +124,12 @@ namespace FlowmeterParamSW.ViewModel
 
         public string PipeMaterial
         {
-            get { return _model.ParameterDetailsList[13].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.Pipe].ParameterValue; }
             set
             {
                 if (value != null)
                 {
-                    _model.ParameterDetailsList[13].ParameterValue = value;
+                    _model.ParameterDetailsList[(int)ParameterIndex.Pipe].ParameterValue = value;
                     OnPropertyChanged("PipeMaterial");
                 }
             }
@@ -144,10 +144,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(0)]
         public decimal UserSonicVelocity
         {
-            get { return _model.ParameterDetailsList[17].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.PipeSpeedSound].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[17].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.PipeSpeedSound].SetParameterValueForDecimal(value);
                 UpdateDelayValue();
                 OnPropertyChanged("UserSonicVelocity");
             }
@@ -157,10 +157,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(0)]
         public decimal PipePoissonNumber
         {
-            get { return _model.ParameterDetailsList[106].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.PipePoissonNumber].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[106].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.PipePoissonNumber].SetParameterValueForDecimal(value);
                 UpdateDelayValue();
                 OnPropertyChanged("PipePoissonNumber");
             }
@@ -170,22 +170,22 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(0)]
         public decimal PipeThermalCoefficient
         {
-            get { return _model.ParameterDetailsList[107].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.PipeThermalCoefficient].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[107].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.PipeThermalCoefficient].SetParameterValueForDecimal(value);
                 OnPropertyChanged("PipeThermalCoefficient");
             }
         }
 
         public string Fluid
         {
-            get { return _model.ParameterDetailsList[7].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FluidType].ParameterValue; }
             set
             {
                 if (value != null)
                 {
-                    _model.ParameterDetailsList[7].ParameterValue = value;
+                    _model.ParameterDetailsList[(int)ParameterIndex.FluidType].ParameterValue = value;
                     OnPropertyChanged("Fluid");
                 }
             }
@@ -200,10 +200,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(3)]
         public decimal SonicVelocity
         {
-            get { return _model.ParameterDetailsList[8].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.FluidSpeedSound].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[8].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.FluidSpeedSound].SetParameterValueForDecimal(value);
                 UpdateDelayValue();
                 OnPropertyChanged("SonicVelocity");
             }
@@ -213,10 +213,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(0)]
         public decimal KinematicViscosity
         {
-            get { return _model.ParameterDetailsList[9].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.KinematicViscosity].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[9].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.KinematicViscosity].SetParameterValueForDecimal(value);
                 OnPropertyChanged("KinematicViscosity");
             }
         }
@@ -225,10 +225,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(0)]
         public decimal HeatCapacity
         {
-            get { return _model.ParameterDetailsList[10].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.HeatCapacity].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[10].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.HeatCapacity].SetParameterValueForDecimal(value);
                 OnPropertyChanged("HeatCapacity");
             }
         }
@@ -237,10 +237,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(0)]
         public decimal Density
         {
-            get { return _model.ParameterDetailsList[11].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.Density].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[11].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.Density].SetParameterValueForDecimal(value);
                 OnPropertyChanged("Density");
             }
         }
@@ -273,7 +273,7 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return _isCircumferenceSelected ? _model.ParameterDetailsList[14].ParameterDecimalValue : _model.ParameterDetailsList[15].ParameterDecimalValue;
+                return _isCircumferenceSelected ? _model.ParameterDetailsList[(int)ParameterIndex.Circumference].ParameterDecimalValue : _model.ParameterDetailsList[(int)ParameterIndex.Diameter].ParameterDecimalValue;
             }
             set
             {
@@ -281,13 +281,13 @@ namespace FlowmeterParamSW.ViewModel
                 {
                     if (_isCircumferenceSelected)
                     {
-                        _model.ParameterDetailsList[14].SetParameterValueForDecimal(value);
-                        _model.ParameterDetailsList[15].SetParameterValueForDecimal(Math.Round(value / Constants.PiValue, 3));
+                        _model.ParameterDetailsList[(int)ParameterIndex.Circumference].SetParameterValueForDecimal(value);
+                        _model.ParameterDetailsList[(int)ParameterIndex.Diameter].SetParameterValueForDecimal(Math.Round(value / Constants.PiValue, 3));
                     }
                     else
                     {
-                        _model.ParameterDetailsList[15].SetParameterValueForDecimal(value);
-                        _model.ParameterDetailsList[14].SetParameterValueForDecimal(Math.Round(value * Constants.PiValue, 3));
+                        _model.ParameterDetailsList[(int)ParameterIndex.Diameter].SetParameterValueForDecimal(value);
+                        _model.ParameterDetailsList[(int)ParameterIndex.Circumference].SetParameterValueForDecimal(Math.Round(value * Constants.PiValue, 3));
                     }
                 }
                 catch (Exception)
@@ -303,10 +303,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal PipeWallThickness
         {
-            get { return _model.ParameterDetailsList[16].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.PipeThickness].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[16].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.PipeThickness].SetParameterValueForDecimal(value);
                 UpdateDelayValue();
                 OnPropertyChanged("PipeWallThickness");
             }
@@ -314,12 +314,12 @@ namespace FlowmeterParamSW.ViewModel
 
         public string PipeLiner
         {
-            get { return _model.ParameterDetailsList[19].ParameterValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.Lining].ParameterValue; }
             set
             {
                 if (value != null)
                 {
-                    _model.ParameterDetailsList[19].ParameterValue = value;
+                    _model.ParameterDetailsList[(int)ParameterIndex.Lining].ParameterValue = value;
                     OnPropertyChanged("PipeLiner");
                 }
             }
@@ -334,10 +334,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(0)]
         public decimal PipeLinerThickness
         {
-            get { return _model.ParameterDetailsList[20].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.LiningThickness].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[20].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.LiningThickness].SetParameterValueForDecimal(value);
                 UpdateDelayValue();
                 OnPropertyChanged("PipeLinerThickness");
             }
@@ -347,10 +347,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(2)]
         public decimal PipeLiningSonicVelocity
         {
-            get { return _model.ParameterDetailsList[21].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.LiningSpeedSound].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[21].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.LiningSpeedSound].SetParameterValueForDecimal(value);
                 UpdateDelayValue();
                 OnPropertyChanged("PipeLiningSonicVelocity");
             }
@@ -360,10 +360,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(0)]
         public decimal PipeLiningPoissonNumber
         {
-            get { return _model.ParameterDetailsList[109].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.LiningPoissonNumber].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[109].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.LiningPoissonNumber].SetParameterValueForDecimal(value);
                 UpdateDelayValue();
                 OnPropertyChanged("PipeLiningPoissonNumber");
             }
@@ -373,10 +373,10 @@ namespace FlowmeterParamSW.ViewModel
         [Decimal(0)]
         public decimal PipeLiningThermalCoefficient
         {
-            get { return _model.ParameterDetailsList[110].ParameterDecimalValue; }
+            get { return _model.ParameterDetailsList[(int)ParameterIndex.LiningThermalCoefficient].ParameterDecimalValue; }
             set
             {
-                _model.ParameterDetailsList[110].SetParameterValueForDecimal(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.LiningThermalCoefficient].SetParameterValueForDecimal(value);
                 OnPropertyChanged("PipeLiningThermalCoefficient");
             }
         }

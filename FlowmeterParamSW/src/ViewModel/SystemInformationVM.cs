@@ -143,11 +143,11 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return _model.ParameterDetailsList[59].ParameterValue;
+                return _model.ParameterDetailsList[(int)ParameterIndex.Language].ParameterValue;
             }
             set
             {
-                _model.ParameterDetailsList[59].ParameterValue = value;
+                _model.ParameterDetailsList[(int)ParameterIndex.Language].ParameterValue = value;
                 OnPropertyChanged("Language");
             }
         }
@@ -156,7 +156,7 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return _model.ParameterDetailsList[60].ParameterValue;
+                return _model.ParameterDetailsList[(int)ParameterIndex.AutoWindow].ParameterValue;
             }
             set
             {
@@ -164,7 +164,7 @@ namespace FlowmeterParamSW.ViewModel
                 // for example while its item list is replaced.
                 if(value != null)
                 {
-                    _model.ParameterDetailsList[60].ParameterValue = value;
+                    _model.ParameterDetailsList[(int)ParameterIndex.AutoWindow].ParameterValue = value;
                     OnPropertyChanged("AutoWindow");
                 }
             }
@@ -189,11 +189,11 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return _model.ParameterDetailsList[61].ParameterFloatValue;
+                return _model.ParameterDetailsList[(int)ParameterIndex.LcdBrightness].ParameterFloatValue;
             }
             set
             {
-                _model.ParameterDetailsList[61].SetParameterValue(value);
+                _model.ParameterDetailsList[(int)ParameterIndex.LcdBrightness].SetParameterValue(value);
                 OnPropertyChanged("LCD_Brightness");
             }
         }
@@ -202,7 +202,7 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return _model.ParameterDetailsList[62].ParameterValue;
+                return _model.ParameterDetailsList[(int)ParameterIndex.MC_FirmwareVersion].ParameterValue;
             }
         }
 
@@ -210,7 +210,7 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return _model.ParameterDetailsList[63].ParameterValue;
+                return _model.ParameterDetailsList[(int)ParameterIndex.MC_ProductionDate].ParameterValue;
             }
         }
 
@@ -218,7 +218,7 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return _model.ParameterDetailsList[64].ParameterValue;
+                return _model.ParameterDetailsList[(int)ParameterIndex.MUS_Class].ParameterValue;
             }
         }
 
@@ -226,7 +226,7 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return _model.ParameterDetailsList[65].ParameterValue;
+                return _model.ParameterDetailsList[(int)ParameterIndex.MUS_Type].ParameterValue;
             }
         }
 
@@ -234,11 +234,11 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return _model.ParameterDetailsList[66].ParameterValue;
+                return _model.ParameterDetailsList[(int)ParameterIndex.MUS_FirmwareVersion].ParameterValue;
             }
             set
             {
-                _model.ParameterDetailsList[66].ParameterValue = value;
+                _model.ParameterDetailsList[(int)ParameterIndex.MUS_FirmwareVersion].ParameterValue = value;
                 OnPropertyChanged("MUS_FirmwareVersion");
                 // The sample count is recomputed after every firmware version change, once the
                 // change has been announced.
@@ -263,7 +263,7 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return _model.ParameterDetailsList[67].ParameterValue;
+                return _model.ParameterDetailsList[(int)ParameterIndex.MUS_SerialNo].ParameterValue;
             }
         }
 
@@ -271,7 +271,7 @@ namespace FlowmeterParamSW.ViewModel
         {
             get
             {
-                return _model.ParameterDetailsList[68].ParameterValue;
+                return _model.ParameterDetailsList[(int)ParameterIndex.MUS_ProductionDate].ParameterValue;
             }
         }
 
