@@ -246,9 +246,6 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_x = _logfileVM.channel20Data[index + Convert.ToInt32(LogfileScanGraph.ChartAreas[0].CursorX.Position)].Key;
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
-
-                        // Cases 21 onward follow the same pattern against their own lists and the
-                        // first start date and time.
                         case 21:
                             while (Convert.ToDateTime(_logfileVM.channel21Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date1 + " " + _logfileVM._selected_start_time1, LogFileVM.logCulture))
                             {
@@ -687,9 +684,6 @@ namespace FlowmeterParamSW.View
                             _logfileVM.curserposition_x = _logfileVM.channel20Data[index + Convert.ToInt32(LogfileScanGraph.ChartAreas[0].CursorX.Position)].Key;
                             _logfileVM.curserposition_y = Convert.ToString(LogfileScanGraph.ChartAreas[0].CursorY.Position);
                             break;
-
-                        // Cases 21 onward follow the same pattern against their own lists and the
-                        // second start date and time.
                         case 21:
                             while (Convert.ToDateTime(_logfileVM.channel21Data[index].Key, LogFileVM.logCulture) < Convert.ToDateTime(_logfileVM._selected_start_date2 + " " + _logfileVM._selected_start_time2, LogFileVM.logCulture))
                             {

@@ -38,7 +38,6 @@ namespace FlowmeterParamSW.View {
 
         private void ShowLogfile_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
         {
-            string[,] lines = this._logfileVM.logfile;
         }
 
         private void Grid_SourceUpdated(object sender, System.Windows.Data.DataTransferEventArgs e)
